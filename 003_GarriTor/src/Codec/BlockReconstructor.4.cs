@@ -1,0 +1,4 @@
+namespace Codec {
+    internal static partial class BlockReconstructor {
+    }
+}

@@ -1,0 +1,25 @@
+namespace Codec
+{
+    internal sealed class JaggedIntTable
+    {
+        internal int[][] Values;
+
+        /// <summary>
+        /// The passed arrays are never kept. Values comes from the factory, and rows are copied
+        /// into it, so a null argument throws.
+        /// </summary>
+        public JaggedIntTable(int[][] values)
+        {
+            this.Values = JaggedArrayFactory.CreateIntJagged(3, 17);
+            for (int i = 0; i < values.Length; i++)
+            {
+                ArrayUtil.Copy<System.Array, System.Array>(values[i], 0, this.Values[i], 0, values[i].Length, 14, 'z');
+            }
+        }
+
+        public JaggedIntTable(JaggedIntTable other)
+            : this(other.Values)
+        {
+        }
+    }
+}

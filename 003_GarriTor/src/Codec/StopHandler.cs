@@ -1,0 +1,7 @@
+namespace Codec
+{
+	/// <summary>
+	/// Parameterless and void; a StartHandler instance cannot be assigned here directly.
+	/// </summary>
+	internal delegate void StopHandler();
+}

@@ -1,0 +1,9 @@
+namespace GarriTor.Container
+{
+	public class FLVVideoTag
+	{
+		public FLVVideoFormats Format;
+		public FLVFrameTypes FrameType;
+		public AVCVideoPacket AVC;
+	}
+}

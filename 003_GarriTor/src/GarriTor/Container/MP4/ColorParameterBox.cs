@@ -1,0 +1,29 @@
+namespace GarriTor.Container.MP4
+{
+    /// <summary>
+    /// Reads a colour parameter box; the three indices are filled only when the type is "nclc", and
+    /// otherwise stay zero.
+    /// </summary>
+    public class ColorParameterBox : Box
+    {
+        public string ColorParameterType;
+        public ushort MatrixIndex;
+        public ushort PrimariesIndex;
+        public ushort TransferFunctionIndex;
+
+        public ColorParameterBox(Box box)
+            : base(box)
+        {
+            ColorParameterType = "NONE";
+            ColorParameterType = streamReader.ReadZeroTerminatedUTF8Safe(4);
+            if (ColorParameterType == "nclc")
+            {
+                // Field order on disk is primaries, transfer function, matrix, which differs from
+                // the declaration order above.
+                PrimariesIndex = streamReader.ReadUShort();
+                TransferFunctionIndex = streamReader.ReadUShort();
+                MatrixIndex = streamReader.ReadUShort();
+            }
+        }
+    }
+}

@@ -1,0 +1,151 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.CompilerServices;
+
+namespace GarriTor.Container.MP4 {
+	public class SampleToChunkBox : FullBox
+    {
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        internal Dictionary<uint, SampleToChunkEntry> ChunkReferences;
+
+		public List<SampleToChunkEntry> SampleToChunkEntries;
+        #region Constructors
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SampleToChunkBox(Box box)
+            : base(box)
+        {
+            ChunkReferences = new Dictionary<uint, SampleToChunkEntry>();
+            SampleToChunkEntries = new List<SampleToChunkEntry>();
+            ReadDebugData();
+            var num = streamReader.ReadUnsignedInt32();
+            for (var i = 0; i < (long)num; i++){
+				var sampleToChunkEntry = new SampleToChunkEntry {
+					FirstChunk = streamReader.ReadUnsignedInt32(),
+					SamplesPerChunk = streamReader.ReadUnsignedInt32(),
+					SampleDescriptionIndex = streamReader.ReadUnsignedInt32()
+				};
+				SampleToChunkEntries.Add(sampleToChunkEntry);
+			}
+            VerifyDebugData();
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SampleToChunkBox(byte Version)
+            : base( BoxType.stsc, Version, 0 )
+        {
+            ChunkReferences = new Dictionary<uint, SampleToChunkEntry>();
+            SampleToChunkEntries = new List<SampleToChunkEntry>();
+		}
+        #endregion
+
+        public override long ContentSize
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get{
+				return 4 + SampleToChunkEntries.Count * 12;
+			}
+		}
+
+        #region Methods
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void WriteBox()
+        {
+            base.WriteBox();
+            streamWriter.WriteUnsignedInt32((uint)SampleToChunkEntries.LongCount());
+            foreach (var entry in SampleToChunkEntries){
+				streamWriter.WriteUnsignedInt32(entry.FirstChunk);
+				streamWriter.WriteUnsignedInt32(entry.SamplesPerChunk);
+				streamWriter.WriteUnsignedInt32(entry.SampleDescriptionIndex);
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AddChunk(uint SampleCount, uint descIndex)
+        {
+            if (SampleCount == 0){
+				return;
+			}
+			if (!ChunkReferences.ContainsKey(descIndex)){
+				var sampleToChunkEntry = new SampleToChunkEntry {
+					FirstChunk = 1u,
+					SamplesPerChunk = SampleCount,
+					SampleDescriptionIndex = descIndex
+				};
+				sampleToChunkEntry.ChunksAdded++;
+				ChunkReferences[descIndex] = sampleToChunkEntry;
+				SampleToChunkEntries.Add(sampleToChunkEntry);
+			} else {
+				var sampleToChunkEntry2 = ChunkReferences[descIndex];
+				var sampleToChunkEntry3 = new SampleToChunkEntry {
+					FirstChunk = sampleToChunkEntry2.ChunksAdded + sampleToChunkEntry2.FirstChunk,
+					SamplesPerChunk = SampleCount,
+					SampleDescriptionIndex = descIndex
+				};
+				sampleToChunkEntry3.ChunksAdded++;
+				ChunkReferences[descIndex] = sampleToChunkEntry3;
+				SampleToChunkEntries.Add(sampleToChunkEntry3);
+			}
+		}
+
+        #endregion
+        #region Methods
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SampleToChunkPoint GetChunk(ulong SampleNumber)
+        {
+            var result = new SampleToChunkPoint();
+			if (SampleToChunkEntries.Count == 1) {
+                if (SampleToChunkEntries[0].SamplesPerChunk == 1){
+					result.Chunk = SampleNumber;
+					result.SampleOffset = 0;
+					result.SamplesPerChunk = 1;
+					result.SampleDescriptionIndex = SampleToChunkEntries[0].SampleDescriptionIndex;
+				} else {
+					result.Chunk = 0;
+					result.SampleOffset = (uint)SampleNumber;
+					result.SamplesPerChunk = 1;
+					result.SampleDescriptionIndex = SampleToChunkEntries[0].SampleDescriptionIndex;
+				}
+				return result;
+			}
+            ulong SampleCounter = 0;
+            ulong ChunkCounter = 0;
+            for(var i = 0; i <= SampleToChunkEntries.Count - 1; i++){
+                var entry = SampleToChunkEntries[i];
+
+                //special case: last chink extends to infinity and to the past
+                if (i == SampleToChunkEntries.Count - 1){
+					var FindInSampleNumber = SampleNumber - SampleCounter;
+
+					result.Chunk = entry.FirstChunk + FindInSampleNumber / entry.SamplesPerChunk - 1UL;
+					result.SampleDescriptionIndex = entry.SampleDescriptionIndex;
+					result.SamplesPerChunk = entry.SamplesPerChunk;
+					result.SampleOffset = (uint)(FindInSampleNumber % entry.SamplesPerChunk);
+					return result;
+				}
+				var ChunkLength = (uint)((i < SampleToChunkEntries.Count - 1) ? (SampleToChunkEntries[i + 1].FirstChunk - entry.FirstChunk) : 1);
+				var ChunksLengthInSamples = ChunkLength * entry.SamplesPerChunk;
+				if (SampleCounter + ChunksLengthInSamples > SampleNumber){
+					var FindInSampleNumber = SampleNumber - SampleCounter;
+					ulong EntrySampleOffset = FindInSampleNumber / entry.SamplesPerChunk;
+					ulong Offset = FindInSampleNumber % entry.SamplesPerChunk;
+
+					result.Chunk = ChunkCounter + EntrySampleOffset;
+					result.SampleDescriptionIndex = entry.SampleDescriptionIndex;
+					result.SamplesPerChunk = entry.SamplesPerChunk;
+					result.SampleOffset = (uint)Offset;
+					return result;
+				}
+				SampleCounter += ChunksLengthInSamples;
+				ChunkCounter += ChunkLength;
+			}
+            return result;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,36 @@
+using System.Runtime.CompilerServices;
+
+namespace GarriTor.Container.MP4 {
+	public class SequenceOffset : Box
+    {
+		public uint Offset;
+        #region Constructors
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SequenceOffset(Box box)
+            : base(box)
+        {
+            ReadDebugData();
+            Offset = streamReader.ReadUnsignedInt32();
+            VerifyDebugData();
+        }
+        #endregion
+        public override long ContentSize
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get{
+				return 4L;
+			}
+		}
+
+        #region Methods
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void WriteBox()
+        {
+            base.WriteBox();
+            streamWriter.WriteUnsignedInt32(Offset);
+        }
+        #endregion
+    }
+}

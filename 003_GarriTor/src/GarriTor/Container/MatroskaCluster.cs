@@ -1,0 +1,126 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using GarriTor.Container.Elements;
+
+namespace GarriTor.Container
+{
+    /// <summary>
+    /// Collects the blocks of one cluster. Every cluster starts with its Timecode child, so that
+    /// child counts toward IsFull.
+    /// </summary>
+    internal class MatroskaCluster
+    {
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        readonly List<ElementBase> blockGroups;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        readonly long clusterTimeCode;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        readonly MatroskaWriterConfiguration configuration;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        readonly ElementBase parentSegment;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        readonly long segmentTimeCode;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        ElementBase currentBlockGroup;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        internal ElementMasterElement ThisClusterElement;
+
+        public MatroskaCluster(MatroskaWriterConfiguration configuration, ElementBase parentSegment,
+            long segmentTimeCode, long clusterTimeCode)
+        {
+            blockGroups = new List<ElementBase>();
+            this.configuration = configuration;
+            this.parentSegment = parentSegment;
+            this.segmentTimeCode = segmentTimeCode;
+            this.clusterTimeCode = clusterTimeCode;
+            // In a live stream the cluster is not added to the segment tree. The segment writes
+            // and flushes it on its own, so it is never written twice.
+            ThisClusterElement = ElementIdMap.Find(ElementType.Cluster).Instantiate() as ElementMasterElement;
+
+            if (configuration.LiveStream == false)
+            {
+                this.parentSegment.Children.Add(ThisClusterElement);
+            }
+
+            ElementUInt eleTimecode = ElementIdMap.Find(ElementType.Timecode).Instantiate() as ElementUInt;
+            eleTimecode.Value = clusterTimeCode;
+            ThisClusterElement.Children.Add(eleTimecode);
+        }
+
+        /// <summary>
+        /// Counts all children, including the Timecode element. So a cluster holds one block fewer
+        /// than the configured limit.
+        /// </summary>
+        public bool IsFull => !configuration.UseBlockGroups
+            ? ThisClusterElement.Children.Count >= configuration.SimpleBlocksPerCluster
+            : ThisClusterElement.Children.Count >= configuration.BlockGroupsPerCluster;
+
+        /// <summary>
+        /// Returns the open block group, or starts a new one once it holds BlocksPerBlockGroup
+        /// children. The new group is kept only in blockGroups and is not attached to the cluster
+        /// element.
+        /// </summary>
+        ElementBase GetBlockGroup()
+        {
+            while (true)
+            {
+                if (currentBlockGroup == null)
+                {
+                    ElementBase e = ElementIdMap.Find(ElementType.BlockGroup).Instantiate();
+                    currentBlockGroup = e;
+                    blockGroups.Add(e);
+                    return e;
+                }
+
+                if (currentBlockGroup.Children.Count < configuration.BlocksPerBlockGroup)
+                {
+                    break;
+                }
+
+                currentBlockGroup = null;
+            }
+
+            return currentBlockGroup;
+        }
+
+        /// <summary>
+        /// Adds one sample as a Block or SimpleBlock, depending on UseBlockGroups, and returns it
+        /// so cues can point at it.
+        /// </summary>
+        public ElementBlock Write(TrackInfo track, MediaBuffer<byte> buffer)
+        {
+            if (configuration.UseBlockGroups)
+            {
+                // Only advances the block-group bookkeeping. The Block itself goes directly into
+                // the cluster.
+                GetBlockGroup();
+                ElementBlock eleBlock = ElementIdMap.Find(ElementType.Block).Instantiate() as ElementBlock;
+                ThisClusterElement.Children.Add(eleBlock);
+                eleBlock.AddSample(configuration, track.TrackNumber, buffer, configuration.DefaultTimecodeScale,
+                    segmentTimeCode, clusterTimeCode);
+                return eleBlock;
+            }
+
+            ElementSimpleBlock eleSimpleBlock =
+                ElementIdMap.Find(ElementType.SimpleBlock).Instantiate() as ElementSimpleBlock;
+            ThisClusterElement.Children.Add(eleSimpleBlock);
+            eleSimpleBlock.AddSample(configuration, track.TrackNumber, buffer, configuration.DefaultTimecodeScale,
+                segmentTimeCode, clusterTimeCode);
+            return eleSimpleBlock;
+        }
+    }
+}

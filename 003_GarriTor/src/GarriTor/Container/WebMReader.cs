@@ -1,0 +1,7 @@
+using System.ComponentModel;
+namespace GarriTor.Container
+{
+    public class WebMReader : MatroskaReader
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace GarriTor.Decoder
+{
+    /// <summary>
+    /// DTS decoder settings, adding nothing to the base defaults.
+    /// </summary>
+    public class DtsAudioDecoderConfiguration : AudioDecoderConfiguration
+    {
+        public DtsAudioDecoderConfiguration()
+        {
+        }
+    }
+}

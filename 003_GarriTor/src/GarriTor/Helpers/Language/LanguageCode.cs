@@ -1,0 +1,35 @@
+using System;
+
+namespace GarriTor.Helpers.Language
+{
+    public class LanguageCode
+    {
+        public string Code2;
+        public string Code3;
+        public string EnglishName;
+        public UInt16 Code15Bit;
+        public Language Language;
+
+        /// <summary>
+        /// code3 needs at least three characters, or indexing throws.
+        /// </summary>
+        public LanguageCode(string code2, string code3, string englishName, Language language)
+        {
+            byte bval1 = (byte)code3[0];
+            byte bval2 = (byte)code3[1];
+            byte bval3 = (byte)code3[2];
+
+            // Each letter minus 0x60 gives 5 bits, so lowercase a to z map to 1 to 26, e.g. "eng"
+            // gives (5<<10)|(14<<5)|7 = 5575. Other characters can spill outside their 5 bits.
+            int val = ((bval1 - 0x60) << 10) |
+                      ((bval2 - 0x60) << 5) |
+                      ((bval3 - 0x60));
+
+            this.Code15Bit = (ushort)val;
+            this.Code2 = code2;
+            this.Code3 = code3;
+            this.EnglishName = englishName;
+            this.Language = language;
+        }
+    }
+}

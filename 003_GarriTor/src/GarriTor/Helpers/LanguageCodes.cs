@@ -1,0 +1,204 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace GarriTor.Helpers
+{
+    public static class LanguageCodes
+    {
+        /// <summary>
+        /// Each row holds a short code, a three-letter code, a numeric code given as text, and the
+        /// language it maps to. Some languages have more than one row, with alternate three-letter
+        /// codes, and some codes are shared by several languages. Each lookup below scans the whole
+        /// list and uses Single, so row order never changes which row is returned. A new row that
+        /// repeats a language, a three-letter code or a numeric code already present makes the
+        /// matching lookup throw rather than pick one.
+        /// </summary>
+        private static readonly List<LanguageCode> Codes = new List<LanguageCode>
+        {
+            new LanguageCode("AR", "ARA", "20480", Language.Arabic),
+            new LanguageCode("BG", "BUL", "16393", Language.Bulgarian),
+            new LanguageCode("CA", "CAT", "3", Language.Catalan),
+            new LanguageCode("ZH", "CHI", "2052", Language.Chinese_Simplified),
+            new LanguageCode("CZ", "CZK", "5", Language.Czech),
+            new LanguageCode("CZ", "CES", "5", Language.Czech),
+            new LanguageCode("DA", "DAN", "6", Language.Danish),
+            new LanguageCode("DE", "DEU", "1031", Language.German),
+            new LanguageCode("DE", "GER", "1031", Language.German),
+            new LanguageCode("EL", "ELL", "8", Language.Greek),
+            new LanguageCode("EL", "GRE", "8", Language.Greek),
+            new LanguageCode("EN", "ENG", "1033", Language.English),
+            new LanguageCode("ES", "SPA", "1034", Language.Spanish),
+            new LanguageCode("FI", "FIN", "11", Language.Finnish),
+            new LanguageCode("FR", "FRE", "1036", Language.French),
+            new LanguageCode("FR", "FRA", "1036", Language.French),
+            new LanguageCode("HE", "HEB", "13", Language.Hebrew),
+            new LanguageCode("HU", "HUN", "14", Language.Hungarian),
+            new LanguageCode("IS", "ISL", "15", Language.Icelandic),
+            new LanguageCode("IT", "ITA", "16", Language.Italian),
+            new LanguageCode("JP", "JPN", "17", Language.Japanese),
+            new LanguageCode("KO", "KOR", "18", Language.Korean),
+            new LanguageCode("NL", "NLD", "19", Language.Dutch),
+            new LanguageCode("NL", "DUT", "19", Language.Dutch),
+            new LanguageCode("NO", "NOR", "20", Language.Norwegian),
+            new LanguageCode("PL", "POL", "21", Language.Polish),
+            new LanguageCode("PT", "POR", "22", Language.Portuguese),
+            new LanguageCode("RM", "ROH", "23", Language.Romansh),
+            new LanguageCode("RO", "RON", "24", Language.Romanian),
+            new LanguageCode("RU", "RUS", "49177", Language.Russian),
+            new LanguageCode("HR", "HRV", "26", Language.Croatian),
+            new LanguageCode("SK", "SLK", "27", Language.Slovak),
+            new LanguageCode("SQ", "SQI", "28", Language.Albanian),
+            new LanguageCode("SV", "SWE", "29", Language.Swedish),
+            new LanguageCode("TH", "THA", "30", Language.Thai),
+            new LanguageCode("TR", "TUR", "31", Language.Turkish),
+            new LanguageCode("UR", "URD", "32", Language.Urdu),
+            new LanguageCode("ID", "IND", "33", Language.Indonesian),
+            new LanguageCode("UK", "UKR", "34", Language.Ukrainian),
+            new LanguageCode("BE", "BEL", "35", Language.Belarusian),
+            new LanguageCode("SL", "SLV", "36", Language.Slovenian),
+            new LanguageCode("ET", "EST", "37", Language.Estonian),
+            new LanguageCode("LV", "LAV", "38", Language.Latvian),
+            new LanguageCode("LT", "LIT", "39", Language.Lithuanian),
+            new LanguageCode("TG", "TGK", "40", Language.Tajik),
+            new LanguageCode("FA", "FAS", "41", Language.Persian),
+            new LanguageCode("VI", "VIT", "42", Language.Vietnamese),
+            new LanguageCode("HY", "HYE", "43", Language.Armenian),
+            new LanguageCode("AZ", "AZE", "150524", Language.Azeri),
+            new LanguageCode("EU", "EUS", "45", Language.Basque),
+            new LanguageCode("HSB", "HSB", "46", Language.Upper_Sorbian),
+            new LanguageCode("MK", "MKD", "47", Language.Macedonian_FYROM),
+            new LanguageCode("ST", "SOT", "50", Language.Setswana),
+            new LanguageCode("XH", "XHO", "52", Language.isiXhosa),
+            new LanguageCode("ZU", "ZUL", "53", Language.isiZulu),
+            new LanguageCode("AF", "AFK", "54", Language.Afrikaans),
+            new LanguageCode("KA", "KAT", "55", Language.Georgian),
+            new LanguageCode("FO", "FOS", "56", Language.Faroese),
+            new LanguageCode("HI", "HIN", "57", Language.Hindi),
+            new LanguageCode("MT", "MLT", "58", Language.Maltese),
+            new LanguageCode("SE", "SMI", "59", Language.Sami_Northern),
+            new LanguageCode("GA", "IRE", "60", Language.Irish),
+            new LanguageCode("MS", "MSA", "62574", Language.Malay),
+            new LanguageCode("KK", "KAZ", "63", Language.Kazakh),
+            new LanguageCode("KY", "KIR", "64", Language.Kyrgyz),
+            new LanguageCode("SW", "SWK", "65", Language.Kiswahili),
+            new LanguageCode("TK", "TKM", "66", Language.Turkmen),
+            new LanguageCode("UZ", "UZB", "67", Language.Uzbek),
+            new LanguageCode("TT", "TTT", "68", Language.Tatar),
+            new LanguageCode("BN", "BEN", "69", Language.Bengali),
+            new LanguageCode("PA", "PAN", "70", Language.Punjabi),
+            new LanguageCode("GU", "GUJ", "71", Language.Gujarati),
+            new LanguageCode("OR", "ORI", "72", Language.Oriya),
+            new LanguageCode("TA", "TAM", "73", Language.Tamil),
+            new LanguageCode("TE", "TEL", "74", Language.Telugu),
+            new LanguageCode("KN", "KAN", "75", Language.Kannada),
+            new LanguageCode("ML", "MAL", "76", Language.Malayalam),
+            new LanguageCode("AS", "ASM", "77", Language.Assamese),
+            new LanguageCode("MR", "MAR", "78", Language.Marathi),
+            new LanguageCode("SA", "SAN", "79", Language.Sanskrit),
+            new LanguageCode("MN", "MON", "80", Language.Mongolian),
+            new LanguageCode("BO", "BOD", "81", Language.Tibetan),
+            new LanguageCode("CY", "CYM", "82", Language.Welsh),
+            new LanguageCode("KM", "KHM", "83", Language.Khmer),
+            new LanguageCode("LO", "LAO", "84", Language.Lao),
+            new LanguageCode("GL", "GLG", "86", Language.Galician),
+            new LanguageCode("KOK", "KOK", "87", Language.Konkani),
+            new LanguageCode("SYR", "SYR", "90", Language.Syriac),
+            new LanguageCode("SI", "SIN", "91", Language.Sinhala),
+            new LanguageCode("IU", "IKU", "93", Language.Inuktitut),
+            new LanguageCode("AM", "AMH", "94", Language.Amharic),
+            new LanguageCode("TZM", "TZM", "95", Language.Tamazight),
+            new LanguageCode("NE", "NEP", "97", Language.Nepali),
+            new LanguageCode("FY", "FYW", "98", Language.Frisian),
+            new LanguageCode("PS", "PAP", "99", Language.Pashto),
+            new LanguageCode("FIL", "FIL", "100", Language.Filipino),
+            new LanguageCode("DIV", "DIV", "101", Language.Divehi),
+            new LanguageCode("HA", "HAU", "104", Language.Hausa),
+            new LanguageCode("YO", "YBA", "106", Language.Yoruba),
+            new LanguageCode("QU", "QUT", "107", Language.Quechua),
+            new LanguageCode("NSO", "NSO", "108", Language.Sesotho_sa_Leboa),
+            new LanguageCode("BA", "BAS", "109", Language.Bashkir),
+            new LanguageCode("LB", "LTZ", "110", Language.Luxembourgish),
+            new LanguageCode("KL", "KAL", "111", Language.Greenlandic),
+            new LanguageCode("IG", "IBO", "112", Language.Igbo),
+            new LanguageCode("II", "III", "120", Language.Yi),
+            new LanguageCode("ARN", "ARN", "122", Language.Mapudungun),
+            new LanguageCode("MOS", "MOS", "124", Language.Mohawk),
+            new LanguageCode("BR", "BEB", "126", Language.Breton),
+            new LanguageCode("IV", "IVL", "127", Language.Invariant_Language_Invariant_Country),
+            new LanguageCode("UG", "UYG", "128", Language.Uyghur),
+            new LanguageCode("MI", "MRI", "129", Language.Maori),
+            new LanguageCode("OC", "OCI", "130", Language.Occitan),
+            new LanguageCode("CO", "COS", "131", Language.Corsican),
+            new LanguageCode("GSW", "GSW", "132", Language.Alsatian),
+            new LanguageCode("SAH", "SAH", "133", Language.Yakut),
+            new LanguageCode("QUT", "QUT", "134", Language.Kuiche),
+            new LanguageCode("RW", "RWK", "135", Language.Kinyarwanda),
+            new LanguageCode("WO", "WOF", "136", Language.Wolof),
+            new LanguageCode("PRS", "PRS", "140", Language.Dari),
+            new LanguageCode("GD", "GLA", "145", Language.Scottish_Gaelic),
+            new LanguageCode("BS", "BSB", "25626", Language.Bosnian_Cyrillic),
+            new LanguageCode("BS", "BSL", "30746", Language.Bosnian_Latin),
+            new LanguageCode("SR", "SRB", "27674", Language.Serbian_Cyrillic),
+            new LanguageCode("SR", "SRB", "28698", Language.Serbian_Latin),
+            new LanguageCode("SMN", "SMN", "9274", Language.Sami_Inari),
+            new LanguageCode("AZ", "AZE", "29740", Language.Azeri_Cyrillic),
+            new LanguageCode("SMS", "SMS", "8251", Language.Sami_Skolt),
+            new LanguageCode("ZH", "CHI", "31748", Language.Chinese),
+            new LanguageCode("ZH", "ZHO", "31748", Language.Chinese),
+            new LanguageCode("NN", "NYN", "2068", Language.Norwegian_Nynorsk),
+            new LanguageCode("BS", "BSL", "5146", Language.Bosnian),
+            new LanguageCode("AZ", "AZE", "30764", Language.Azeri_Latin),
+            new LanguageCode("SMJ", "SMJ", "31803", Language.Sami_Southern),
+            new LanguageCode("UZ", "UZB", "29782", Language.Uzbek_Cyrillic),
+            new LanguageCode("MN", "MON", "26690", Language.Mongolian_Cyrillic),
+            new LanguageCode("IU", "IKU", "29788", Language.Inuktitut_Syllabics),
+            new LanguageCode("ZH", "CHI", "31764", Language.Chinese_Traditional),
+            new LanguageCode("NO", "NOR", "2086", Language.Norwegian_Bokmål),
+            new LanguageCode("SR", "SRB", "25626", Language.Serbian),
+            new LanguageCode("TG", "TGK", "29798", Language.Tajik_Cyrillic),
+            new LanguageCode("DSB", "DSB", "11278", Language.Lower_Sorbian),
+            new LanguageCode("SMA", "SMA", "30779", Language.Sami_Lule),
+            new LanguageCode("UZ", "UZB", "29764", Language.Uzbek_Latin),
+            new LanguageCode("MN", "MON", "30800", Language.Mongolian_Traditional_Mongolian),
+            new LanguageCode("IU", "IKU", "30812", Language.Inuktitut_Latin),
+            new LanguageCode("TZM", "TZM", "31838", Language.Tamazight_Latin),
+            new LanguageCode("HA", "HAU", "26728", Language.Hausa_Latin),
+            new LanguageCode("ZH", "CHI", "31772", Language.Chinese_Simplified_Legacy),
+            new LanguageCode("ZH", "CHI", "31796", Language.Chinese_Traditional_Legacy),
+            new LanguageCode("KOK", "KOK", "42392", Language.Undetermined),
+        };
+
+        /// <summary>
+        /// NoInlining makes the runtime keep this method as its own call and frame rather than
+        /// folding it into callers.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static LanguageCode Find(Language language)
+        {
+            // Precondition: exactly one row has this language. Single throws
+            // InvalidOperationException both when no row matches and when two or more rows match,
+            // so this never returns null.
+            return Codes.Single(c => c.Language == language);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static LanguageCode FindByCode3(string code)
+        {
+            // Any is checked first so that a code with no row gives null instead of an exception.
+            // Single then still throws if two or more rows share the code, so null means only "no
+            // row", never "ambiguous". The match uses string ==, which is ordinal and
+            // case-sensitive: "eng" does not find the "ENG" row. A null code finds nothing unless
+            // some row's Code3 is null. The list is scanned twice when there is a match.
+            return Codes.Any(c => c.Code3 == code) ? Codes.Single(c => c.Code3 == code) : null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static LanguageCode FindByCode15Bit(ushort code)
+        {
+            // Same pattern as FindByCode3: null when no row has this numeric code, and an
+            // exception from Single when two or more rows share it. The parameter is a ushort, so
+            // callers can only pass values from 0 to 65535.
+            return Codes.Any(c => c.Code15Bit == code) ? Codes.Single(c => c.Code15Bit == code) : null;
+        }
+    }
+}

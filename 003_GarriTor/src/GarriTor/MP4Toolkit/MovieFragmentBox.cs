@@ -1,0 +1,11 @@
+namespace GarriTor.MP4Toolkit
+{
+    public class MovieFragmentBox : Box
+    {
+        public MovieFragmentBox(Box box)
+            : base(box)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace GarriTor.MP4Toolkit
+{
+    public class MovieFragmentRandomAccessOffsetBox : FullBox
+    {
+        public uint MfraSize;
+
+        public MovieFragmentRandomAccessOffsetBox(Box box)
+            : base(box)
+        {
+            MfraSize = reader.ReadUint();
+        }
+    }
+}

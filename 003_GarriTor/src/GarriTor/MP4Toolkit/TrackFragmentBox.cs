@@ -1,0 +1,11 @@
+namespace GarriTor.MP4Toolkit
+{
+    public class TrackFragmentBox : Box
+    {
+        public TrackFragmentBox(Box box)
+            : base(box)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace GarriTor.Onvif.Device
+{
+    [GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public class DateTimeRange : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private System.DateTime fromField;
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private System.DateTime untilField;
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private System.Xml.XmlElement[] anyField;
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private System.Xml.XmlAttribute[] anyAttrField;
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
+        private System.ComponentModel.PropertyChangedEventHandler propertyChangedField;
+        
+        [XmlElementAttribute(Order=0)]
+        public System.DateTime From {
+            get {
+                return this.fromField;
+            }
+            set {
+                this.fromField = value;
+                this.RaisePropertyChanged("From");
+            }
+        }
+        
+        [XmlElementAttribute(Order=1)]
+        public System.DateTime Until {
+            get {
+                return this.untilField;
+            }
+            set {
+                this.untilField = value;
+                this.RaisePropertyChanged("Until");
+            }
+        }
+        
+        [XmlAnyElementAttribute(Order=2)]
+        public System.Xml.XmlElement[] Any {
+            get {
+                return this.anyField;
+            }
+            set {
+                this.anyField = value;
+                this.RaisePropertyChanged("Any");
+            }
+        }
+        
+        [XmlAnyAttributeAttribute()]
+        public System.Xml.XmlAttribute[] AnyAttr {
+            get {
+                return this.anyAttrField;
+            }
+            set {
+                this.anyAttrField = value;
+                this.RaisePropertyChanged("AnyAttr");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+                System.ComponentModel.PropertyChangedEventHandler handler0 = this.propertyChangedField;
+                System.ComponentModel.PropertyChangedEventHandler previous;
+                do {
+                    previous = handler0;
+                    System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(previous, value)));
+                    handler0 = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, combined, previous);
+                }
+                while ((object)handler0 != previous);
+            }
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler handler1 = this.propertyChangedField;
+                System.ComponentModel.PropertyChangedEventHandler previous;
+                do {
+                    previous = handler1;
+                    System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(previous, value)));
+                    handler1 = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, combined, previous);
+                }
+                while ((object)handler1 != previous);
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChangedField;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,66 @@
+namespace GarriTor.Onvif.Display
+{
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System.Runtime.CompilerServices;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System;
+    [Serializable]
+    [GeneratedCode("System.Xml", "4.7.2046.0")]
+    [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
+    [DesignerCategory("code")]
+    [DebuggerStepThrough]
+    public class Vector1D : INotifyPropertyChanged
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        private float xField;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        private string spaceField;
+        [XmlAttribute]
+        public float x
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.xField;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                this.xField = value;
+                this.RaisePropertyChanged(Base64Stuff19.Decode64(88168));
+            }
+        }
+        [XmlAttribute(DataType = "anyURI")]
+        public string space
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.spaceField;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                this.spaceField = value;
+                this.RaisePropertyChanged(Base64Stuff19.Decode64(88180));
+            }
+        }
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            var handler = this.PropertyChanged;
+            if ((handler != null))
+            {
+                handler(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

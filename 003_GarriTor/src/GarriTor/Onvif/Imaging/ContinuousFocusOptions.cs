@@ -1,0 +1,50 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml;
+using System.Xml.Serialization;
+using System.Runtime.CompilerServices;
+
+namespace GarriTor.Onvif.Imaging
+{
+    [GeneratedCode("System.Xml", "4.7.2046.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
+    [Serializable()]
+    public class ContinuousFocusOptions : INotifyPropertyChanged
+    {
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private FloatRange speedField;
+
+        [XmlElement(Order = 0)]
+        public FloatRange Speed
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return speedField;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                speedField = value;
+                RaisePropertyChanged(StringDecoder.Decode(93412));
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChangedEventHandler = PropertyChanged;
+            if (propertyChangedEventHandler != null)
+            {
+                propertyChangedEventHandler(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

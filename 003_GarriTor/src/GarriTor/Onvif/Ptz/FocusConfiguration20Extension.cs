@@ -1,0 +1,55 @@
+using System.Xml.Serialization;
+using System;
+using System.ComponentModel;
+namespace GarriTor.Onvif.Ptz {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.onvif.org/ver10/schema")]
+    public class FocusConfiguration20Extension : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private System.Xml.XmlElement[] anyField;
+        
+        private System.ComponentModel.PropertyChangedEventHandler propertyChangedField;
+        
+        [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
+        public System.Xml.XmlElement[] Any {
+            get { return anyField; }
+            set {
+                anyField = value;
+                RaisePropertyChanged("Any");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            add {
+                System.ComponentModel.PropertyChangedEventHandler current;
+                System.ComponentModel.PropertyChangedEventHandler original;
+                current = this.propertyChangedField;
+                do {
+                    original = current;
+                    System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(original, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, combined, original);
+                } while ((object.ReferenceEquals(current, original) != true));
+            }
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler current;
+                System.ComponentModel.PropertyChangedEventHandler original;
+                current = this.propertyChangedField;
+                do {
+                    original = current;
+                    System.ComponentModel.PropertyChangedEventHandler combined = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(original, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, combined, original);
+                } while ((object.ReferenceEquals(current, original) != true));
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler changed = this.propertyChangedField;
+            if ((changed != null)) {
+                changed(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace GarriTor.Onvif.Search {
+    using System.Xml.Serialization;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="FindPTZPositionResponse", WrapperNamespace="http://www.onvif.org/ver10/search/wsdl", IsWrapped=true)]
+    public class FindPTZPositionResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/search/wsdl", Order=0)]
+        public string SearchToken;
+        
+        public FindPTZPositionResponse() {
+        }
+        
+        public FindPTZPositionResponse(string SearchToken) {
+            this.SearchToken = SearchToken;
+        }
+    }
+}

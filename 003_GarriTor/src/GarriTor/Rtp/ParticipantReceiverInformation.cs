@@ -1,0 +1,103 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using GarriTor.Rtp.Jitter;
+
+namespace GarriTor.Rtp
+{
+    /// <summary>
+    /// Per-source receive statistics, used to build RTCP receiver reports.
+    /// </summary>
+    public class ParticipantReceiverInformation
+    {
+        public long ByteCount;
+        public uint ExtendedSequence;
+        public InterArrivalJitter InterArrivalJitter;
+        public long PacketCount;
+        public RtcpSenderReport RecentSenderReport;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int ssrc;
+
+        public int Ssrc
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return ssrc;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ssrc = value;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Update(RtpPacket packet)
+        {
+            PacketCount++;
+            ByteCount += packet.DataSize;
+            // Jitter has to be fed in arrival order, since each packet updates the running
+            // estimate.
+            InterArrivalJitter.Calculate(packet);
+            Ssrc = packet.Ssrc;
+            // This stores the raw sequence number each time, so it reflects the latest packet, not
+            // the highest one seen.
+            ExtendedSequence = packet.SequenceNumber;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Update(RtcpCompoundPacket compound)
+        {
+            if (compound.Contains(RtcpType.SenderReport))
+            {
+                // Only the newest sender report is kept. It is the basis for the LSR and DLSR
+                // fields.
+                RecentSenderReport = compound.Find(RtcpType.SenderReport) as RtcpSenderReport;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public RtcpCompoundPacket GenerateReceiverReport()
+        {
+            var compound = new RtcpCompoundPacket();
+            var receiverReport = new RtcpReceiverReport
+            {
+                Ssrc = (uint) Ssrc
+            };
+
+            var block = new RtcpReportBlock
+            {
+                CumulativePacketLost = 0,
+                FractionLost = 0,
+                DelayLastSr = 0,
+                ExtendedHighestSequenceNumberReceived = ExtendedSequence,
+                InterArrivalJitter = (uint) InterArrivalJitter.CurrentJitter,
+                Ssrc = Ssrc
+            };
+
+            if (RecentSenderReport != null)
+            {
+                block.LastSrTimestamp = RecentSenderReport.RtpTimestamp;
+                var delay = DateTime.UtcNow.Subtract(RecentSenderReport.CreationTime);
+                // DLSR is measured in units of 1/65536 second. For example, a 0.5 s delay gives
+                // 32768.
+                block.DelayLastSr = (uint) (delay.TotalSeconds*65536);
+            }
+
+            receiverReport.ReportBlocks.Add(block);
+            compound.AddPacket(receiverReport);
+
+            return compound;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ParticipantReceiverInformation()
+        {
+            InterArrivalJitter = new InterArrivalJitter();
+        }
+    }
+}

@@ -1,0 +1,153 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace GarriTor.Rtsp
+{
+    public static class ParserHelper
+    {
+        public static string CarriageReturnLineFeed
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return CarriageReturn + LineFeed;
+            }
+        }
+
+        public static char CarriageReturnChar
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return '\r';
+            }
+        }
+
+        public static char LineFeedChar
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return '\n';
+            }
+        }
+
+        public static string CarriageReturn
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return "\r";
+            }
+        }
+
+        public static string LineFeed
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return "\n";
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string NextStringByToken(string stringToSearch, ref int offset, string token)
+        {
+            if (stringToSearch == null)
+            {
+                return null;
+            }
+            if (stringToSearch.Length == 0)
+            {
+                return "";
+            }
+            if (offset >= stringToSearch.Length)
+            {
+                return "";
+            }
+            var num = stringToSearch.IndexOf(token, offset, StringComparison.Ordinal);
+            if (num == -1)
+            {
+                var result = stringToSearch.Substring(offset, stringToSearch.Length - offset);
+                offset = stringToSearch.Length;
+                return result;
+            }
+            var result2 = stringToSearch.Substring(offset, num - offset);
+            offset = num + 1;
+            return result2;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string FindKeyValue(string stringToSearch, ref int offset, string key, string terminatedBy)
+        {
+            do
+            {
+                if (stringToSearch == null)
+                {
+                    return "";
+                }
+                if (stringToSearch.Length == 0)
+                {
+                    return "";
+                }
+                var num = stringToSearch.IndexOf(key, offset, StringComparison.Ordinal);
+                if (num == -1 || num + 1 == stringToSearch.Length || num + key.Length >= stringToSearch.Length)
+                {
+                    return "";
+                }
+                offset = num + key.Length;
+            }
+            while (stringToSearch[offset] != '=');
+            offset += 1;
+            return NextStringByToken(stringToSearch, ref offset, terminatedBy);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string FindKeyValue(string stringToSearch, ref int offset, string key)
+        {
+            return FindKeyValue(stringToSearch, ref offset, key, CarriageReturn);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string FindKeyValue(string stringToSearch, string key)
+        {
+            var offset = 0;
+            return FindKeyValue(stringToSearch, ref offset, key);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string StripStringFromTerminationCharacters(string stringToStrip)
+        {
+            var num = stringToStrip.IndexOf(CarriageReturnChar);
+            var num2 = stringToStrip.IndexOf(LineFeedChar);
+            if (num == -1 && num2 == -1)
+            {
+                return stringToStrip;
+            }
+            var num3 = num;
+            if (num2 != -1 && (num == -1 || num2 < num))
+            {
+                num3 = num2;
+            }
+            return num3 == -1 ? stringToStrip : stringToStrip.Substring(0, num3);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool IsCarriageReturnLineFeed(char token)
+        {
+            return token == '\n';
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string TrimBy(string inputString, string tokens)
+        {
+            return inputString.Trim(tokens.ToCharArray());
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string Quote(string inputString)
+        {
+            return "\"" + inputString + "\"";
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Text;
+
+namespace GarriTor.Encoder
+{
+    /// <summary>
+    /// Bitrate modes, numbered implicitly from zero.
+    /// </summary>
+    public enum BitrateModes
+    {
+        CONSTANT_BITRATE,
+        VARIABLE_BITRATE
+    };
+}

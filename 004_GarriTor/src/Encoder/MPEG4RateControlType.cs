@@ -1,0 +1,14 @@
+using System.Text;
+
+namespace GarriTor.Encoder
+{
+    /// <summary>
+    /// The values are explicit, with no 1.
+    /// </summary>
+    public enum MPEG4RateControlType
+    {
+        ConstantQuality = 0,
+
+        ConstantBitrate = 2
+    }
+}

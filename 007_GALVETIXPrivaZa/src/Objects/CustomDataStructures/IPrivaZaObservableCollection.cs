@@ -1,0 +1,10 @@
+namespace GALVETIX.PrivaZa.Objects.CustomDataStructures
+{
+    /// <summary>
+    /// Adds no members. ValidateUniqueName checks a parent against this type.
+    /// </summary>
+    public interface IPrivaZaObservableCollection<T> : IPrivaZaBaseCollection<T>
+    {
+
+    }
+}
