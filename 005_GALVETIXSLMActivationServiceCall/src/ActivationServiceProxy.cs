@@ -206,11 +206,7 @@ namespace GALVETIX.SLM.ActivationServiceCaller
             }
         }
 
-        /// <summary>
-        /// async void: callers cannot await this, and an exception rethrown here cannot be caught
-        /// by the caller. It is raised on the captured context instead.
-        /// </summary>
-        public async void CheckDeviceSerialNumbersAsync(List<byte[]> devicesInfo)
+        public async Task CheckDeviceSerialNumbersAsync(List<byte[]> devicesInfo)
         {
             try
             {
