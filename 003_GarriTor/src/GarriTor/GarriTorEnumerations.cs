@@ -144,8 +144,26 @@ namespace GarriTor
 
         #region AV1
         // VIDEO
-        Av1
+        Av1,
         #endregion
+
+        // Names of the previous version, kept for its callers.
+        VP8 = Vp8,
+        VP6 = Vp6,
+        VP6A = Vp6A,
+        MP3 = Mp3,
+        AAC = Aac,
+        AC3 = Ac3,
+        DTS = Dts,
+        MicrosoftFCC = MicrosoftFcc,
+        MPEG4V = Mpeg4V,
+        MJPEG = Mjpeg,
+        AMR = Amrnb,
+        AMRWB = Amrwb,
+        AMRWBE = Amrwbe,
+        Speex = SpeexNb,
+        G729 = G729A,
+        LPCM = Pcm
     }
 
     /// <summary>
@@ -162,7 +180,11 @@ namespace GarriTor
         UnableToDetermineOutputFormat,
         HardwareNotSupported,
         UnknownResult,
-        Deferred
+        Deferred,
+        InitializationFailed,
+
+        // Name of the previous version.
+        Pending = Deferred
     }
 
     // Helper enums
@@ -183,7 +205,10 @@ namespace GarriTor
     public enum H265DecoderSpecificDataInputType
     {
         FromSpsPpsVpsNal = 0,
-        FromHevcConfigurationRecord
+        FromHevcConfigurationRecord,
+
+        // Name of the previous version.
+        FromSpsPpsNal = FromSpsPpsVpsNal
     }
 
     public enum MediaContentType
@@ -228,6 +253,11 @@ namespace GarriTor
         Ok,
         StreamEnd,
         InsufficientData,
+
+        // Names of the previous version.
+        TRACK_OK = Ok,
+        TRACK_EOS = StreamEnd,
+        TRACK_STREAM_END = StreamEnd
     }
 
     public enum VideoFrameType

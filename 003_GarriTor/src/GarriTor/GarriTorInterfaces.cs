@@ -50,29 +50,31 @@ namespace GarriTor
 
     namespace Additional.Plugins
     {
-        using GarriTor.Encoder;
-        using GarriTor.Decoder;
-
         public enum MediaSuiteExtensionVendor
         {
             Amd,
             Nvidia,
             Intel,
             Software,
-            Generic
+            Generic,
+            GarriTor
         }
 
         public enum MediaSuiteExtensionOperationDomain
         {
             Protocol,
             Video,
-            Audio
+            Audio,
+            Media,
+            Codec,
+            Encode
         }
 
         public enum MediaSuiteExtensionOperationType
         {
             Encoder,
-            Decoder
+            Decoder,
+            Convert
         }
 
         public interface IMediaSuiteModuleInfo
@@ -86,25 +88,18 @@ namespace GarriTor
             string Implements { get; }
         }
 
+        /// <summary>
+        /// Marks a plug-in module; its metadata has the members of IMediaSuiteModuleInfo.
+        /// </summary>
+        public interface IMediaSuiteModuleExtension
+        {
+        }
+
         // Codec API
 
         public interface ICodecModule : IMediaSuiteModuleExtension
         {
             ITransform CreateInstance();
-        }
-
-        /// <summary>
-        /// This redeclares CreateInstance with a narrower return type, so it hides the ICodecModule
-        /// member. An implementation has to provide both.
-        /// </summary>
-        public interface IVideoDecoderModule : ICodecModule, IMediaSuiteModuleExtension
-        {
-            IVideoDecoderBase CreateInstance();
-        }
-
-        public interface IVideoEncoderModule : ICodecModule, IMediaSuiteModuleExtension
-        {
-            IVideoEncoderBase CreateInstance();
         }
     }
 }

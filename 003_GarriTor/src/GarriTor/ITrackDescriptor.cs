@@ -22,5 +22,13 @@ namespace GarriTor
         public int SampleFrequency { get; set; }
 
         public DecoderSpecificData DecoderSpecificData { get; set; }
+
+        /// <summary>
+        /// This descriptor as the given descriptor kind, or null when it is another kind.
+        /// </summary>
+        public T As<T>() where T : ITrackDescriptor
+        {
+            return this as T;
+        }
     }
 }

@@ -9,11 +9,11 @@ namespace GarriTor
     {
         private const int BufferSize = 10000;
         private System.Threading.Semaphore available;
-        private GarriTor.Rtsp.Extensions.MediaParser.ParserState state;
+        private ParserState state;
 
         public InjectableStream()
         {
-            this.state = new Rtsp.Extensions.MediaParser.ParserState();
+            this.state = new ParserState();
             this.state.cpn = new MediaBuffer<byte>(BufferSize);
             this.state.Ⴃ = new Queue<MediaBuffer<byte>>();
             // The semaphore count equals the number of queued blocks with unread bytes; a reader
@@ -79,7 +79,7 @@ namespace GarriTor
 
         public override Int32 ReadByte()
         {
-            if (!GarriTor.Container.FLVReader.WaitForHandle<System.Threading.WaitHandle>(this.available, 390, 430))
+            if (!this.available.WaitOne())
                 return (-1);
 
             MediaBuffer<byte> current = this.state.Ⴃ.Peek();
@@ -115,7 +115,7 @@ namespace GarriTor
 
             while (remaining > 0)
             {
-                if (!GarriTor.Container.FLVReader.WaitForHandle<System.Threading.WaitHandle>(this.available, 463, 487))
+                if (!this.available.WaitOne())
                     return (-1);
 
                 MediaBuffer<byte> current = this.state.Ⴃ.Peek();
@@ -124,7 +124,7 @@ namespace GarriTor
                 if (current.Buffer.Count < remaining)
                     chunk = current.Buffer.Count;
 
-                GarriTor.Network.UPnpServiceEndpoint.Ⴓ<System.Array, System.Array>(current.Buffer.Array, current.Buffer.Offset, buffer, position, chunk, 432, 451);
+                Array.Copy(current.Buffer.Array, current.Buffer.Offset, buffer, position, chunk);
 
                 position += chunk;
                 remaining -= chunk;
@@ -161,7 +161,7 @@ namespace GarriTor
 
         public void WriteWholeBuffer(System.Byte[] buffer)
         {
-            global::Support.TextParser.WriteToStream<System.IO.Stream>(this, buffer, 0, buffer.Length, 367, 256);
+            this.Write(buffer, 0, buffer.Length);
         }
 
         public override void Write(System.Byte[] buffer, System.Int32 offset, System.Int32 count)
@@ -196,11 +196,23 @@ namespace GarriTor
                     this.state.Ⴃ.Enqueue(this.state.cpn);
                 }
 
-                global::Support.SemaphoreHelper.Ⴍ<System.Threading.Semaphore>(this.available, '\u031b', 892);
+                this.available.Release();
                 // A fresh block is made for further writes because the queued one now belongs to
                 // readers.
                 this.state.cpn = new MediaBuffer<byte>(BufferSize);
             }
+        }
+
+        /// <summary>
+        /// The block being filled (cpn), the full blocks waiting for readers (Ⴃ), the length (Ⴄ)
+        /// and the position (Ⴈ).
+        /// </summary>
+        private sealed class ParserState
+        {
+            internal MediaBuffer<byte> cpn;
+            internal Queue<MediaBuffer<byte>> Ⴃ;
+            internal Int64 Ⴄ;
+            internal Int64 Ⴈ;
         }
 
         internal sealed class TimerState

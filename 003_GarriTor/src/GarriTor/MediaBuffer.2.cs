@@ -1,5 +1,4 @@
 using System;
-using GarriTor.MP4Toolkit;
 
 namespace GarriTor
 {
@@ -9,7 +8,17 @@ namespace GarriTor
 
         int _locks = 0;
 
-        MovieFragmentRandomAccessBox.SyncState _bc;
+        SyncState _bc;
+
+        /// <summary>
+        /// The buffer's gate and its state after the last attempt to take it.
+        /// </summary>
+        struct SyncState
+        {
+            internal System.Threading.Semaphore Gate;
+            internal bool IsReady;
+            internal int Count;
+        }
 
         protected MediaBuffer()
         {

@@ -47,6 +47,18 @@ namespace GarriTor
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		public MediaBuffer(int size)
+			: this(new OffsetBuffer<T>(size))
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public MediaBuffer(T[] array)
+			: this(new OffsetBuffer<T>(array))
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public MediaBuffer(T[] array, TimeSpan startTime, TimeSpan endTime)
 		{
 			EndTime = TimeSpan.Zero;

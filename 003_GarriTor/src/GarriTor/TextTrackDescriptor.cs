@@ -1,3 +1,4 @@
+using GarriTor.Helpers.Language;
 using GarriTor.Helpers;
 
 namespace GarriTor

@@ -1,4 +1,3 @@
-using GarriTor.Encoder;
 using GarriTor.Helpers;
 
 namespace GarriTor
@@ -17,7 +16,7 @@ namespace GarriTor
     ///         chance to fix it before muxing fails.
     ///     </para>
     /// </summary>
-    public class TrackInfo
+    public partial class TrackInfo
     {
         /// <summary>
         ///     Initializes a new instance of the <see cref="TrackInfo" /> class.
@@ -53,38 +52,6 @@ namespace GarriTor
                 case MediaContentType.Dvd:
                     break;
             }
-        }
-
-        /// <summary>
-        /// Chains to the Video constructor first, so Media is already a VideoTrackDescriptor when
-        /// the encoder settings are copied in.
-        /// </summary>
-        public TrackInfo(VideoEncoderConfiguration videoEncoderConfig) : this(MediaContentType.Video)
-        {
-            Codec = videoEncoderConfig.Codec;
-            // Width and Height come from the encoder input size, not a resized output size.
-            var vd = Media.As<VideoTrackDescriptor>();
-            vd.Bitrate = videoEncoderConfig.Bitrate;
-            vd.Width = videoEncoderConfig.InputWidth;
-            vd.Height = videoEncoderConfig.InputHeight;
-            vd.Framerate = videoEncoderConfig.InputFramerate;
-            vd.DecoderSpecificData = videoEncoderConfig.DecoderSpecificData;
-        }
-
-        /// <summary>
-        /// Chains to the Audio constructor first, so Media is already an AudioTrackDescriptor
-        /// before the cast.
-        /// </summary>
-        public TrackInfo(AudioEncoderConfiguration audioEncoderConfig) : this(MediaContentType.Audio)
-        {
-            Codec = audioEncoderConfig.Codec;
-            var ad = Media.As<AudioTrackDescriptor>();
-            ad.Bitrate = audioEncoderConfig.Bitrate;
-            ad.BitsPerSample = audioEncoderConfig.BitsPerSample;
-            ad.Channels = audioEncoderConfig.Channels;
-            ad.DecoderSpecificData = audioEncoderConfig.DecoderSpecificData;
-            // The encoder Samplerate is stored in the base SampleFrequency property.
-            ad.SampleFrequency = audioEncoderConfig.Samplerate;
         }
 
         /// <summary>

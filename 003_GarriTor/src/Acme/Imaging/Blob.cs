@@ -5,6 +5,7 @@ namespace Acme.Imaging
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Runtime.CompilerServices;
+    using GarriTor.Imaging;
 
     /// <summary>
     /// One connected region, holding its normalized label as Id, its pixel mask and its bounding

@@ -5,6 +5,7 @@ namespace Acme.Imaging
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Runtime.CompilerServices;
+    using GarriTor;
 
     /// <summary>
     /// Two-pass connected-component labeling: pixels brighter than Threshold are labeled, neighbour

@@ -3,6 +3,7 @@ namespace Acme.Imaging
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Runtime.CompilerServices;
+    using GarriTor.Imaging;
 
     /// <summary>
     /// Corners are kept as two points, Top holding the smaller X and Y and Bottom the larger; Width

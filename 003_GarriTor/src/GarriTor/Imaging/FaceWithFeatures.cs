@@ -1,3 +1,4 @@
+using Acme.Imaging;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
