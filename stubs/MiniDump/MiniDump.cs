@@ -1,7 +1,6 @@
 // Stand-in for the Windows minidump writer (dbghelp.dll MiniDumpWriteDump), which is not available under Mono.
 // Instead of a binary dump of the process memory it writes a text snapshot of the process to the same path:
-// process id and name, start time, memory, the managed stack of the calling thread, the native threads and
-// the loaded assemblies.
+// process id and name, start time, memory, the managed stack of the calling thread and the loaded assemblies.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -19,9 +18,6 @@ namespace GarriTor.Helpers
             text.AppendLine($"Working set {process.WorkingSet64} bytes, managed heap {GC.GetTotalMemory(false)} bytes");
             text.AppendLine("Stack of the writing thread:");
             text.AppendLine(new StackTrace(1, true).ToString());
-            text.AppendLine("Threads:");
-            foreach (ProcessThread thread in process.Threads)
-                text.AppendLine($"  {thread.Id} {thread.ThreadState}");
             text.AppendLine("Assemblies:");
             foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
                 text.AppendLine("  " + assembly.FullName);

@@ -21,6 +21,11 @@ namespace GarriTor
             OriginalData = binaryPresentation;
         }
 
+        public DecoderSpecificData(Byte[] binaryPresentation)
+            : this(new OffsetBuffer<Byte>(binaryPresentation))
+        {
+        }
+
         public virtual string ToStringRepresentation(DecoderSpecificDataOutputType outputType)
         {
             return OriginalData.ToHexString();

@@ -75,10 +75,10 @@ namespace Acme.Imaging
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<Point> GetPointList()
         {
-            // The scan runs from the box's top-left index to its bottom-right index, taking in
-            // full rows between them and testing the mask at each.
+            // The scan runs from the box's top-left index to its bottom-right index, that one
+            // included, taking in full rows between them and testing the mask at each.
             int l = this.BlobRect.Left + (this.BlobRect.PictureWidth * this.BlobRect.Top);
-            int k = this.BlobRect.Right + (this.BlobRect.PictureWidth * this.BlobRect.Bottom);
+            int k = this.BlobRect.Right + (this.BlobRect.PictureWidth * this.BlobRect.Bottom) + 1;
             // Clamped because Right and Bottom can equal the picture size and so point one past
             // the mask.
             k = Math.Min(k, this.DataPoints.Length);

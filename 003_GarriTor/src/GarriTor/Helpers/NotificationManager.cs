@@ -13,7 +13,7 @@ namespace GarriTor.Helpers
 
         /// <summary>
         /// isInformation false shows the balloon with the error icon. The icon leaves the tray when
-        /// the balloon is closed or clicked.
+        /// the balloon is closed or clicked, or when the process ends.
         /// </summary>
         public static void ShowBalloon(string title, string text, bool isInformation)
         {
@@ -27,6 +27,8 @@ namespace GarriTor.Helpers
             EventHandler remove = (s, e) => notifyIcon.Dispose();
             notifyIcon.BalloonTipClosed += remove;
             notifyIcon.BalloonTipClicked += remove;
+            // Also removed when the process ends, which usually follows a fatal error.
+            AppDomain.CurrentDomain.ProcessExit += remove;
             // The balloon text is limited to 255 characters.
             notifyIcon.ShowBalloonTip(BalloonTimeout, title, text.Length > 255 ? text.Substring(0, 255) : text, icon);
         }
