@@ -73,4 +73,18 @@ namespace GarriTor.Tests.Core
             Assert.Throws<InvalidOperationException>(() => LanguageCodes.Find(GarriTor.Helpers.Language.Language.German));
         }
     }
+
+    public class SdpLineTests
+    {
+        [Fact]
+        public void SessionNameAndEmailLines()
+        {
+            SdpValues.ISdp name = new Sdp.SdpSessName("s=Demo");
+            Assert.Equal("s=Demo", name.Descr());
+            Assert.Equal(8, name.GetSize());
+            Assert.Equal(19, new Sdp.SdpSessEMail("e=me@host.example").GetSize());
+            Assert.Throws<FormatException>(() => new Sdp.SdpSessName("e=me@host.example"));
+            Assert.Throws<FormatException>(() => new Sdp.SdpSessEMail("s=Demo"));
+        }
+    }
 }

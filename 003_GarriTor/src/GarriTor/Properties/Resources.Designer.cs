@@ -48,6 +48,15 @@ namespace GarriTor.Properties
 			}
 		}
 
+		internal static string CodecRGBError
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return ResourceManager.GetString("CodecRGBError", resourceCulture);
+			}
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal Resources()
 		{
