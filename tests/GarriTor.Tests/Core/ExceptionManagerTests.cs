@@ -31,8 +31,10 @@ namespace GarriTor.Tests.Core
                 var text = File.ReadAllText(Assert.Single(Directory.GetFiles(folder, "*_crash.txt")));
                 Assert.StartsWith("A fatal error has occured.", text);
                 Assert.Contains("Version = " + MediaSuite.Version, text);
-                Assert.Contains("decoder lost", text);
-                Assert.Contains("disk gone", text);
+                var lines = text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+                Assert.Contains("Message       : decoder lost", lines);
+                Assert.Contains("  =>   Exception Type: System.IO.IOException", lines);
+                Assert.Contains("  Message       : disk gone", lines);
                 var dump = Assert.Single(Directory.GetFiles(folder, "*_crash.dmp"));
                 Assert.Contains("Crash dump is available at: " + dump, text);
             }

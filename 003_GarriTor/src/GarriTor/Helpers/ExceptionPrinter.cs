@@ -31,9 +31,9 @@ namespace GarriTor.Helpers
 				{
 					sb.AppendFormat("{0}=> ", indent);
 				}
-				sb.AppendFormat("{0}Exception Type: {1}", indent, e.GetType().FullName);
-				sb.AppendFormat("{0}Message       : {1}", indent, e.Message);
-				sb.AppendFormat("{0}Source        : {1}", indent, e.Source);
+				sb.AppendFormat("{0}Exception Type: {1}\r\n", indent, e.GetType().FullName);
+				sb.AppendFormat("{0}Message       : {1}\r\n", indent, e.Message);
+				sb.AppendFormat("{0}Source        : {1}\r\n", indent, e.Source);
 				sb.AppendFormat("{0}Stack Trace   : {1}", indent, e.StackTrace);
 				if (e.InnerException == null)
 				{
