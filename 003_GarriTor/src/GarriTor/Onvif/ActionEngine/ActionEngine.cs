@@ -140,6 +140,7 @@ namespace GarriTor.Onvif.ActionEngine {
             }
         }
     }
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media2/Codegen_Structures.cs is built
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3745.0")]
@@ -203,6 +204,8 @@ namespace GarriTor.Onvif.ActionEngine {
             }
         }
     }
+#endif
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media2/Codegen_Structures.cs is built
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3745.0")]
@@ -320,6 +323,8 @@ namespace GarriTor.Onvif.ActionEngine {
             }
         }
     }
+#endif
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media2/Codegen_Structures.cs is built
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3745.0")]
@@ -401,6 +406,8 @@ namespace GarriTor.Onvif.ActionEngine {
             }
         }
     }
+#endif
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media2/Codegen_Structures.cs is built
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3745.0")]
@@ -482,4 +489,5 @@ namespace GarriTor.Onvif.ActionEngine {
             }
         }
     }
+#endif
 }

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.CodeDom.Compiler;
-namespace GarriTor.Onvif.ActionEngine {
+namespace GarriTor.Onvif {
   using System.Xml;
     using System.Collections.Generic;
   using System.ComponentModel;

@@ -10,6 +10,7 @@ namespace GarriTor.Onvif.ActionEngine {
   using System.Security;
   using System.Security.Permissions;
   using System.Threading;
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Search/_Gen_Search_OnvifProxy.cs is built
 [XmlType(Namespace="http://docs.oasis-open.org/wsn/b-2")]
   [SerializableAttribute()]
   [DebuggerStepThroughAttribute()]
@@ -108,6 +109,7 @@ namespace GarriTor.Onvif.ActionEngine {
                 zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
             }
         }
+#endif
 
 #pragma warning restore 1591
 }

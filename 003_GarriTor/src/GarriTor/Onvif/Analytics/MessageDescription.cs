@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.Analytics
+namespace GarriTor.Onvif
 {
     using System;
     using System.CodeDom.Compiler;

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace GarriTor.Onvif.Analytics
+namespace GarriTor.Onvif
 {
 	[Serializable]
 	[DesignerCategory("code")]
@@ -43,7 +43,7 @@ namespace GarriTor.Onvif.Analytics
 			set
 			{
 				ruleContentSchemaLocationField = value;
-				RaisePropertyChanged(StringProtection.StringTable.Get(117846));
+				RaisePropertyChanged(StringTable.Get(117846));
 			}
 		}
 
@@ -59,7 +59,7 @@ namespace GarriTor.Onvif.Analytics
 			set
 			{
 				ruleDescriptionField = value;
-				RaisePropertyChanged(StringProtection.StringTable.Get(117900));
+				RaisePropertyChanged(StringTable.Get(117900));
 			}
 		}
 
@@ -75,7 +75,7 @@ namespace GarriTor.Onvif.Analytics
 			set
 			{
 				extensionField = value;
-				RaisePropertyChanged(StringProtection.StringTable.Get(89178));
+				RaisePropertyChanged(StringTable.Get(89178));
 			}
 		}
 
@@ -91,7 +91,7 @@ namespace GarriTor.Onvif.Analytics
 			set
 			{
 				anyAttrField = value;
-				RaisePropertyChanged(StringProtection.StringTable.Get(86374));
+				RaisePropertyChanged(StringTable.Get(86374));
 			}
 		}
 
@@ -112,7 +112,7 @@ namespace GarriTor.Onvif.Analytics
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public SupportedRules()
 		{
-			StringProtection.Startup.Initialize();
+			zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
 		}
 	}
 }

@@ -106,6 +106,10 @@ namespace GarriTor.Onvif.AnalyticsDevice
         }
     }
 
+}
+namespace GarriTor.Onvif
+{
+
     [GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [SerializableAttribute()]
     [DebuggerStepThroughAttribute()]
@@ -384,3 +388,4 @@ namespace GarriTor.Onvif.AnalyticsDevice
         }
     }
 }
+

@@ -54,7 +54,7 @@ namespace GarriTor.Onvif.AnalyticsDevice {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineInput[] CreateAnalyticsEngineControl(GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineControl Configuration) {
+        public GarriTor.Onvif.AnalyticsEngineInput[] CreateAnalyticsEngineControl(GarriTor.Onvif.AnalyticsEngineControl Configuration) {
             GarriTor.Onvif.AnalyticsDevice.CreateAnalyticsEngineControlRequest inValue = new GarriTor.Onvif.AnalyticsDevice.CreateAnalyticsEngineControlRequest();
             inValue.Configuration = Configuration;
             GarriTor.Onvif.AnalyticsDevice.CreateAnalyticsEngineControlResponse retVal = ((GarriTor.Onvif.AnalyticsDevice.AnalyticsDevicePort)(this)).CreateAnalyticsEngineControl(inValue);
@@ -67,22 +67,22 @@ namespace GarriTor.Onvif.AnalyticsDevice {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void SetAnalyticsEngineControl(GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineControl Configuration, bool ForcePersistence) {
+        public void SetAnalyticsEngineControl(GarriTor.Onvif.AnalyticsEngineControl Configuration, bool ForcePersistence) {
             base.Channel.SetAnalyticsEngineControl(Configuration, ForcePersistence);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public System.Threading.Tasks.Task SetAnalyticsEngineControlAsync(GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineControl Configuration, bool ForcePersistence) {
+        public System.Threading.Tasks.Task SetAnalyticsEngineControlAsync(GarriTor.Onvif.AnalyticsEngineControl Configuration, bool ForcePersistence) {
             return base.Channel.SetAnalyticsEngineControlAsync(Configuration, ForcePersistence);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineControl GetAnalyticsEngineControl(string ConfigurationToken) {
+        public GarriTor.Onvif.AnalyticsEngineControl GetAnalyticsEngineControl(string ConfigurationToken) {
             return base.Channel.GetAnalyticsEngineControl(ConfigurationToken);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public System.Threading.Tasks.Task<GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineControl> GetAnalyticsEngineControlAsync(string ConfigurationToken) {
+        public System.Threading.Tasks.Task<GarriTor.Onvif.AnalyticsEngineControl> GetAnalyticsEngineControlAsync(string ConfigurationToken) {
             return base.Channel.GetAnalyticsEngineControlAsync(ConfigurationToken);
         }
         
@@ -93,7 +93,7 @@ namespace GarriTor.Onvif.AnalyticsDevice {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineControl[] GetAnalyticsEngineControls() {
+        public GarriTor.Onvif.AnalyticsEngineControl[] GetAnalyticsEngineControls() {
             GarriTor.Onvif.AnalyticsDevice.GetAnalyticsEngineControlsRequest inValue = new GarriTor.Onvif.AnalyticsDevice.GetAnalyticsEngineControlsRequest();
             GarriTor.Onvif.AnalyticsDevice.GetAnalyticsEngineControlsResponse retVal = ((GarriTor.Onvif.AnalyticsDevice.AnalyticsDevicePort)(this)).GetAnalyticsEngineControls(inValue);
             return retVal.AnalyticsEngineControls;
@@ -112,12 +112,12 @@ namespace GarriTor.Onvif.AnalyticsDevice {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public GarriTor.Onvif.AnalyticsDevice.AnalyticsEngine GetAnalyticsEngine(string ConfigurationToken) {
+        public GarriTor.Onvif.AnalyticsEngine GetAnalyticsEngine(string ConfigurationToken) {
             return base.Channel.GetAnalyticsEngine(ConfigurationToken);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public System.Threading.Tasks.Task<GarriTor.Onvif.AnalyticsDevice.AnalyticsEngine> GetAnalyticsEngineAsync(string ConfigurationToken) {
+        public System.Threading.Tasks.Task<GarriTor.Onvif.AnalyticsEngine> GetAnalyticsEngineAsync(string ConfigurationToken) {
             return base.Channel.GetAnalyticsEngineAsync(ConfigurationToken);
         }
         
@@ -128,7 +128,7 @@ namespace GarriTor.Onvif.AnalyticsDevice {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public GarriTor.Onvif.AnalyticsDevice.AnalyticsEngine[] GetAnalyticsEngines() {
+        public GarriTor.Onvif.AnalyticsEngine[] GetAnalyticsEngines() {
             GarriTor.Onvif.AnalyticsDevice.GetAnalyticsEnginesRequest inValue = new GarriTor.Onvif.AnalyticsDevice.GetAnalyticsEnginesRequest();
             GarriTor.Onvif.AnalyticsDevice.GetAnalyticsEnginesResponse retVal = ((GarriTor.Onvif.AnalyticsDevice.AnalyticsDevicePort)(this)).GetAnalyticsEngines(inValue);
             return retVal.Configuration;
@@ -147,32 +147,32 @@ namespace GarriTor.Onvif.AnalyticsDevice {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void SetVideoAnalyticsConfiguration(GarriTor.Onvif.AnalyticsDevice.VideoAnalyticsConfiguration Configuration, bool ForcePersistence) {
+        public void SetVideoAnalyticsConfiguration(GarriTor.Onvif.VideoAnalyticsConfiguration Configuration, bool ForcePersistence) {
             base.Channel.SetVideoAnalyticsConfiguration(Configuration, ForcePersistence);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public System.Threading.Tasks.Task SetVideoAnalyticsConfigurationAsync(GarriTor.Onvif.AnalyticsDevice.VideoAnalyticsConfiguration Configuration, bool ForcePersistence) {
+        public System.Threading.Tasks.Task SetVideoAnalyticsConfigurationAsync(GarriTor.Onvif.VideoAnalyticsConfiguration Configuration, bool ForcePersistence) {
             return base.Channel.SetVideoAnalyticsConfigurationAsync(Configuration, ForcePersistence);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void SetAnalyticsEngineInput(GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineInput Configuration, bool ForcePersistence) {
+        public void SetAnalyticsEngineInput(GarriTor.Onvif.AnalyticsEngineInput Configuration, bool ForcePersistence) {
             base.Channel.SetAnalyticsEngineInput(Configuration, ForcePersistence);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public System.Threading.Tasks.Task SetAnalyticsEngineInputAsync(GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineInput Configuration, bool ForcePersistence) {
+        public System.Threading.Tasks.Task SetAnalyticsEngineInputAsync(GarriTor.Onvif.AnalyticsEngineInput Configuration, bool ForcePersistence) {
             return base.Channel.SetAnalyticsEngineInputAsync(Configuration, ForcePersistence);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineInput GetAnalyticsEngineInput(string ConfigurationToken) {
+        public GarriTor.Onvif.AnalyticsEngineInput GetAnalyticsEngineInput(string ConfigurationToken) {
             return base.Channel.GetAnalyticsEngineInput(ConfigurationToken);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public System.Threading.Tasks.Task<GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineInput> GetAnalyticsEngineInputAsync(string ConfigurationToken) {
+        public System.Threading.Tasks.Task<GarriTor.Onvif.AnalyticsEngineInput> GetAnalyticsEngineInputAsync(string ConfigurationToken) {
             return base.Channel.GetAnalyticsEngineInputAsync(ConfigurationToken);
         }
         
@@ -183,7 +183,7 @@ namespace GarriTor.Onvif.AnalyticsDevice {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineInput[] GetAnalyticsEngineInputs() {
+        public GarriTor.Onvif.AnalyticsEngineInput[] GetAnalyticsEngineInputs() {
             GarriTor.Onvif.AnalyticsDevice.GetAnalyticsEngineInputsRequest inValue = new GarriTor.Onvif.AnalyticsDevice.GetAnalyticsEngineInputsRequest();
             GarriTor.Onvif.AnalyticsDevice.GetAnalyticsEngineInputsResponse retVal = ((GarriTor.Onvif.AnalyticsDevice.AnalyticsDevicePort)(this)).GetAnalyticsEngineInputs(inValue);
             return retVal.Configuration;
@@ -208,7 +208,7 @@ namespace GarriTor.Onvif.AnalyticsDevice {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public string GetAnalyticsDeviceStreamUri(GarriTor.Onvif.AnalyticsDevice.StreamSetup StreamSetup, string AnalyticsEngineControlToken) {
+        public string GetAnalyticsDeviceStreamUri(GarriTor.Onvif.StreamSetup StreamSetup, string AnalyticsEngineControlToken) {
             GarriTor.Onvif.AnalyticsDevice.GetAnalyticsDeviceStreamUriRequest inValue = new GarriTor.Onvif.AnalyticsDevice.GetAnalyticsDeviceStreamUriRequest();
             inValue.StreamSetup = StreamSetup;
             inValue.AnalyticsEngineControlToken = AnalyticsEngineControlToken;
@@ -223,7 +223,7 @@ namespace GarriTor.Onvif.AnalyticsDevice {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public System.Threading.Tasks.Task<GarriTor.Onvif.AnalyticsDevice.GetAnalyticsDeviceStreamUriResponse> GetAnalyticsDeviceStreamUriAsync(GarriTor.Onvif.AnalyticsDevice.StreamSetup StreamSetup, string AnalyticsEngineControlToken) {
+        public System.Threading.Tasks.Task<GarriTor.Onvif.AnalyticsDevice.GetAnalyticsDeviceStreamUriResponse> GetAnalyticsDeviceStreamUriAsync(GarriTor.Onvif.StreamSetup StreamSetup, string AnalyticsEngineControlToken) {
             GarriTor.Onvif.AnalyticsDevice.GetAnalyticsDeviceStreamUriRequest inValue = new GarriTor.Onvif.AnalyticsDevice.GetAnalyticsDeviceStreamUriRequest();
             inValue.StreamSetup = StreamSetup;
             inValue.AnalyticsEngineControlToken = AnalyticsEngineControlToken;
@@ -231,12 +231,12 @@ namespace GarriTor.Onvif.AnalyticsDevice {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public GarriTor.Onvif.AnalyticsDevice.VideoAnalyticsConfiguration GetVideoAnalyticsConfiguration(string ConfigurationToken) {
+        public GarriTor.Onvif.VideoAnalyticsConfiguration GetVideoAnalyticsConfiguration(string ConfigurationToken) {
             return base.Channel.GetVideoAnalyticsConfiguration(ConfigurationToken);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public System.Threading.Tasks.Task<GarriTor.Onvif.AnalyticsDevice.VideoAnalyticsConfiguration> GetVideoAnalyticsConfigurationAsync(string ConfigurationToken) {
+        public System.Threading.Tasks.Task<GarriTor.Onvif.VideoAnalyticsConfiguration> GetVideoAnalyticsConfigurationAsync(string ConfigurationToken) {
             return base.Channel.GetVideoAnalyticsConfigurationAsync(ConfigurationToken);
         }
         
@@ -247,7 +247,7 @@ namespace GarriTor.Onvif.AnalyticsDevice {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void CreateAnalyticsEngineInputs(ref GarriTor.Onvif.AnalyticsDevice.AnalyticsEngineInput[] Configuration, bool[] ForcePersistence) {
+        public void CreateAnalyticsEngineInputs(ref GarriTor.Onvif.AnalyticsEngineInput[] Configuration, bool[] ForcePersistence) {
             GarriTor.Onvif.AnalyticsDevice.CreateAnalyticsEngineInputsRequest inValue = new GarriTor.Onvif.AnalyticsDevice.CreateAnalyticsEngineInputsRequest();
             inValue.Configuration = Configuration;
             inValue.ForcePersistence = ForcePersistence;
@@ -287,12 +287,12 @@ namespace GarriTor.Onvif.AnalyticsDevice {
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public GarriTor.Onvif.AnalyticsDevice.AnalyticsStateInformation GetAnalyticsState(string AnalyticsEngineControlToken) {
+        public GarriTor.Onvif.AnalyticsStateInformation GetAnalyticsState(string AnalyticsEngineControlToken) {
             return base.Channel.GetAnalyticsState(AnalyticsEngineControlToken);
         }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public System.Threading.Tasks.Task<GarriTor.Onvif.AnalyticsDevice.AnalyticsStateInformation> GetAnalyticsStateAsync(string AnalyticsEngineControlToken) {
+        public System.Threading.Tasks.Task<GarriTor.Onvif.AnalyticsStateInformation> GetAnalyticsStateAsync(string AnalyticsEngineControlToken) {
             return base.Channel.GetAnalyticsStateAsync(AnalyticsEngineControlToken);
         }
     }

@@ -15,35 +15,35 @@ namespace GarriTor.Onvif.AuthenticationBehavior
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AuthenticationBehaviorPortClient()
 		{
-			StringProtection.Startup.Initialize();
+			zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AuthenticationBehaviorPortClient(string endpointConfigurationName)
 			: base(endpointConfigurationName)
 		{
-			StringProtection.Startup.Initialize();
+			zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AuthenticationBehaviorPortClient(string endpointConfigurationName, string remoteAddress)
 			: base(endpointConfigurationName, remoteAddress)
 		{
-			StringProtection.Startup.Initialize();
+			zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AuthenticationBehaviorPortClient(string endpointConfigurationName, EndpointAddress remoteAddress)
 			: base(endpointConfigurationName, remoteAddress)
 		{
-			StringProtection.Startup.Initialize();
+			zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AuthenticationBehaviorPortClient(Binding binding, EndpointAddress remoteAddress)
 			: base(binding, remoteAddress)
 		{
-			StringProtection.Startup.Initialize();
+			zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

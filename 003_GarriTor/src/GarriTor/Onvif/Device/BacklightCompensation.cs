@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.Device {
+namespace GarriTor.Onvif {
     using System;
     using System.Diagnostics;
     using System.Xml.Serialization;
@@ -34,7 +34,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.modeField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(91544));
+                this.RaisePropertyChanged(StringTable.Get(91544));
             }
         }
         
@@ -46,7 +46,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.levelField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(98236));
+                this.RaisePropertyChanged(StringTable.Get(98236));
             }
         }
         

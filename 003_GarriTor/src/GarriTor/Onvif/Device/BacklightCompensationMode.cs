@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.Device {
+namespace GarriTor.Onvif {
     using System.Xml.Serialization;
     
     

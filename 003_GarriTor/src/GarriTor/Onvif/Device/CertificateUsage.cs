@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;
 
-namespace GarriTor.Onvif.Device
+namespace GarriTor.Onvif
 {
     [GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [SerializableAttribute()]

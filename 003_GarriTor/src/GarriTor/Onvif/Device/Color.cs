@@ -8,7 +8,7 @@ using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace GarriTor.Onvif.Device
+namespace GarriTor.Onvif
 {
 	[DesignerCategory("code")]
 	[XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
@@ -49,7 +49,7 @@ namespace GarriTor.Onvif.Device
 			set
 			{
 				xField = value;
-				RaisePropertyChanged(StringTable.Decoder.Get(96884));
+				RaisePropertyChanged(StringTable.Get(96884));
 			}
 		}
 
@@ -65,7 +65,7 @@ namespace GarriTor.Onvif.Device
 			set
 			{
 				yField = value;
-				RaisePropertyChanged(StringTable.Decoder.Get(96890));
+				RaisePropertyChanged(StringTable.Get(96890));
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace GarriTor.Onvif.Device
 			set
 			{
 				zField = value;
-				RaisePropertyChanged(StringTable.Decoder.Get(96896));
+				RaisePropertyChanged(StringTable.Get(96896));
 			}
 		}
 
@@ -97,7 +97,7 @@ namespace GarriTor.Onvif.Device
 			set
 			{
 				colorspaceField = value;
-				RaisePropertyChanged(StringTable.Decoder.Get(96902));
+				RaisePropertyChanged(StringTable.Get(96902));
 			}
 		}
 

@@ -9,6 +9,7 @@ using System.Xml.Serialization;
 
 namespace GarriTor.Onvif.Device
 {
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media2/Dot11SecurityConfigurationExtension.cs is built
 	[XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[DebuggerStepThrough]
@@ -100,4 +101,5 @@ namespace GarriTor.Onvif.Device
 			}
 		}
 	}
+#endif
 }

@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.Device {
+namespace GarriTor.Onvif {
     using System;
     using System.Diagnostics;
     using System.Xml.Serialization;
@@ -74,7 +74,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.modeField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(91544));
+                this.RaisePropertyChanged(StringTable.Get(91544));
             }
         }
         
@@ -86,7 +86,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.priorityField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(91556));
+                this.RaisePropertyChanged(StringTable.Get(91556));
             }
         }
         
@@ -98,7 +98,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.windowField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(98966));
+                this.RaisePropertyChanged(StringTable.Get(98966));
             }
         }
         
@@ -110,7 +110,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.minExposureTimeField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(98982));
+                this.RaisePropertyChanged(StringTable.Get(98982));
             }
         }
         
@@ -122,7 +122,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.maxExposureTimeField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(99068));
+                this.RaisePropertyChanged(StringTable.Get(99068));
             }
         }
         
@@ -134,7 +134,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.minGainField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(99154));
+                this.RaisePropertyChanged(StringTable.Get(99154));
             }
         }
         
@@ -146,7 +146,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.maxGainField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(99208));
+                this.RaisePropertyChanged(StringTable.Get(99208));
             }
         }
         
@@ -158,7 +158,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.minIrisField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(99262));
+                this.RaisePropertyChanged(StringTable.Get(99262));
             }
         }
         
@@ -170,7 +170,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.maxIrisField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(99316));
+                this.RaisePropertyChanged(StringTable.Get(99316));
             }
         }
         
@@ -182,7 +182,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.exposureTimeField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(99370));
+                this.RaisePropertyChanged(StringTable.Get(99370));
             }
         }
         
@@ -194,7 +194,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.gainField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(99444));
+                this.RaisePropertyChanged(StringTable.Get(99444));
             }
         }
         
@@ -206,7 +206,7 @@ namespace GarriTor.Onvif.Device {
             }
             set {
                 this.irisField = value;
-                this.RaisePropertyChanged(StringResources.StringTable.Decode(99486));
+                this.RaisePropertyChanged(StringTable.Get(99486));
             }
         }
         

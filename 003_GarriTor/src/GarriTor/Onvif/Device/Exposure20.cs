@@ -7,7 +7,7 @@ using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 using GarriTor.Onvif;
-namespace GarriTor.Onvif.Device
+namespace GarriTor.Onvif
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]

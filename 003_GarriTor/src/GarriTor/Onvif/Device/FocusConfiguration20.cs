@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Xml;
 
-namespace GarriTor.Onvif.Device
+namespace GarriTor.Onvif
 {
     [GeneratedCode("System.Xml", "4.7.2046.0"), DebuggerStepThrough, DesignerCategory("code"), Serializable, XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
     public class FocusConfiguration20 : INotifyPropertyChanged

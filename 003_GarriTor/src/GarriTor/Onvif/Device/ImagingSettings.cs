@@ -6,7 +6,7 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Threading;
 
-namespace GarriTor.Onvif.Device
+namespace GarriTor.Onvif
 {
 
 

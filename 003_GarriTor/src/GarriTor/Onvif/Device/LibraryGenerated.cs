@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace GarriTor.Onvif.Device
+namespace GarriTor.Onvif
 {
     [Serializable()]
     [DebuggerStepThrough()]

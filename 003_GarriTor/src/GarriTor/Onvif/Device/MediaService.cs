@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.Device {
+namespace GarriTor.Onvif {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;
@@ -42,7 +42,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.maximumNumberOfProfilesField = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(101442));
+                this.RaisePropertyChanged(StringTable.Get(101442));
             }
         }
         
@@ -55,7 +55,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyField = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(86298));
+                this.RaisePropertyChanged(StringTable.Get(86298));
             }
         }
         
@@ -68,7 +68,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyAttrField = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(86374));
+                this.RaisePropertyChanged(StringTable.Get(86374));
             }
         }
         
@@ -107,7 +107,7 @@ namespace GarriTor.Onvif.Device {
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ProfileCapabilities() {
-            RuntimeProtection.ModuleGuard.Initialize();
+            zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
         }
     }
     
@@ -143,7 +143,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.profileCapabilitiesField = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(101020));
+                this.RaisePropertyChanged(StringTable.Get(101020));
             }
         }
         
@@ -156,7 +156,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyField = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(86298));
+                this.RaisePropertyChanged(StringTable.Get(86298));
             }
         }
         
@@ -169,7 +169,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyAttrField = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(86374));
+                this.RaisePropertyChanged(StringTable.Get(86374));
             }
         }
         
@@ -208,7 +208,7 @@ namespace GarriTor.Onvif.Device {
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public MediaCapabilitiesExtension() {
-            RuntimeProtection.ModuleGuard.Initialize();
+            zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
         }
     }
     
@@ -236,7 +236,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyField = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(86298));
+                this.RaisePropertyChanged(StringTable.Get(86298));
             }
         }
         
@@ -275,7 +275,7 @@ namespace GarriTor.Onvif.Device {
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public RealTimeStreamingCapabilitiesExtension() {
-            RuntimeProtection.ModuleGuard.Initialize();
+            zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
         }
     }
     
@@ -331,7 +331,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.rTPMulticastField = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(103868));
+                this.RaisePropertyChanged(StringTable.Get(103868));
             }
         }
         
@@ -344,7 +344,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.rTPMulticastFieldSpecified = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(103896));
+                this.RaisePropertyChanged(StringTable.Get(103896));
             }
         }
         
@@ -357,7 +357,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.rTP_TCPField = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(92166));
+                this.RaisePropertyChanged(StringTable.Get(92166));
             }
         }
         
@@ -370,7 +370,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.rTP_TCPFieldSpecified = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(92184));
+                this.RaisePropertyChanged(StringTable.Get(92184));
             }
         }
         
@@ -383,7 +383,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.rTP_RTSP_TCPField = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(90390));
+                this.RaisePropertyChanged(StringTable.Get(90390));
             }
         }
         
@@ -396,7 +396,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.rTP_RTSP_TCPFieldSpecified = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(90418));
+                this.RaisePropertyChanged(StringTable.Get(90418));
             }
         }
         
@@ -409,7 +409,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.extensionField = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(89178));
+                this.RaisePropertyChanged(StringTable.Get(89178));
             }
         }
         
@@ -422,7 +422,7 @@ namespace GarriTor.Onvif.Device {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyAttrField = value;
-                this.RaisePropertyChanged(StringProtection.Strings.Get(86374));
+                this.RaisePropertyChanged(StringTable.Get(86374));
             }
         }
         
@@ -461,7 +461,7 @@ namespace GarriTor.Onvif.Device {
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public RealTimeStreamingCapabilities() {
-            RuntimeProtection.ModuleGuard.Initialize();
+            zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
         }
     }
 }

@@ -8,7 +8,7 @@ using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace GarriTor.Onvif.Device
+namespace GarriTor.Onvif
 {
 	[DebuggerStepThrough]
 	[DesignerCategory("code")]
@@ -45,7 +45,7 @@ namespace GarriTor.Onvif.Device
 			set
 			{
 				autoNegotiationField = value;
-				RaisePropertyChanged(StringTable.Decoder.Get(97844));
+				RaisePropertyChanged(StringTable.Get(97844));
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace GarriTor.Onvif.Device
 			set
 			{
 				speedField = value;
-				RaisePropertyChanged(StringTable.Decoder.Get(93412));
+				RaisePropertyChanged(StringTable.Get(93412));
 			}
 		}
 
@@ -77,7 +77,7 @@ namespace GarriTor.Onvif.Device
 			set
 			{
 				duplexField = value;
-				RaisePropertyChanged(StringTable.Decoder.Get(97878));
+				RaisePropertyChanged(StringTable.Get(97878));
 			}
 		}
 

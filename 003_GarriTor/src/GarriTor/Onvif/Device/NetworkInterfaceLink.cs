@@ -1,6 +1,6 @@
 using System;
 
-namespace GarriTor.Onvif.Device {
+namespace GarriTor.Onvif {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.Device
+namespace GarriTor.Onvif
 {
     /// <summary>
     /// Extension point prepared for future additions defined

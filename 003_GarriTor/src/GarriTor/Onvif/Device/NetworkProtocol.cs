@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.Device
+namespace GarriTor.Onvif
 {
     /// <summary>
     /// Describes a network protocol supported by the device.

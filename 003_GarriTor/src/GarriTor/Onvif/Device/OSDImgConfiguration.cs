@@ -8,7 +8,7 @@ using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace GarriTor.Onvif.Device
+namespace GarriTor.Onvif
 {
 	[DebuggerStepThrough]
 	[DesignerCategory("code")]
@@ -45,7 +45,7 @@ namespace GarriTor.Onvif.Device
 			set
 			{
 				imgPathField = value;
-				RaisePropertyChanged(StringTable.Decoder.Get(96866));
+				RaisePropertyChanged(StringTable.Get(96866));
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace GarriTor.Onvif.Device
 			set
 			{
 				extensionField = value;
-				RaisePropertyChanged(StringTable.Decoder.Get(89178));
+				RaisePropertyChanged(StringTable.Get(89178));
 			}
 		}
 
@@ -77,7 +77,7 @@ namespace GarriTor.Onvif.Device
 			set
 			{
 				anyAttrField = value;
-				RaisePropertyChanged(StringTable.Decoder.Get(86374));
+				RaisePropertyChanged(StringTable.Get(86374));
 			}
 		}
 

@@ -8,7 +8,7 @@ using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace GarriTor.Onvif.Device
+namespace GarriTor.Onvif
 {
 	[Serializable]
 	[DebuggerStepThrough]
@@ -41,7 +41,7 @@ namespace GarriTor.Onvif.Device
 			set
 			{
 				anyField = value;
-				RaisePropertyChanged(StringTable.Decoder.Get(86298));
+				RaisePropertyChanged(StringTable.Get(86298));
 			}
 		}
 
@@ -57,7 +57,7 @@ namespace GarriTor.Onvif.Device
 			set
 			{
 				anyAttrField = value;
-				RaisePropertyChanged(StringTable.Decoder.Get(86374));
+				RaisePropertyChanged(StringTable.Get(86374));
 			}
 		}
 

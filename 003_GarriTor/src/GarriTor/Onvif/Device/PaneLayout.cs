@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 
 namespace GarriTor.Onvif.Device {
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Display/BasicProfilesDisplay.cs is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -98,4 +99,5 @@ namespace GarriTor.Onvif.Device {
             }
         }
     }
+#endif
 }

@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.DeviceIO {
+namespace GarriTor.Onvif {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;

@@ -4,7 +4,7 @@ namespace GarriTor.Onvif.DeviceIO {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class SetAudioSourceConfigurationRequest {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/deviceIO/wsdl", Order=0)]
-        public GarriTor.Onvif.DeviceIO.AudioSourceConfiguration Configuration;
+        public GarriTor.Onvif.AudioSourceConfiguration Configuration;
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/deviceIO/wsdl", Order=1)]
         public bool ForcePersistence;
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=2)]
@@ -12,7 +12,7 @@ namespace GarriTor.Onvif.DeviceIO {
         public System.Xml.XmlElement[] Any;
         public SetAudioSourceConfigurationRequest() {
         }
-        public SetAudioSourceConfigurationRequest(GarriTor.Onvif.DeviceIO.AudioSourceConfiguration Configuration, bool ForcePersistence, System.Xml.XmlElement[] Any) {
+        public SetAudioSourceConfigurationRequest(GarriTor.Onvif.AudioSourceConfiguration Configuration, bool ForcePersistence, System.Xml.XmlElement[] Any) {
             this.Configuration = Configuration;
             this.ForcePersistence = ForcePersistence;
             this.Any = Any;
@@ -38,7 +38,7 @@ namespace GarriTor.Onvif.DeviceIO {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class SetAudioOutputConfigurationRequest {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/deviceIO/wsdl", Order=0)]
-        public GarriTor.Onvif.DeviceIO.AudioOutputConfiguration Configuration;
+        public GarriTor.Onvif.AudioOutputConfiguration Configuration;
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/deviceIO/wsdl", Order=1)]
         public bool ForcePersistence;
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=2)]
@@ -46,7 +46,7 @@ namespace GarriTor.Onvif.DeviceIO {
         public System.Xml.XmlElement[] Any;
         public SetAudioOutputConfigurationRequest() {
         }
-        public SetAudioOutputConfigurationRequest(GarriTor.Onvif.DeviceIO.AudioOutputConfiguration Configuration, bool ForcePersistence, System.Xml.XmlElement[] Any) {
+        public SetAudioOutputConfigurationRequest(GarriTor.Onvif.AudioOutputConfiguration Configuration, bool ForcePersistence, System.Xml.XmlElement[] Any) {
             this.Configuration = Configuration;
             this.ForcePersistence = ForcePersistence;
             this.Any = Any;
@@ -89,13 +89,13 @@ namespace GarriTor.Onvif.DeviceIO {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class GetVideoSourceConfigurationOptionsResponse {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/deviceIO/wsdl", Order=0)]
-        public GarriTor.Onvif.DeviceIO.VideoSourceConfigurationOptions VideoSourceConfigurationOptions;
+        public GarriTor.Onvif.VideoSourceConfigurationOptions VideoSourceConfigurationOptions;
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=1)]
         [System.Xml.Serialization.XmlAnyElementAttribute()]
         public System.Xml.XmlElement[] Any;
         public GetVideoSourceConfigurationOptionsResponse() {
         }
-        public GetVideoSourceConfigurationOptionsResponse(GarriTor.Onvif.DeviceIO.VideoSourceConfigurationOptions VideoSourceConfigurationOptions, System.Xml.XmlElement[] Any) {
+        public GetVideoSourceConfigurationOptionsResponse(GarriTor.Onvif.VideoSourceConfigurationOptions VideoSourceConfigurationOptions, System.Xml.XmlElement[] Any) {
             this.VideoSourceConfigurationOptions = VideoSourceConfigurationOptions;
             this.Any = Any;
         }
@@ -123,13 +123,13 @@ namespace GarriTor.Onvif.DeviceIO {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class GetVideoOutputConfigurationOptionsResponse {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/deviceIO/wsdl", Order=0)]
-        public GarriTor.Onvif.DeviceIO.VideoOutputConfigurationOptions VideoOutputConfigurationOptions;
+        public GarriTor.Onvif.VideoOutputConfigurationOptions VideoOutputConfigurationOptions;
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=1)]
         [System.Xml.Serialization.XmlAnyElementAttribute()]
         public System.Xml.XmlElement[] Any;
         public GetVideoOutputConfigurationOptionsResponse() {
         }
-        public GetVideoOutputConfigurationOptionsResponse(GarriTor.Onvif.DeviceIO.VideoOutputConfigurationOptions VideoOutputConfigurationOptions, System.Xml.XmlElement[] Any) {
+        public GetVideoOutputConfigurationOptionsResponse(GarriTor.Onvif.VideoOutputConfigurationOptions VideoOutputConfigurationOptions, System.Xml.XmlElement[] Any) {
             this.VideoOutputConfigurationOptions = VideoOutputConfigurationOptions;
             this.Any = Any;
         }
@@ -157,13 +157,13 @@ namespace GarriTor.Onvif.DeviceIO {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class GetAudioSourceConfigurationOptionsResponse {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/deviceIO/wsdl", Order=0)]
-        public GarriTor.Onvif.DeviceIO.AudioSourceConfigurationOptions AudioSourceOptions;
+        public GarriTor.Onvif.AudioSourceConfigurationOptions AudioSourceOptions;
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=1)]
         [System.Xml.Serialization.XmlAnyElementAttribute()]
         public System.Xml.XmlElement[] Any;
         public GetAudioSourceConfigurationOptionsResponse() {
         }
-        public GetAudioSourceConfigurationOptionsResponse(GarriTor.Onvif.DeviceIO.AudioSourceConfigurationOptions AudioSourceOptions, System.Xml.XmlElement[] Any) {
+        public GetAudioSourceConfigurationOptionsResponse(GarriTor.Onvif.AudioSourceConfigurationOptions AudioSourceOptions, System.Xml.XmlElement[] Any) {
             this.AudioSourceOptions = AudioSourceOptions;
             this.Any = Any;
         }
@@ -191,13 +191,13 @@ namespace GarriTor.Onvif.DeviceIO {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class GetAudioOutputConfigurationOptionsResponse {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/deviceIO/wsdl", Order=0)]
-        public GarriTor.Onvif.DeviceIO.AudioOutputConfigurationOptions AudioOutputOptions;
+        public GarriTor.Onvif.AudioOutputConfigurationOptions AudioOutputOptions;
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=1)]
         [System.Xml.Serialization.XmlAnyElementAttribute()]
         public System.Xml.XmlElement[] Any;
         public GetAudioOutputConfigurationOptionsResponse() {
         }
-        public GetAudioOutputConfigurationOptionsResponse(GarriTor.Onvif.DeviceIO.AudioOutputConfigurationOptions AudioOutputOptions, System.Xml.XmlElement[] Any) {
+        public GetAudioOutputConfigurationOptionsResponse(GarriTor.Onvif.AudioOutputConfigurationOptions AudioOutputOptions, System.Xml.XmlElement[] Any) {
             this.AudioOutputOptions = AudioOutputOptions;
             this.Any = Any;
         }
@@ -219,10 +219,10 @@ namespace GarriTor.Onvif.DeviceIO {
     public class GetRelayOutputsResponse1 {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("RelayOutputs")]
-        public GarriTor.Onvif.DeviceIO.RelayOutput[] RelayOutputs;
+        public GarriTor.Onvif.RelayOutput[] RelayOutputs;
         public GetRelayOutputsResponse1() {
         }
-        public GetRelayOutputsResponse1(GarriTor.Onvif.DeviceIO.RelayOutput[] RelayOutputs) {
+        public GetRelayOutputsResponse1(GarriTor.Onvif.RelayOutput[] RelayOutputs) {
             this.RelayOutputs = RelayOutputs;
         }
     }
@@ -235,10 +235,10 @@ namespace GarriTor.Onvif.DeviceIO {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=0)]
         public string RelayOutputToken;
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/device/wsdl", Order=1)]
-        public GarriTor.Onvif.DeviceIO.RelayLogicalState LogicalState;
+        public GarriTor.Onvif.RelayLogicalState LogicalState;
         public SetRelayOutputStateRequest() {
         }
-        public SetRelayOutputStateRequest(string RelayOutputToken, GarriTor.Onvif.DeviceIO.RelayLogicalState LogicalState) {
+        public SetRelayOutputStateRequest(string RelayOutputToken, GarriTor.Onvif.RelayLogicalState LogicalState) {
             this.RelayOutputToken = RelayOutputToken;
             this.LogicalState = LogicalState;
         }
@@ -269,10 +269,10 @@ namespace GarriTor.Onvif.DeviceIO {
     public class GetDigitalInputsResponse {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/deviceIO/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("DigitalInputs")]
-        public GarriTor.Onvif.DeviceIO.DigitalInput[] DigitalInputs;
+        public GarriTor.Onvif.DigitalInput[] DigitalInputs;
         public GetDigitalInputsResponse() {
         }
-        public GetDigitalInputsResponse(GarriTor.Onvif.DeviceIO.DigitalInput[] DigitalInputs) {
+        public GetDigitalInputsResponse(GarriTor.Onvif.DigitalInput[] DigitalInputs) {
             this.DigitalInputs = DigitalInputs;
         }
     }
@@ -284,10 +284,10 @@ namespace GarriTor.Onvif.DeviceIO {
     public class SetDigitalInputConfigurationsRequest {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/deviceIO/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("DigitalInputs")]
-        public GarriTor.Onvif.DeviceIO.DigitalInput[] DigitalInputs;
+        public GarriTor.Onvif.DigitalInput[] DigitalInputs;
         public SetDigitalInputConfigurationsRequest() {
         }
-        public SetDigitalInputConfigurationsRequest(GarriTor.Onvif.DeviceIO.DigitalInput[] DigitalInputs) {
+        public SetDigitalInputConfigurationsRequest(GarriTor.Onvif.DigitalInput[] DigitalInputs) {
             this.DigitalInputs = DigitalInputs;
         }
     }

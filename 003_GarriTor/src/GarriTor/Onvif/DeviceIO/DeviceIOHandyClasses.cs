@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Xml;
 
-namespace GarriTor.Onvif.DeviceIO
+namespace GarriTor.Onvif
 {
 	#region implicit design simplification code
 

@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.DeviceIO {
+namespace GarriTor.Onvif {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]

@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.DeviceIO {
+namespace GarriTor.Onvif {
     using System;
     using System.CodeDom.Compiler;
     using System.ComponentModel;
@@ -23,7 +23,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.anyField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(86298));
+                this.RaisePropertyChanged(StringTable.Get(86298));
             }
         }
         
@@ -71,7 +71,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.modeField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(91544));
+                this.RaisePropertyChanged(StringTable.Get(91544));
             }
         }
         
@@ -82,7 +82,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.levelField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(98236));
+                this.RaisePropertyChanged(StringTable.Get(98236));
             }
         }
         
@@ -93,7 +93,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.levelFieldSpecified = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(98250));
+                this.RaisePropertyChanged(StringTable.Get(98250));
             }
         }
         
@@ -104,7 +104,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.extensionField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(89178));
+                this.RaisePropertyChanged(StringTable.Get(89178));
             }
         }
         
@@ -115,7 +115,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.anyAttrField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(86374));
+                this.RaisePropertyChanged(StringTable.Get(86374));
             }
         }
         
@@ -147,7 +147,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.anyField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(86298));
+                this.RaisePropertyChanged(StringTable.Get(86298));
             }
         }
         
@@ -195,7 +195,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.modeField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(91544));
+                this.RaisePropertyChanged(StringTable.Get(91544));
             }
         }
         
@@ -206,7 +206,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.levelField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(98236));
+                this.RaisePropertyChanged(StringTable.Get(98236));
             }
         }
         
@@ -217,7 +217,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.levelFieldSpecified = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(98250));
+                this.RaisePropertyChanged(StringTable.Get(98250));
             }
         }
         
@@ -228,7 +228,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.extensionField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(89178));
+                this.RaisePropertyChanged(StringTable.Get(89178));
             }
         }
         
@@ -239,7 +239,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.anyAttrField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(86374));
+                this.RaisePropertyChanged(StringTable.Get(86374));
             }
         }
         
@@ -283,7 +283,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.toneCompensationField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(98282));
+                this.RaisePropertyChanged(StringTable.Get(98282));
             }
         }
         
@@ -294,7 +294,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.defoggingField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(98318));
+                this.RaisePropertyChanged(StringTable.Get(98318));
             }
         }
         
@@ -305,7 +305,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.noiseReductionField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(98340));
+                this.RaisePropertyChanged(StringTable.Get(98340));
             }
         }
         
@@ -316,7 +316,7 @@ namespace GarriTor.Onvif.DeviceIO {
             }
             set {
                 this.extensionField = value;
-                this.RaisePropertyChanged(DeviceStrings.Get(89178));
+                this.RaisePropertyChanged(StringTable.Get(89178));
             }
         }
         

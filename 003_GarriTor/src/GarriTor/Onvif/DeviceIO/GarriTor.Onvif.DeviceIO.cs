@@ -8,6 +8,7 @@ namespace GarriTor.Onvif.DeviceIO
     using System.ComponentModel;
 
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Ptz/Onvif.g.cs is built
     /// <summary>
     /// Abstract a configuration entity with variable configuration parameters.
     /// </summary>
@@ -130,6 +131,8 @@ namespace GarriTor.Onvif.DeviceIO
             }
         }
     }
+#endif
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Ptz/Onvif.g.cs is built
     
     /// <summary>
     /// Describes the analytics engine control state.
@@ -298,7 +301,9 @@ namespace GarriTor.Onvif.DeviceIO
             }
         }
     }
+#endif
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Display/GarriTor.Onvif20.Analytics.cs is built
     /// <summary>
     /// A extension element for the analytics engine configuration.
     /// </summary>
@@ -368,7 +373,9 @@ namespace GarriTor.Onvif.DeviceIO
             }
         }
     }
+#endif
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Ptz/Onvif.g.cs is built
     /// <summary>
     /// Represents a rule engine configuration, which describes the analytics rules.
     /// </summary>
@@ -472,7 +479,9 @@ namespace GarriTor.Onvif.DeviceIO
             }
         }
     }
+#endif
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Ptz/Onvif.g.cs is built
     /// <summary>
     /// A extension element for the rule engine configuration.
     /// </summary>
@@ -542,4 +551,5 @@ namespace GarriTor.Onvif.DeviceIO
             }
         }
     }
+#endif
 }

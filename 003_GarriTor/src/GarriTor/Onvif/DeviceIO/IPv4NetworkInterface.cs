@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace GarriTor.Onvif.DeviceIO {
+namespace GarriTor.Onvif {
     using System.Xml.Serialization;
     
     
@@ -54,7 +54,6 @@ namespace GarriTor.Onvif.DeviceIO {
             }
         }
         
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

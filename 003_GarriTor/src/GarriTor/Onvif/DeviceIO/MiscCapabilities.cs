@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.DeviceIO
+namespace GarriTor.Onvif.Device
 {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]

@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.DeviceIO {
+namespace GarriTor.Onvif.Device {
     using System.Diagnostics;
     using System.Xml.Serialization;
     
@@ -97,7 +97,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.iPFilterField = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(112888));
+                this.RaisePropertyChanged(StringTable.Get(112888));
             }
         }
         
@@ -111,7 +111,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.iPFilterFieldSpecified = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(112908));
+                this.RaisePropertyChanged(StringTable.Get(112908));
             }
         }
         
@@ -125,7 +125,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.zeroConfigurationField = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(112946));
+                this.RaisePropertyChanged(StringTable.Get(112946));
             }
         }
         
@@ -139,7 +139,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.zeroConfigurationFieldSpecified = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(112984));
+                this.RaisePropertyChanged(StringTable.Get(112984));
             }
         }
         
@@ -153,7 +153,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.iPVersion6Field = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(113040));
+                this.RaisePropertyChanged(StringTable.Get(113040));
             }
         }
         
@@ -167,7 +167,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.iPVersion6FieldSpecified = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(113064));
+                this.RaisePropertyChanged(StringTable.Get(113064));
             }
         }
         
@@ -181,7 +181,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.dynDNSField = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(113106));
+                this.RaisePropertyChanged(StringTable.Get(113106));
             }
         }
         
@@ -195,7 +195,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.dynDNSFieldSpecified = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(113122));
+                this.RaisePropertyChanged(StringTable.Get(113122));
             }
         }
         
@@ -209,7 +209,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.dot11ConfigurationField = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(112790));
+                this.RaisePropertyChanged(StringTable.Get(112790));
             }
         }
         
@@ -223,7 +223,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.dot11ConfigurationFieldSpecified = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(112830));
+                this.RaisePropertyChanged(StringTable.Get(112830));
             }
         }
         
@@ -237,7 +237,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.dot1XConfigurationsField = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(115296));
+                this.RaisePropertyChanged(StringTable.Get(115296));
             }
         }
         
@@ -251,7 +251,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.dot1XConfigurationsFieldSpecified = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(115338));
+                this.RaisePropertyChanged(StringTable.Get(115338));
             }
         }
         
@@ -265,7 +265,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.hostnameFromDHCPField = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(115398));
+                this.RaisePropertyChanged(StringTable.Get(115398));
             }
         }
         
@@ -279,7 +279,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.hostnameFromDHCPFieldSpecified = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(115434));
+                this.RaisePropertyChanged(StringTable.Get(115434));
             }
         }
         
@@ -293,7 +293,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.nTPField = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(115488));
+                this.RaisePropertyChanged(StringTable.Get(115488));
             }
         }
         
@@ -307,7 +307,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.nTPFieldSpecified = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(115498));
+                this.RaisePropertyChanged(StringTable.Get(115498));
             }
         }
         
@@ -321,7 +321,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.dHCPv6Field = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(115526));
+                this.RaisePropertyChanged(StringTable.Get(115526));
             }
         }
         
@@ -335,7 +335,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.dHCPv6FieldSpecified = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(115542));
+                this.RaisePropertyChanged(StringTable.Get(115542));
             }
         }
         
@@ -349,7 +349,7 @@ namespace GarriTor.Onvif.DeviceIO {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyAttrField = value;
-                this.RaisePropertyChanged(Protection.StringPool.Get(86374));
+                this.RaisePropertyChanged(StringTable.Get(86374));
             }
         }
 
@@ -365,7 +365,7 @@ namespace GarriTor.Onvif.DeviceIO {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public NetworkCapabilities() {
-            Protection.RuntimeGuard.Initialize();
+            zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
         }
     }
 }

@@ -9,7 +9,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using zfR33ABPehaUECTATZ;
 
-namespace GarriTor.Onvif.DeviceIO
+namespace GarriTor.Onvif
 {
 	[Serializable]
 	[XmlType(Namespace = "http://www.onvif.org/ver10/schema")]

@@ -6,6 +6,7 @@ namespace GarriTor.Onvif.Display
     using System.CodeDom.Compiler;
     using System.ComponentModel;
     using System;
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Device/PTZSpaces.cs is built
     [Serializable]
     [DesignerCategory("code")]
     [GeneratedCode("System.Xml", "4.7.2046.0")]
@@ -32,7 +33,7 @@ namespace GarriTor.Onvif.Display
             set
             {
                 this.minField = value;
-                this.RaisePropertyChanged(Base64Stuff19.Decode64(87276));
+                this.RaisePropertyChanged(StringTable.Get(87276));
             }
         }
         [XmlElement(Order = 1)]
@@ -48,7 +49,7 @@ namespace GarriTor.Onvif.Display
             set
             {
                 this.maxField = value;
-                this.RaisePropertyChanged(Base64Stuff19.Decode64(87286));
+                this.RaisePropertyChanged(StringTable.Get(87286));
             }
         }
         public event PropertyChangedEventHandler PropertyChanged;
@@ -63,4 +64,5 @@ namespace GarriTor.Onvif.Display
             }
         }
     }
+#endif
 }

@@ -5,7 +5,7 @@ using System.Xml;
 using System.Diagnostics;
 using System.CodeDom.Compiler;
 
-namespace GarriTor.Onvif.Display
+namespace GarriTor.Onvif
 {
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[DebuggerStepThrough]

@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.Display {
+namespace GarriTor.Onvif {
     using System;
     using System.Xml.Serialization;
     using System.ComponentModel;
@@ -34,7 +34,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.inputInfoField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(94208));
+                this.RaisePropertyChanged(StringTable.Get(94208));
             }
         }
         
@@ -47,7 +47,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.extensionField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(89178));
+                this.RaisePropertyChanged(StringTable.Get(89178));
             }
         }
         
@@ -60,7 +60,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyAttrField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(86374));
+                this.RaisePropertyChanged(StringTable.Get(86374));
             }
         }
         
@@ -101,7 +101,7 @@ namespace GarriTor.Onvif.Display {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public AnalyticsEngineInputInfo() {
-            RuntimeProtection.Loader.Initialize();
+            zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
         }
     }
     
@@ -137,7 +137,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.videoAnalyticsConfigurationField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(94230));
+                this.RaisePropertyChanged(StringTable.Get(94230));
             }
         }
         
@@ -150,7 +150,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.analyticsEngineInputInfoField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(94288));
+                this.RaisePropertyChanged(StringTable.Get(94288));
             }
         }
         
@@ -163,7 +163,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(86298));
+                this.RaisePropertyChanged(StringTable.Get(86298));
             }
         }
         
@@ -176,7 +176,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyAttrField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(86374));
+                this.RaisePropertyChanged(StringTable.Get(86374));
             }
         }
         
@@ -217,7 +217,7 @@ namespace GarriTor.Onvif.Display {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public EngineConfiguration() {
-            RuntimeProtection.Loader.Initialize();
+            zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
         }
     }
     
@@ -253,7 +253,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.analyticsEngineConfigurationField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(94340));
+                this.RaisePropertyChanged(StringTable.Get(94340));
             }
         }
         
@@ -266,7 +266,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.ruleEngineConfigurationField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(94400));
+                this.RaisePropertyChanged(StringTable.Get(94400));
             }
         }
         
@@ -279,7 +279,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(86298));
+                this.RaisePropertyChanged(StringTable.Get(86298));
             }
         }
         
@@ -292,13 +292,13 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyAttrField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(86374));
+                this.RaisePropertyChanged(StringTable.Get(86374));
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public VideoAnalyticsConfiguration() {
-            RuntimeProtection.Loader.Initialize();
+            zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
         }
     }
     
@@ -330,7 +330,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.analyticsModuleField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(94450));
+                this.RaisePropertyChanged(StringTable.Get(94450));
             }
         }
         
@@ -343,7 +343,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.extensionField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(89178));
+                this.RaisePropertyChanged(StringTable.Get(89178));
             }
         }
         
@@ -356,7 +356,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyAttrField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(86374));
+                this.RaisePropertyChanged(StringTable.Get(86374));
             }
         }
         
@@ -397,7 +397,7 @@ namespace GarriTor.Onvif.Display {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public AnalyticsEngineConfiguration() {
-            RuntimeProtection.Loader.Initialize();
+            zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
         }
     }
     
@@ -421,7 +421,7 @@ namespace GarriTor.Onvif.Display {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 this.anyField = value;
-                this.RaisePropertyChanged(StringResources.Decryptor.GetString(86298));
+                this.RaisePropertyChanged(StringTable.Get(86298));
             }
         }
         
@@ -462,7 +462,7 @@ namespace GarriTor.Onvif.Display {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public AnalyticsEngineConfigurationExtension() {
-            RuntimeProtection.Loader.Initialize();
+            zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
         }
     }
 }

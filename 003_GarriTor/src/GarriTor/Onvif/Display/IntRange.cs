@@ -5,6 +5,7 @@ namespace GarriTor.Onvif.Display {
     using System.Xml;
     using System.ComponentModel;
     using System;
+#if ONVIF_DUPLICATE_COPY // not built: the copy in DeviceIO/IntRange.cs is built
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]
@@ -80,5 +81,6 @@ namespace GarriTor.Onvif.Display {
             }
         }
     }
+#endif
 
 }

@@ -6,6 +6,7 @@ namespace GarriTor.Onvif.Display
     using System.CodeDom.Compiler;
     using System.ComponentModel;
     using System;
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Device/PTZSpaces.cs is built
     [Serializable]
     [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
     [DebuggerStepThrough]
@@ -32,7 +33,7 @@ namespace GarriTor.Onvif.Display
             set
             {
                 this.uRIField = value;
-                this.RaisePropertyChanged(Base64Stuff19.Decode64(92970));
+                this.RaisePropertyChanged(StringTable.Get(92970));
             }
         }
         [XmlElement(Order = 1)]
@@ -48,7 +49,7 @@ namespace GarriTor.Onvif.Display
             set
             {
                 this.xRangeField = value;
-                this.RaisePropertyChanged(Base64Stuff19.Decode64(92980));
+                this.RaisePropertyChanged(StringTable.Get(92980));
             }
         }
         public event PropertyChangedEventHandler PropertyChanged;
@@ -63,4 +64,5 @@ namespace GarriTor.Onvif.Display
             }
         }
     }
+#endif
 }

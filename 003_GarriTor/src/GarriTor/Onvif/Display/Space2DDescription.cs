@@ -6,6 +6,7 @@ namespace GarriTor.Onvif.Display
     using System.CodeDom.Compiler;
     using System.ComponentModel;
     using System;
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Device/PTZSpaces.cs is built
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.2046.0")]
     [DesignerCategory("code")]
@@ -35,7 +36,7 @@ namespace GarriTor.Onvif.Display
             set
             {
                 this.uRIField = value;
-                this.RaisePropertyChanged(Base64Stuff19.Decode64(92970));
+                this.RaisePropertyChanged(StringTable.Get(92970));
             }
         }
         [XmlElement(Order = 1)]
@@ -51,7 +52,7 @@ namespace GarriTor.Onvif.Display
             set
             {
                 this.xRangeField = value;
-                this.RaisePropertyChanged(Base64Stuff19.Decode64(92980));
+                this.RaisePropertyChanged(StringTable.Get(92980));
             }
         }
         [XmlElement(Order = 2)]
@@ -67,7 +68,7 @@ namespace GarriTor.Onvif.Display
             set
             {
                 this.yRangeField = value;
-                this.RaisePropertyChanged(Base64Stuff19.Decode64(92996));
+                this.RaisePropertyChanged(StringTable.Get(92996));
             }
         }
         public event PropertyChangedEventHandler PropertyChanged;
@@ -82,4 +83,5 @@ namespace GarriTor.Onvif.Display
             }
         }
     }
+#endif
 }

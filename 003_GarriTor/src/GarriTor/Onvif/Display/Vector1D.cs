@@ -6,6 +6,7 @@ namespace GarriTor.Onvif.Display
     using System.CodeDom.Compiler;
     using System.ComponentModel;
     using System;
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media2/FileOnvifSchema.Media.Type.Media2.Ver20.Schema.cs is built
     [Serializable]
     [GeneratedCode("System.Xml", "4.7.2046.0")]
     [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
@@ -32,7 +33,7 @@ namespace GarriTor.Onvif.Display
             set
             {
                 this.xField = value;
-                this.RaisePropertyChanged(Base64Stuff19.Decode64(88168));
+                this.RaisePropertyChanged(StringTable.Get(88168));
             }
         }
         [XmlAttribute(DataType = "anyURI")]
@@ -48,7 +49,7 @@ namespace GarriTor.Onvif.Display
             set
             {
                 this.spaceField = value;
-                this.RaisePropertyChanged(Base64Stuff19.Decode64(88180));
+                this.RaisePropertyChanged(StringTable.Get(88180));
             }
         }
         public event PropertyChangedEventHandler PropertyChanged;
@@ -63,4 +64,5 @@ namespace GarriTor.Onvif.Display
             }
         }
     }
+#endif
 }

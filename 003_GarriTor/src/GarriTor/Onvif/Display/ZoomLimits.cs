@@ -6,6 +6,7 @@ namespace GarriTor.Onvif.Display
     using System.CodeDom.Compiler;
     using System.ComponentModel;
     using System;
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media2/FileOnvifSchema.Media.Type.Media2.Ver20.Schema.cs is built
     [Serializable]
     [DebuggerStepThrough]
     [GeneratedCode("System.Xml", "4.7.2046.0")]
@@ -29,7 +30,7 @@ namespace GarriTor.Onvif.Display
             set
             {
                 this.rangeField = value;
-                this.RaisePropertyChanged(Base64Stuff19.Decode64(95954));
+                this.RaisePropertyChanged(StringTable.Get(95954));
             }
         }
         public event PropertyChangedEventHandler PropertyChanged;
@@ -44,4 +45,5 @@ namespace GarriTor.Onvif.Display
             }
         }
     }
+#endif
 }

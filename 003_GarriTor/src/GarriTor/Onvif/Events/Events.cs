@@ -1,4 +1,5 @@
-namespace GarriTor.Onvif.Events {
+namespace GarriTor.Onvif.Events
+{
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class EventPortTypeClient : System.ServiceModel.ClientBase<EventPortType>, EventPortType {
@@ -181,72 +182,6 @@ namespace GarriTor.Onvif.Events {
         public SeekResponse() {
         }
     }
-    
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3745.0")]
-[System.SerializableAttribute()]
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.ComponentModel.DesignerCategoryAttribute("code")]
-[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://docs.oasis-open.org/wsn/b-2")]
-public class Unsubscribe : object, System.ComponentModel.INotifyPropertyChanged {
-    
-    private System.Xml.XmlElement[] anyField;
-    
-    [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
-    public System.Xml.XmlElement[] Any {
-        get {
-            return this.anyField;
-        }
-        set {
-            this.anyField = value;
-            this.RaisePropertyChanged("Any");
-        }
-    }
-
-    [field: System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-    [field: System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-    
-    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    protected void RaisePropertyChanged(string propertyName) {
-        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-        if ((propertyChanged != null)) {
-            propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-        }
-    }
-}
-
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3745.0")]
-[System.SerializableAttribute()]
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.ComponentModel.DesignerCategoryAttribute("code")]
-[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://docs.oasis-open.org/wsn/b-2")]
-public class UnsubscribeResponse : object, System.ComponentModel.INotifyPropertyChanged {
-    
-    private System.Xml.XmlElement[] anyField;
-    
-    [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
-    public System.Xml.XmlElement[] Any {
-        get {
-            return this.anyField;
-        }
-        set {
-            this.anyField = value;
-            this.RaisePropertyChanged("Any");
-        }
-    }
-
-    [field: System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-    [field: System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-    
-    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    protected void RaisePropertyChanged(string propertyName) {
-        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-        if ((propertyChanged != null)) {
-            propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-        }
-    }
-}
 
 [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -255,14 +190,15 @@ public class UnsubscribeResponse : object, System.ComponentModel.INotifyProperty
 public class UnsubscribeRequest {
     
     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://docs.oasis-open.org/wsn/b-2", Order=0)]
-    public GarriTor.Onvif.Events.Unsubscribe Unsubscribe;
+    [System.Xml.Serialization.XmlElementAttribute(Namespace="http://docs.oasis-open.org/wsn/b-2")]
+    public GarriTor.Onvif.Unsubscribe Unsubscribe;
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public UnsubscribeRequest() {
     }
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public UnsubscribeRequest(GarriTor.Onvif.Events.Unsubscribe Unsubscribe) {
+    public UnsubscribeRequest(GarriTor.Onvif.Unsubscribe Unsubscribe) {
         this.Unsubscribe = Unsubscribe;
     }
 }
@@ -274,14 +210,15 @@ public class UnsubscribeRequest {
 public class UnsubscribeResponse1 {
     
     [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://docs.oasis-open.org/wsn/b-2", Order=0)]
-    public GarriTor.Onvif.Events.UnsubscribeResponse UnsubscribeResponse;
+    [System.Xml.Serialization.XmlElementAttribute(Namespace="http://docs.oasis-open.org/wsn/b-2")]
+    public GarriTor.Onvif.UnsubscribeResponse UnsubscribeResponse;
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public UnsubscribeResponse1() {
     }
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public UnsubscribeResponse1(GarriTor.Onvif.Events.UnsubscribeResponse UnsubscribeResponse) {
+    public UnsubscribeResponse1(GarriTor.Onvif.UnsubscribeResponse UnsubscribeResponse) {
         this.UnsubscribeResponse = UnsubscribeResponse;
     }
 }
@@ -403,4 +340,75 @@ public class UnsubscribeResponse1 {
             return ((PullPointSubscription)(this)).UnsubscribeAsync(inValue);
         }
     }
+
 }
+namespace GarriTor.Onvif
+{
+    
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3745.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://docs.oasis-open.org/wsn/b-2")]
+public class Unsubscribe : object, System.ComponentModel.INotifyPropertyChanged {
+    
+    private System.Xml.XmlElement[] anyField;
+    
+    [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
+    public System.Xml.XmlElement[] Any {
+        get {
+            return this.anyField;
+        }
+        set {
+            this.anyField = value;
+            this.RaisePropertyChanged("Any");
+        }
+    }
+
+    [field: System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+    [field: System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+    
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    protected void RaisePropertyChanged(string propertyName) {
+        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+        if ((propertyChanged != null)) {
+            propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3745.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://docs.oasis-open.org/wsn/b-2")]
+public class UnsubscribeResponse : object, System.ComponentModel.INotifyPropertyChanged {
+    
+    private System.Xml.XmlElement[] anyField;
+    
+    [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
+    public System.Xml.XmlElement[] Any {
+        get {
+            return this.anyField;
+        }
+        set {
+            this.anyField = value;
+            this.RaisePropertyChanged("Any");
+        }
+    }
+
+    [field: System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+    [field: System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+    
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    protected void RaisePropertyChanged(string propertyName) {
+        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+        if ((propertyChanged != null)) {
+            propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+    }
+}
+}
+

@@ -37,9 +37,6 @@ namespace GarriTor.Onvif.Events {
         System.Threading.Tasks.Task<GarriTor.Onvif.Events.Capabilities> GetServiceCapabilitiesAsync();
         
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        [System.ServiceModel.OperationContractAttribute(Action="http://www.onvif.org/ver10/events/wsdl/EventPortType/CreatePullPointSubscri" +
-            "ptionRequest", ReplyAction="http://www.onvif.org/ver10/events/wsdl/EventPortType/CreatePullPointSubscri" +
-            "ptionResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(GarriTor.Onvif.Events.InvalidMessageContentExpressionFaultType), Action="http://www.onvif.org/ver10/events/wsdl/EventPortType/CreatePullPointSubscri" +
             "ptionRequest", Name="InvalidMessageContentExpressionFault", Namespace="http://docs.oasis-open.org/wsn/b-2")]
         [System.ServiceModel.FaultContractAttribute(typeof(GarriTor.Onvif.Events.UnacceptableInitialTerminationTimeFaultType), Action="http://www.onvif.org/ver10/events/wsdl/EventPortType/CreatePullPointSubscri" +

@@ -6,7 +6,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 
-namespace GarriTor.Onvif.Imaging
+namespace GarriTor.Onvif
 {
     [DebuggerStepThrough()]
     [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
@@ -35,7 +35,7 @@ namespace GarriTor.Onvif.Imaging
             set
             {
                 positionField = value;
-                RaisePropertyChanged(StringDecoder.Decode(88118));
+                RaisePropertyChanged(StringTable.Get(88118));
             }
         }
 
@@ -51,7 +51,7 @@ namespace GarriTor.Onvif.Imaging
             set
             {
                 speedField = value;
-                RaisePropertyChanged(StringDecoder.Decode(93412));
+                RaisePropertyChanged(StringTable.Get(93412));
             }
         }
 

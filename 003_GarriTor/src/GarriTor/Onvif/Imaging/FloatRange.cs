@@ -8,6 +8,7 @@ using System.Runtime.CompilerServices;
 
 namespace GarriTor.Onvif.Imaging
 {
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Device/PTZSpaces.cs is built
     [Serializable()]
     [GeneratedCode("System.Xml", "4.7.2046.0")]
     [DesignerCategory("code")]
@@ -35,7 +36,7 @@ namespace GarriTor.Onvif.Imaging
             set
             {
                 minField = value;
-                RaisePropertyChanged(StringDecoder.Decode(87276));
+                RaisePropertyChanged(StringTable.Get(87276));
             }
         }
 
@@ -51,7 +52,7 @@ namespace GarriTor.Onvif.Imaging
             set
             {
                 maxField = value;
-                RaisePropertyChanged(StringDecoder.Decode(87286));
+                RaisePropertyChanged(StringTable.Get(87286));
             }
         }
 
@@ -67,4 +68,5 @@ namespace GarriTor.Onvif.Imaging
             }
         }
     }
+#endif
 }

@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.Imaging {
+namespace GarriTor.Onvif {
     using System.Xml.Serialization;
     
     

@@ -6,7 +6,7 @@ using System.Xml.Schema;
 using System.Runtime.CompilerServices;
 using System.CodeDom.Compiler;
 
-namespace GarriTor.Onvif.Imaging
+namespace GarriTor.Onvif
 {
     [GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [DesignerCategoryAttribute("code")]

@@ -6,7 +6,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 
-namespace GarriTor.Onvif.Imaging
+namespace GarriTor.Onvif
 {
     [Serializable()]
     [GeneratedCode("System.Xml", "4.7.2046.0")]
@@ -39,7 +39,7 @@ namespace GarriTor.Onvif.Imaging
             set
             {
                 focusStatus20Field = value;
-                RaisePropertyChanged(StringDecoder.Decode(105162));
+                RaisePropertyChanged(StringTable.Get(105162));
             }
         }
 
@@ -55,7 +55,7 @@ namespace GarriTor.Onvif.Imaging
             set
             {
                 extensionField = value;
-                RaisePropertyChanged(StringDecoder.Decode(89178));
+                RaisePropertyChanged(StringTable.Get(89178));
             }
         }
 
@@ -71,7 +71,7 @@ namespace GarriTor.Onvif.Imaging
             set
             {
                 anyAttrField = value;
-                RaisePropertyChanged(StringDecoder.Decode(86374));
+                RaisePropertyChanged(StringTable.Get(86374));
             }
         }
 

@@ -6,7 +6,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 
-namespace GarriTor.Onvif.Imaging
+namespace GarriTor.Onvif
 {
     [DebuggerStepThrough()]
     [Serializable()]
@@ -39,7 +39,7 @@ namespace GarriTor.Onvif.Imaging
             set
             {
                 absoluteField = value;
-                RaisePropertyChanged(StringDecoder.Decode(105212));
+                RaisePropertyChanged(StringTable.Get(105212));
             }
         }
 
@@ -55,7 +55,7 @@ namespace GarriTor.Onvif.Imaging
             set
             {
                 relativeField = value;
-                RaisePropertyChanged(StringDecoder.Decode(105232));
+                RaisePropertyChanged(StringTable.Get(105232));
             }
         }
 
@@ -71,7 +71,7 @@ namespace GarriTor.Onvif.Imaging
             set
             {
                 continuousField = value;
-                RaisePropertyChanged(StringDecoder.Decode(105252));
+                RaisePropertyChanged(StringTable.Get(105252));
             }
         }
 

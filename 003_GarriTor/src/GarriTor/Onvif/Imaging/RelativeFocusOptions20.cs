@@ -6,7 +6,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
 
-namespace GarriTor.Onvif.Imaging
+namespace GarriTor.Onvif
 {
     [GeneratedCode("System.Xml", "4.7.2046.0")]
     [Serializable()]
@@ -35,7 +35,7 @@ namespace GarriTor.Onvif.Imaging
             set
             {
                 distanceField = value;
-                RaisePropertyChanged(StringDecoder.Decode(105192));
+                RaisePropertyChanged(StringTable.Get(105192));
             }
         }
 
@@ -51,7 +51,7 @@ namespace GarriTor.Onvif.Imaging
             set
             {
                 speedField = value;
-                RaisePropertyChanged(StringDecoder.Decode(93412));
+                RaisePropertyChanged(StringTable.Get(93412));
             }
         }
 

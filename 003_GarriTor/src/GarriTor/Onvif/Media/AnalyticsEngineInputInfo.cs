@@ -6,10 +6,11 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
-using static StringProtection.StringTable;
+using static StringTable;
 
 namespace GarriTor.Onvif.Media
 {
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Display/GarriTor.Onvif20.Analytics.cs is built
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[Serializable]
 	[DebuggerStepThrough]
@@ -45,7 +46,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				inputInfoField = value;
-				RaisePropertyChanged(GetString(94208));
+				RaisePropertyChanged(Get(94208));
 			}
 		}
 
@@ -61,7 +62,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				extensionField = value;
-				RaisePropertyChanged(GetString(89178));
+				RaisePropertyChanged(Get(89178));
 			}
 		}
 
@@ -77,7 +78,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				anyAttrField = value;
-				RaisePropertyChanged(GetString(86374));
+				RaisePropertyChanged(Get(86374));
 			}
 		}
 
@@ -121,4 +122,5 @@ namespace GarriTor.Onvif.Media
 			}
 		}
 	}
+#endif
 }

@@ -6,9 +6,9 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
-using static StringProtection.StringTable;
+using static StringTable;
 
-namespace GarriTor.Onvif.Media
+namespace GarriTor.Onvif
 {
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[Serializable]
@@ -37,7 +37,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				anyField = value;
-				RaisePropertyChanged(GetString(86298));
+				RaisePropertyChanged(Get(86298));
 			}
 		}
 

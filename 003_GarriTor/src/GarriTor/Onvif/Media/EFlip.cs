@@ -7,7 +7,7 @@ using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace GarriTor.Onvif.Media
+namespace GarriTor.Onvif
 {
     [GeneratedCode("System.Xml", "4.7.2046.0")]
     [Serializable]

@@ -8,6 +8,7 @@ namespace GarriTor.Onvif.Media
     using System.ServiceModel;
     using System.CodeDom.Compiler;
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Device/Exposure20.cs is built
     /// <remarks/>
     [Serializable]
     [DebuggerStepThrough]
@@ -477,7 +478,9 @@ namespace GarriTor.Onvif.Media
             }
         }
     }
+#endif
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Device/BacklightCompensation20.cs is built
     /// <remarks/>
     [Serializable]
     [DebuggerStepThrough]
@@ -586,4 +589,5 @@ namespace GarriTor.Onvif.Media
             }
         }
     }
+#endif
 }

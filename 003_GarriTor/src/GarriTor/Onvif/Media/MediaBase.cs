@@ -1,6 +1,4 @@
 using Microsoft.CSharp;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Serialization;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
@@ -16,6 +14,7 @@ using System.Xml.Serialization;
 
 namespace GarriTor.Onvif.Media
 {
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Ptz/EventSubscription.cs is built
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[Serializable]
 	[DebuggerStepThrough]
@@ -152,6 +151,11 @@ namespace GarriTor.Onvif.Media
 		{
 		}
 	}
+#endif
+
+}
+namespace GarriTor.Onvif
+{
 
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[Serializable]
@@ -551,3 +555,4 @@ namespace GarriTor.Onvif.Media
 		}
 	}
 }
+

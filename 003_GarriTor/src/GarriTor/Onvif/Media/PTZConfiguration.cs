@@ -5,9 +5,9 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Xml;
 using System.Xml.Serialization;
-using static StringProtection.StringTable;
+using static StringTable;
 
-namespace GarriTor.Onvif.Media
+namespace GarriTor.Onvif
 {
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[Serializable]
@@ -104,7 +104,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				nodeTokenField = value;
-				RaisePropertyChanged(GetString(95152));
+				RaisePropertyChanged(Get(95152));
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				defaultAbsolutePantTiltPositionSpaceField = value;
-				RaisePropertyChanged(GetString(95174));
+				RaisePropertyChanged(Get(95174));
 			}
 		}
 
@@ -136,7 +136,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				defaultAbsoluteZoomPositionSpaceField = value;
-				RaisePropertyChanged(GetString(95250));
+				RaisePropertyChanged(Get(95250));
 			}
 		}
 
@@ -152,7 +152,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				defaultRelativePanTiltTranslationSpaceField = value;
-				RaisePropertyChanged(GetString(95318));
+				RaisePropertyChanged(Get(95318));
 			}
 		}
 
@@ -168,7 +168,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				defaultRelativeZoomTranslationSpaceField = value;
-				RaisePropertyChanged(GetString(95398));
+				RaisePropertyChanged(Get(95398));
 			}
 		}
 
@@ -184,7 +184,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				defaultContinuousPanTiltVelocitySpaceField = value;
-				RaisePropertyChanged(GetString(95472));
+				RaisePropertyChanged(Get(95472));
 			}
 		}
 
@@ -200,7 +200,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				defaultContinuousZoomVelocitySpaceField = value;
-				RaisePropertyChanged(GetString(95550));
+				RaisePropertyChanged(Get(95550));
 			}
 		}
 
@@ -216,7 +216,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				defaultPTZSpeedField = value;
-				RaisePropertyChanged(GetString(95622));
+				RaisePropertyChanged(Get(95622));
 			}
 		}
 
@@ -232,7 +232,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				defaultPTZTimeoutField = value;
-				RaisePropertyChanged(GetString(95656));
+				RaisePropertyChanged(Get(95656));
 			}
 		}
 
@@ -248,7 +248,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				panTiltLimitsField = value;
-				RaisePropertyChanged(GetString(95694));
+				RaisePropertyChanged(Get(95694));
 			}
 		}
 
@@ -264,7 +264,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				zoomLimitsField = value;
-				RaisePropertyChanged(GetString(95724));
+				RaisePropertyChanged(Get(95724));
 			}
 		}
 
@@ -280,7 +280,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				extensionField = value;
-				RaisePropertyChanged(GetString(89178));
+				RaisePropertyChanged(Get(89178));
 			}
 		}
 
@@ -296,7 +296,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				moveRampField = value;
-				RaisePropertyChanged(GetString(95748));
+				RaisePropertyChanged(Get(95748));
 			}
 		}
 
@@ -312,7 +312,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				moveRampFieldSpecified = value;
-				RaisePropertyChanged(GetString(95768));
+				RaisePropertyChanged(Get(95768));
 			}
 		}
 
@@ -328,7 +328,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				presetRampField = value;
-				RaisePropertyChanged(GetString(95806));
+				RaisePropertyChanged(Get(95806));
 			}
 		}
 
@@ -344,7 +344,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				presetRampFieldSpecified = value;
-				RaisePropertyChanged(GetString(95830));
+				RaisePropertyChanged(Get(95830));
 			}
 		}
 
@@ -360,7 +360,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				presetTourRampField = value;
-				RaisePropertyChanged(GetString(95872));
+				RaisePropertyChanged(Get(95872));
 			}
 		}
 
@@ -376,7 +376,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				presetTourRampFieldSpecified = value;
-				RaisePropertyChanged(GetString(95904));
+				RaisePropertyChanged(Get(95904));
 			}
 		}
 
@@ -392,7 +392,7 @@ namespace GarriTor.Onvif.Media
 			set
 			{
 				anyAttrField = value;
-				RaisePropertyChanged(GetString(86374));
+				RaisePropertyChanged(Get(86374));
 			}
 		}
 	}

@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 
 namespace GarriTor.Onvif.Media
 {
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Device/PTZSpaces.cs is built
     [GeneratedCode("System.Xml", "4.7.2046.0")]
     [Serializable]
     [DebuggerStepThrough]
@@ -99,4 +100,5 @@ namespace GarriTor.Onvif.Media
             }
         }
     }
+#endif
 }

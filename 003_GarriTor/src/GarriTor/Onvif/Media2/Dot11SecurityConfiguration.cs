@@ -12,6 +12,7 @@ using System.Xml.Serialization;
 
 namespace GarriTor.Onvif.Media2
 {
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media/Elements.cs is built
     [Serializable]
     [DebuggerStepThrough]
     [GeneratedCode("System.Xml", "4.7.2046.0")]
@@ -203,4 +204,5 @@ namespace GarriTor.Onvif.Media2
             }
         }
     }
+#endif
 }

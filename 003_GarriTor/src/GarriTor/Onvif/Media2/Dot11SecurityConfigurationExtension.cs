@@ -10,7 +10,7 @@ using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace GarriTor.Onvif.Media2
+namespace GarriTor.Onvif
 {
     [Serializable]
     [DebuggerStepThrough]

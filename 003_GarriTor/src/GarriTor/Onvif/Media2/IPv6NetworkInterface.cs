@@ -4,6 +4,7 @@ namespace GarriTor.Onvif.Media2 {
     using System.CodeDom.Compiler;
     using System.ComponentModel;
     using System.Diagnostics;
+#if ONVIF_DUPLICATE_COPY // not built: the copy in DeviceIO/IPv6NetworkInterface.cs is built
     
     
     [GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
@@ -77,4 +78,5 @@ namespace GarriTor.Onvif.Media2 {
             }
         }
     }
+#endif
 }

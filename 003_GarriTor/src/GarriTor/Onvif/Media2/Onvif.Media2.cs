@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 
 namespace GarriTor.Onvif.Media2
 {
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Device/Exposure.cs is built
 	/// <remarks />
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[DebuggerStepThrough]
@@ -320,7 +321,9 @@ namespace GarriTor.Onvif.Media2
 			zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
 		}
 	}
+#endif
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Device/BacklightCompensation.cs is built
 	/// <remarks />
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[DebuggerStepThrough]
@@ -423,5 +426,6 @@ namespace GarriTor.Onvif.Media2
 			zfR33ABPehaUECTATZ.Ex2MgV2OuE9oMg3nqf.ufrba4oz4cAAG();
 		}
 	}
+#endif
 
 }

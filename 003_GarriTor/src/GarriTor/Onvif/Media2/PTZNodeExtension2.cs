@@ -8,7 +8,7 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
-namespace GarriTor.Onvif.Media2 {
+namespace GarriTor.Onvif {
     [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]

@@ -8,7 +8,7 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Runtime.CompilerServices;
 
-namespace GarriTor.Onvif.Media2 {
+namespace GarriTor.Onvif {
     [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]

@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
 namespace GarriTor.Onvif.Media2 {
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Ptz/GarriTor.Onvif.Ptz.cs is built
     [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
     [DebuggerStepThrough()]
     [DesignerCategory("code")]
@@ -66,4 +67,5 @@ namespace GarriTor.Onvif.Media2 {
             }
         }
     }
+#endif
 }

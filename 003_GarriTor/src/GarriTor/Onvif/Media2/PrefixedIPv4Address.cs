@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.Media2 {
+namespace GarriTor.Onvif {
     using System.Xml.Serialization;
     using System;
     using System.CodeDom.Compiler;

@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.Media2 {
+namespace GarriTor.Onvif {
     using System.Xml.Serialization;
     
     
@@ -20,7 +20,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.anyField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(86298));
+                this.RaisePropertyChanged(StringTable.Get(86298));
             }
         }
         
@@ -89,7 +89,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.compressionTypeField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(96146));
+                this.RaisePropertyChanged(StringTable.Get(96146));
             }
         }
         
@@ -100,7 +100,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.extensionField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(89178));
+                this.RaisePropertyChanged(StringTable.Get(89178));
             }
         }
 
@@ -165,7 +165,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.anyField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(86298));
+                this.RaisePropertyChanged(StringTable.Get(86298));
             }
         }
         
@@ -262,7 +262,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.panTiltStatusSupportedField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(102434));
+                this.RaisePropertyChanged(StringTable.Get(102434));
             }
         }
         
@@ -273,7 +273,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.zoomStatusSupportedField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(102482));
+                this.RaisePropertyChanged(StringTable.Get(102482));
             }
         }
         
@@ -284,7 +284,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.anyField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(86298));
+                this.RaisePropertyChanged(StringTable.Get(86298));
             }
         }
         
@@ -295,7 +295,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.panTiltPositionSupportedField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(102524));
+                this.RaisePropertyChanged(StringTable.Get(102524));
             }
         }
         
@@ -306,7 +306,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.panTiltPositionSupportedFieldSpecified = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(102576));
+                this.RaisePropertyChanged(StringTable.Get(102576));
             }
         }
         
@@ -317,7 +317,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.zoomPositionSupportedField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(102646));
+                this.RaisePropertyChanged(StringTable.Get(102646));
             }
         }
         
@@ -328,7 +328,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.zoomPositionSupportedFieldSpecified = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(102692));
+                this.RaisePropertyChanged(StringTable.Get(102692));
             }
         }
         
@@ -339,7 +339,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.extensionField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(89178));
+                this.RaisePropertyChanged(StringTable.Get(89178));
             }
         }
         
@@ -350,7 +350,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.anyAttrField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(86374));
+                this.RaisePropertyChanged(StringTable.Get(86374));
             }
         }
 
@@ -427,7 +427,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.pTZStatusFilterOptionsField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(102756));
+                this.RaisePropertyChanged(StringTable.Get(102756));
             }
         }
         
@@ -438,7 +438,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.anyField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(86298));
+                this.RaisePropertyChanged(StringTable.Get(86298));
             }
         }
         
@@ -449,7 +449,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.extensionField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(89178));
+                this.RaisePropertyChanged(StringTable.Get(89178));
             }
         }
         
@@ -460,7 +460,7 @@ namespace GarriTor.Onvif.Media2 {
             }
             set {
                 this.anyAttrField = value;
-                this.RaisePropertyChanged(StringTable.Strings.Get(86374));
+                this.RaisePropertyChanged(StringTable.Get(86374));
             }
         }
 

@@ -5,7 +5,7 @@ using System.Xml;
 using System.ComponentModel;
 using System.ServiceModel;
 
-namespace GarriTor.Onvif.Ptz {
+namespace GarriTor.Onvif {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
 	[System.SerializableAttribute()]
 	[System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -2,6 +2,7 @@ using System.Xml.Serialization;
 using System;
 using System.ComponentModel;
 namespace GarriTor.Onvif.Ptz {
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Device/FocusConfiguration20.cs is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -140,4 +141,5 @@ namespace GarriTor.Onvif.Ptz {
             }
         }
     }
+#endif
 }

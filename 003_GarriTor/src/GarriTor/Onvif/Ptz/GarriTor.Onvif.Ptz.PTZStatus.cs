@@ -1,6 +1,6 @@
-namespace GarriTor.Onvif.Ptz {
+namespace GarriTor.Onvif {
     using System.Runtime.CompilerServices;
-    using static StringResources;
+    using static StringTable;
     
     
     /// <remarks/>

@@ -5,7 +5,7 @@ using System.Xml.Schema;
 using System.ComponentModel;
 using System.Collections.Generic;
 
-namespace GarriTor.Onvif.Ptz {
+namespace GarriTor.Onvif {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]

@@ -1,6 +1,8 @@
 #pragma warning disable 1591
 
-namespace GarriTor.Onvif.Ptz {
+namespace GarriTor.Onvif.Ptz
+{
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Display/GarriTor.Onvif20.Analytics.cs is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -62,6 +64,11 @@ namespace GarriTor.Onvif.Ptz {
             }
         }
     }
+#endif
+
+}
+namespace GarriTor.Onvif
+{
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]
@@ -493,5 +500,6 @@ namespace GarriTor.Onvif.Ptz {
         private System.Xml.XmlAttribute[] anyAttrField;
     }
 }
+
 
 #pragma warning restore 1591

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace GarriTor.Onvif.Ptz {
+namespace GarriTor.Onvif {
     [
     System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0"),
     System.SerializableAttribute(),

@@ -1,4 +1,4 @@
-namespace GarriTor.Onvif.Ptz
+namespace GarriTor.Onvif
 {
     using System.Xml.Serialization;
 

@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 
 namespace GarriTor.Onvif.Ptz
 {
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media/MediaBase.cs is built
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[DesignerCategory("code")]
 	[XmlInclude(typeof(EventFilter))]
@@ -44,7 +45,9 @@ namespace GarriTor.Onvif.Ptz
 			}
 		}
 	}
+#endif
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media/MediaBase.cs is built
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[DesignerCategory("code")]
 	[XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
@@ -70,7 +73,9 @@ namespace GarriTor.Onvif.Ptz
 			}
 		}
 	}
+#endif
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media/MediaBase.cs is built
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[DesignerCategory("code")]
 	[XmlType(AnonymousType = true, Namespace = "http://www.onvif.org/ver10/schema")]
@@ -107,7 +112,9 @@ namespace GarriTor.Onvif.Ptz
 			}
 		}
 	}
+#endif
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media/MediaBase.cs is built
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[DesignerCategory("code")]
 	[XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
@@ -144,7 +151,9 @@ namespace GarriTor.Onvif.Ptz
 			}
 		}
 	}
+#endif
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media/MediaBase.cs is built
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[DesignerCategory("code")]
 	[XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
@@ -260,7 +269,9 @@ namespace GarriTor.Onvif.Ptz
 			}
 		}
 	}
+#endif
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in DeviceIO/Service.cs is built
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[DesignerCategory("code")]
 	[XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
@@ -394,7 +405,9 @@ namespace GarriTor.Onvif.Ptz
 			}
 		}
 	}
+#endif
 
+#if ONVIF_DUPLICATE_COPY // not built: the copy in DeviceIO/Service.cs is built
 	[GeneratedCode("System.Xml", "4.7.2046.0")]
 	[DesignerCategory("code")]
 	[XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
@@ -456,4 +469,5 @@ namespace GarriTor.Onvif.Ptz
 			}
 		}
 	}
+#endif
 }

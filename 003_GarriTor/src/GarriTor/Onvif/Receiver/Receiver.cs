@@ -5,7 +5,8 @@ using System.Diagnostics;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace GarriTor.Onvif.Receiver;
+namespace GarriTor.Onvif.Receiver
+{
 
 [Serializable]
 [GeneratedCode("System.Xml", "4.7.2046.0")]
@@ -222,6 +223,10 @@ public class Capabilities : INotifyPropertyChanged
 		}
 	}
 }
+
+}
+namespace GarriTor.Onvif
+{
 
 [Serializable]
 [GeneratedCode("System.Xml", "4.7.2046.0")]
@@ -455,4 +460,5 @@ public class StreamSetup : INotifyPropertyChanged
 			this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 		}
 	}
+}
 }

@@ -116,12 +116,12 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return base.Channel.GetServiceCapabilitiesAsync();
 	}
 
-	public string CreateRecording(GarriTor.Onvif.Recording.RecordingConfiguration RecordingConfiguration)
+	public string CreateRecording(GarriTor.Onvif.RecordingConfiguration RecordingConfiguration)
 	{
 		return base.Channel.CreateRecording(RecordingConfiguration);
 	}
 
-	public System.Threading.Tasks.Task<string> CreateRecordingAsync(GarriTor.Onvif.Recording.RecordingConfiguration RecordingConfiguration)
+	public System.Threading.Tasks.Task<string> CreateRecordingAsync(GarriTor.Onvif.RecordingConfiguration RecordingConfiguration)
 	{
 		return base.Channel.CreateRecordingAsync(RecordingConfiguration);
 	}
@@ -142,7 +142,7 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return base.Channel.GetRecordings(request);
 	}
 
-	public GarriTor.Onvif.Recording.GetRecordingsResponseItem[] GetRecordings()
+	public GarriTor.Onvif.GetRecordingsResponseItem[] GetRecordings()
 	{
 		GarriTor.Onvif.Recording.GetRecordingsRequest inValue = new GarriTor.Onvif.Recording.GetRecordingsRequest();
 		return ((GarriTor.Onvif.Recording.RecordingPort)(this)).GetRecordings(inValue).RecordingItem;
@@ -160,22 +160,22 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return ((GarriTor.Onvif.Recording.RecordingPort)(this)).GetRecordingsAsync(inValue);
 	}
 
-	public void SetRecordingConfiguration(string RecordingToken, GarriTor.Onvif.Recording.RecordingConfiguration RecordingConfiguration)
+	public void SetRecordingConfiguration(string RecordingToken, GarriTor.Onvif.RecordingConfiguration RecordingConfiguration)
 	{
 		base.Channel.SetRecordingConfiguration(RecordingToken, RecordingConfiguration);
 	}
 
-	public System.Threading.Tasks.Task SetRecordingConfigurationAsync(string RecordingToken, GarriTor.Onvif.Recording.RecordingConfiguration RecordingConfiguration)
+	public System.Threading.Tasks.Task SetRecordingConfigurationAsync(string RecordingToken, GarriTor.Onvif.RecordingConfiguration RecordingConfiguration)
 	{
 		return base.Channel.SetRecordingConfigurationAsync(RecordingToken, RecordingConfiguration);
 	}
 
-	public GarriTor.Onvif.Recording.RecordingConfiguration GetRecordingConfiguration(string RecordingToken)
+	public GarriTor.Onvif.RecordingConfiguration GetRecordingConfiguration(string RecordingToken)
 	{
 		return base.Channel.GetRecordingConfiguration(RecordingToken);
 	}
 
-	public System.Threading.Tasks.Task<GarriTor.Onvif.Recording.RecordingConfiguration> GetRecordingConfigurationAsync(string RecordingToken)
+	public System.Threading.Tasks.Task<GarriTor.Onvif.RecordingConfiguration> GetRecordingConfigurationAsync(string RecordingToken)
 	{
 		return base.Channel.GetRecordingConfigurationAsync(RecordingToken);
 	}
@@ -190,12 +190,12 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return base.Channel.GetRecordingOptionsAsync(RecordingToken);
 	}
 
-	public string CreateTrack(string RecordingToken, GarriTor.Onvif.Recording.TrackConfiguration TrackConfiguration)
+	public string CreateTrack(string RecordingToken, GarriTor.Onvif.TrackConfiguration TrackConfiguration)
 	{
 		return base.Channel.CreateTrack(RecordingToken, TrackConfiguration);
 	}
 
-	public System.Threading.Tasks.Task<string> CreateTrackAsync(string RecordingToken, GarriTor.Onvif.Recording.TrackConfiguration TrackConfiguration)
+	public System.Threading.Tasks.Task<string> CreateTrackAsync(string RecordingToken, GarriTor.Onvif.TrackConfiguration TrackConfiguration)
 	{
 		return base.Channel.CreateTrackAsync(RecordingToken, TrackConfiguration);
 	}
@@ -210,22 +210,22 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return base.Channel.DeleteTrackAsync(RecordingToken, TrackToken);
 	}
 
-	public GarriTor.Onvif.Recording.TrackConfiguration GetTrackConfiguration(string RecordingToken, string TrackToken)
+	public GarriTor.Onvif.TrackConfiguration GetTrackConfiguration(string RecordingToken, string TrackToken)
 	{
 		return base.Channel.GetTrackConfiguration(RecordingToken, TrackToken);
 	}
 
-	public System.Threading.Tasks.Task<GarriTor.Onvif.Recording.TrackConfiguration> GetTrackConfigurationAsync(string RecordingToken, string TrackToken)
+	public System.Threading.Tasks.Task<GarriTor.Onvif.TrackConfiguration> GetTrackConfigurationAsync(string RecordingToken, string TrackToken)
 	{
 		return base.Channel.GetTrackConfigurationAsync(RecordingToken, TrackToken);
 	}
 
-	public void SetTrackConfiguration(string RecordingToken, string TrackToken, GarriTor.Onvif.Recording.TrackConfiguration TrackConfiguration)
+	public void SetTrackConfiguration(string RecordingToken, string TrackToken, GarriTor.Onvif.TrackConfiguration TrackConfiguration)
 	{
 		base.Channel.SetTrackConfiguration(RecordingToken, TrackToken, TrackConfiguration);
 	}
 
-	public System.Threading.Tasks.Task SetTrackConfigurationAsync(string RecordingToken, string TrackToken, GarriTor.Onvif.Recording.TrackConfiguration TrackConfiguration)
+	public System.Threading.Tasks.Task SetTrackConfigurationAsync(string RecordingToken, string TrackToken, GarriTor.Onvif.TrackConfiguration TrackConfiguration)
 	{
 		return base.Channel.SetTrackConfigurationAsync(RecordingToken, TrackToken, TrackConfiguration);
 	}
@@ -236,7 +236,7 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return base.Channel.CreateRecordingJob(request);
 	}
 
-	public string CreateRecordingJob(ref GarriTor.Onvif.Recording.RecordingJobConfiguration JobConfiguration)
+	public string CreateRecordingJob(ref GarriTor.Onvif.RecordingJobConfiguration JobConfiguration)
 	{
 		GarriTor.Onvif.Recording.CreateRecordingJobRequest inValue = new GarriTor.Onvif.Recording.CreateRecordingJobRequest();
 		inValue.JobConfiguration = JobConfiguration;
@@ -266,7 +266,7 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return base.Channel.GetRecordingJobs(request);
 	}
 
-	public GarriTor.Onvif.Recording.GetRecordingJobsResponseItem[] GetRecordingJobs()
+	public GarriTor.Onvif.GetRecordingJobsResponseItem[] GetRecordingJobs()
 	{
 		GarriTor.Onvif.Recording.GetRecordingJobsRequest inValue = new GarriTor.Onvif.Recording.GetRecordingJobsRequest();
 		return ((GarriTor.Onvif.Recording.RecordingPort)(this)).GetRecordingJobs(inValue).JobItem;
@@ -290,7 +290,7 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return base.Channel.SetRecordingJobConfiguration(request);
 	}
 
-	public void SetRecordingJobConfiguration(string JobToken, ref GarriTor.Onvif.Recording.RecordingJobConfiguration JobConfiguration)
+	public void SetRecordingJobConfiguration(string JobToken, ref GarriTor.Onvif.RecordingJobConfiguration JobConfiguration)
 	{
 		GarriTor.Onvif.Recording.SetRecordingJobConfigurationRequest inValue = new GarriTor.Onvif.Recording.SetRecordingJobConfigurationRequest();
 		inValue.JobToken = JobToken;
@@ -304,12 +304,12 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return base.Channel.SetRecordingJobConfigurationAsync(request);
 	}
 
-	public GarriTor.Onvif.Recording.RecordingJobConfiguration GetRecordingJobConfiguration(string JobToken)
+	public GarriTor.Onvif.RecordingJobConfiguration GetRecordingJobConfiguration(string JobToken)
 	{
 		return base.Channel.GetRecordingJobConfiguration(JobToken);
 	}
 
-	public System.Threading.Tasks.Task<GarriTor.Onvif.Recording.RecordingJobConfiguration> GetRecordingJobConfigurationAsync(string JobToken)
+	public System.Threading.Tasks.Task<GarriTor.Onvif.RecordingJobConfiguration> GetRecordingJobConfigurationAsync(string JobToken)
 	{
 		return base.Channel.GetRecordingJobConfigurationAsync(JobToken);
 	}
@@ -324,12 +324,12 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return base.Channel.SetRecordingJobModeAsync(JobToken, Mode);
 	}
 
-	public GarriTor.Onvif.Recording.RecordingJobStateInformation GetRecordingJobState(string JobToken)
+	public GarriTor.Onvif.RecordingJobStateInformation GetRecordingJobState(string JobToken)
 	{
 		return base.Channel.GetRecordingJobState(JobToken);
 	}
 
-	public System.Threading.Tasks.Task<GarriTor.Onvif.Recording.RecordingJobStateInformation> GetRecordingJobStateAsync(string JobToken)
+	public System.Threading.Tasks.Task<GarriTor.Onvif.RecordingJobStateInformation> GetRecordingJobStateAsync(string JobToken)
 	{
 		return base.Channel.GetRecordingJobStateAsync(JobToken);
 	}
@@ -340,7 +340,7 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return base.Channel.ExportRecordedData(request);
 	}
 
-	public string ExportRecordedData(GarriTor.Onvif.Recording.SearchScope SearchScope, string FileFormat, GarriTor.Onvif.Recording.StorageReferencePath StorageDestination, out string[] FileNames, out System.Xml.XmlElement Extension)
+	public string ExportRecordedData(GarriTor.Onvif.SearchScope SearchScope, string FileFormat, GarriTor.Onvif.StorageReferencePath StorageDestination, out string[] FileNames, out System.Xml.XmlElement Extension)
 	{
 		GarriTor.Onvif.Recording.ExportRecordedDataRequest inValue = new GarriTor.Onvif.Recording.ExportRecordedDataRequest();
 		inValue.SearchScope = SearchScope;
@@ -363,7 +363,7 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return base.Channel.StopExportRecordedData(request);
 	}
 
-	public float StopExportRecordedData(string OperationToken, out GarriTor.Onvif.Recording.ArrayOfFileProgress FileProgressStatus, out System.Xml.XmlElement Any)
+	public float StopExportRecordedData(string OperationToken, out GarriTor.Onvif.ArrayOfFileProgress FileProgressStatus, out System.Xml.XmlElement Any)
 	{
 		GarriTor.Onvif.Recording.StopExportRecordedDataRequest inValue = new GarriTor.Onvif.Recording.StopExportRecordedDataRequest();
 		inValue.OperationToken = OperationToken;
@@ -384,7 +384,7 @@ public class RecordingPortClient : ClientBase<RecordingPort>, RecordingPort
 		return base.Channel.GetExportRecordedDataState(request);
 	}
 
-	public float GetExportRecordedDataState(string OperationToken, out GarriTor.Onvif.Recording.ArrayOfFileProgress FileProgressStatus, out System.Xml.XmlElement Any)
+	public float GetExportRecordedDataState(string OperationToken, out GarriTor.Onvif.ArrayOfFileProgress FileProgressStatus, out System.Xml.XmlElement Any)
 	{
 		GarriTor.Onvif.Recording.GetExportRecordedDataStateRequest inValue = new GarriTor.Onvif.Recording.GetExportRecordedDataStateRequest();
 		inValue.OperationToken = OperationToken;

@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace GarriTor.Onvif.Search
+namespace GarriTor.Onvif
 {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]

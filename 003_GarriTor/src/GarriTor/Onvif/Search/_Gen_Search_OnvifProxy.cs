@@ -1,22 +1,20 @@
-namespace GarriTor.Onvif.Search {
-
+namespace GarriTor.Onvif.Search
+{
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media2/FileOnvifSchema.Media.Type.Media2.Ver20.Schema.cs is built
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public class Vector2D : object, System.ComponentModel.INotifyPropertyChanged {
+    public class Vector1D : object, System.ComponentModel.INotifyPropertyChanged {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         private float xField;
         
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private float yField;
-        
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string spaceField;
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -29,19 +27,6 @@ namespace GarriTor.Onvif.Search {
             set {
                 this.xField = value;
                 this.RaisePropertyChanged("x");
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public float y {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get {
-                return this.yField;
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set {
-                this.yField = value;
-                this.RaisePropertyChanged("y");
             }
         }
         
@@ -95,20 +80,29 @@ namespace GarriTor.Onvif.Search {
             }
         }
     }
-    
+#endif
+
+}
+namespace GarriTor.Onvif
+{
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public class Vector1D : object, System.ComponentModel.INotifyPropertyChanged {
+    public class Vector2D : object, System.ComponentModel.INotifyPropertyChanged {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         private float xField;
         
-        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private float yField;
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string spaceField;
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -121,6 +115,19 @@ namespace GarriTor.Onvif.Search {
             set {
                 this.xField = value;
                 this.RaisePropertyChanged("x");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public float y {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return this.yField;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set {
+                this.yField = value;
+                this.RaisePropertyChanged("y");
             }
         }
         
@@ -481,3 +488,4 @@ namespace GarriTor.Onvif.Search {
         }
     }
 }
+
