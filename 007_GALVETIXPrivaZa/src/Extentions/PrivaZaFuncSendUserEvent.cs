@@ -3,7 +3,7 @@ using System.IO;
 using System.Xml.Serialization;
 using GALVETIX.PrivaZa.Enums;
 using GALVETIX.PrivaZa.Enums.GlobalVariable;
-using GALVETIX.PrivaZa.Enums.SwiftEvents;
+using static GALVETIX.PrivaZa.Enums.SwiftEvents;
 using GALVETIX.PrivaZa.Functions;
 using GALVETIX.PrivaZa.Functions.SendDataFunctions;
 using GALVETIX.PrivaZa.Functions.SendDataFunctions.SendEventFunctions;

@@ -92,7 +92,7 @@ public class PrivaZaNeonConfigurationModule : PrivaZaConfigurationModule
 
                 // Every incoming message calls the user's handler with the HandlerHasNotExecuted
                 // prerequisite.
-                incomingMessageHandler.SwiftFuns.Add(cfg.SwiftHandlersPool[StatusRequestHandler].ElFunExecute(Functions.PrerequisiteToContinue.HandlerHasNotExecuted));
+                incomingMessageHandler.SwiftFuns.Add(cfg.SwiftHandlersPool[StatusRequestHandler].ElFunExecute(GALVETIX.PrivaZa.Functions.PrerequisiteToContinue.HandlerHasNotExecuted));
             }
 
             if (enablePlaybackRequest)
@@ -110,7 +110,7 @@ public class PrivaZaNeonConfigurationModule : PrivaZaConfigurationModule
 
                 cfg.SwiftHandlersPool[PlaybackRequestHandler].SwiftConditions.Add(playbackRequestMessageEndpointReference.ElConExecuted());
 
-                incomingMessageHandler.SwiftFuns.Add(cfg.SwiftHandlersPool[PlaybackRequestHandler].ElFunExecute(Functions.PrerequisiteToContinue.HandlerHasNotExecuted));
+                incomingMessageHandler.SwiftFuns.Add(cfg.SwiftHandlersPool[PlaybackRequestHandler].ElFunExecute(GALVETIX.PrivaZa.Functions.PrerequisiteToContinue.HandlerHasNotExecuted));
             }
         }
 

@@ -29,7 +29,7 @@ namespace GALVETIX.PrivaZa.Modules
                     SwiftFuns =
                     {
                         // Reading from RxStream
-                        TGlobalRWVariable.UserVariable7.ElFuncReadFromRx(TPackAlgorithm.Uintvar)
+                        TGlobalRWVariable.UserVariable7.ElFuncReadFromRx(Enums.TPackAlgorithm.Uintvar)
                     }
                 };
 

@@ -38,7 +38,7 @@ namespace GALVETIX.PrivaZa.Modules.BatteryCharge
             var batteryChargeG = Configuration.GlobalVariables.First(gv => (gv.Name.StartsWith(PrivaZaBatteryChargeEventModule.BatteryStateMsgHandler)) && (gv.Name.EndsWith(PrivaZaBatteryChargeEventModule.BatteryStateU8)));
             var handler = new PrivaZaHandler { Name = StrongName };
             // Runs only while a status report is being built, appending the stored byte to it.
-            PrivaZaCondition batteryChargeReportingCondition = new PrivaZaConditionReasonOfEvent { Operation = PrivaZaConditionBaseLogical.SwiftLogicalConditionID.Equal, Reason=GlobalVariable.EventReason.ReportSending };
+            PrivaZaCondition batteryChargeReportingCondition = new PrivaZaConditionReasonOfEvent { Operation = PrivaZaConditionBaseLogical.SwiftLogicalConditionID.Equal, Reason=Enums.GlobalVariable.EventReason.ReportSending };
             handler.SwiftConditions.Add(batteryChargeReportingCondition);
             PrivaZaFunction reportBatteryCharge = new PrivaZaFuncTraceUserEventWVarParam { Control = TControl.AddToReport, Event = PrivaZaFuncTraceUserEventWVarParam.EventWVariable.BatteryDischarge, Param = new PrivaZaVarParam { ExtVariable = batteryChargeG.Name } };
             handler.SwiftFuns.Add(reportBatteryCharge);
@@ -96,11 +96,11 @@ namespace GALVETIX.PrivaZa.Modules.BatteryCharge
             var storeBatteryChargeHandler = new PrivaZaHandler { Name = CreateStrongName(StoreBatteryChargeHandler) };
             // The charge is merged only when it is at most 100, which keeps it below bit 7, where
             // the state lands.
-            PrivaZaCondition checkBatteryCondition = new PrivaZaConditionGlobalLogical {Operation = PrivaZaConditionBaseLogical.SwiftLogicalConditionID.LessOrEqual, FirstOperand = new PrivaZaVarParam{Variable = GlobalVariable.TGlobalVariable.BatteryCharge}, SecondOperand = new PrivaZaParam{ParamValue = 100u }};
+            PrivaZaCondition checkBatteryCondition = new PrivaZaConditionGlobalLogical {Operation = PrivaZaConditionBaseLogical.SwiftLogicalConditionID.LessOrEqual, FirstOperand = new PrivaZaVarParam{Variable = Enums.GlobalVariable.TGlobalVariable.BatteryCharge}, SecondOperand = new PrivaZaParam{ParamValue = 100u }};
             storeBatteryChargeHandler.SwiftConditions.Add(checkBatteryCondition);
             // OR rather than add, so the charge bits join the state bit already shifted into the
             // top bit.
-            PrivaZaFunction storeBatteryCharge = new PrivaZaFuncArithmeticWVariable { Action = PrivaZaFuncArithmeticWVariable.TArithmeticWVariable.LogicalOr, Variable = GlobalVariable.TGlobalRWVariable.UserVariable1, Param = GlobalVariable.TGlobalVariable.BatteryCharge };
+            PrivaZaFunction storeBatteryCharge = new PrivaZaFuncArithmeticWVariable { Action = PrivaZaFuncArithmeticWVariable.TArithmeticWVariable.LogicalOr, Variable = Enums.GlobalVariable.TGlobalRWVariable.UserVariable1, Param = Enums.GlobalVariable.TGlobalVariable.BatteryCharge };
             storeBatteryChargeHandler.SwiftFuns.Add(storeBatteryCharge);
 
             // Placed in the pool, not among broadcast handlers, so it runs only when the handler
@@ -119,15 +119,15 @@ namespace GALVETIX.PrivaZa.Modules.BatteryCharge
 
             // Order matters: set state, shift it by multiplying, then OR in the charge. With state
             // 1 and charge 73: 1*128 = 128, 128|73 = 201.
-            PrivaZaFunction batteryChargeState = new PrivaZaFuncArithmeticWVariable { Action=PrivaZaFuncArithmeticWVariable.TArithmeticWVariable.Set, Variable=GlobalVariable.TGlobalRWVariable.UserVariable1, Param=GlobalVariable.TGlobalVariable.BatteryState };
+            PrivaZaFunction batteryChargeState = new PrivaZaFuncArithmeticWVariable { Action=PrivaZaFuncArithmeticWVariable.TArithmeticWVariable.Set, Variable=Enums.GlobalVariable.TGlobalRWVariable.UserVariable1, Param=Enums.GlobalVariable.TGlobalVariable.BatteryState };
             handler.SwiftFuns.Add(batteryChargeState);
-            PrivaZaFunction batteryState = new PrivaZaFuncArithmeticWConst { Action = PrivaZaFuncArithmeticWConst.TArithmeticWConst.Mult, Variable = GlobalVariable.TGlobalRWVariable.UserVariable1, Param = 128u};
+            PrivaZaFunction batteryState = new PrivaZaFuncArithmeticWConst { Action = PrivaZaFuncArithmeticWConst.TArithmeticWConst.Mult, Variable = Enums.GlobalVariable.TGlobalRWVariable.UserVariable1, Param = 128u};
             handler.SwiftFuns.Add(batteryState);
             // If the charge check fails, the byte keeps only the state bit.
             PrivaZaFunction execSavingHandler = new PrivaZaFuncExecuteHandlerFromPool {HandlerName= CreateStrongName(StoreBatteryChargeHandler) };
             handler.SwiftFuns.Add(execSavingHandler);
             // Copies the packed value into the global variable the report module reads.
-            PrivaZaFunction reportBatteryCharge = new Extentions.UserDataManagement.PrivaZaExtFuncSetVariable { Value = GlobalVariable.TGlobalVariable.UserVariable1, Variable = CreateStrongName(BatteryStateU8) };
+            PrivaZaFunction reportBatteryCharge = new Extentions.UserDataManagement.PrivaZaExtFuncSetVariable { Value = Enums.GlobalVariable.TGlobalVariable.UserVariable1, Variable = CreateStrongName(BatteryStateU8) };
             handler.SwiftFuns.Add(reportBatteryCharge);
             
             cfg.RadioStatusBrdcstHandlers.Add(handler);

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using GALVETIX.PrivaZa.Conditions.LogicalConditions;
 using GALVETIX.PrivaZa.Enums;
-using GALVETIX.PrivaZa.Enums.SwiftEvents;
+using static GALVETIX.PrivaZa.Enums.SwiftEvents;
 using GALVETIX.PrivaZa.Functions.TreceEventFunctions;
 using GALVETIX.PrivaZa.Objects;
 using GALVETIX.PrivaZa.Objects.ElContainers;
@@ -31,7 +31,7 @@ namespace GALVETIX.PrivaZa.Modules.Telemetry
             var handler = new PrivaZaHandler
             {
                 Name = CreateStrongName("Handler"),
-                SwiftConditions = { new PrivaZaConditionReasonOfEvent { Operation = PrivaZaConditionBaseLogical.SwiftLogicalConditionID.Equal, Reason = GlobalVariable.EventReason.ReportSending } },
+                SwiftConditions = { new PrivaZaConditionReasonOfEvent { Operation = PrivaZaConditionBaseLogical.SwiftLogicalConditionID.Equal, Reason = Enums.GlobalVariable.EventReason.ReportSending } },
                 SwiftFuns = { new PrivaZaFuncTraceEvent { Event = TEvent.InputPin, Control = TControl.AddToReport }, new PrivaZaFuncTraceEvent { Event = TEvent.OutputPin, Control = TControl.AddToReport } }
             };
             cfg.RadioStatusBrdcstHandlers.Add(handler);

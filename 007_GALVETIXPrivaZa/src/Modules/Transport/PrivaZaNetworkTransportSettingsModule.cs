@@ -68,7 +68,7 @@ namespace GALVETIX.PrivaZa.Modules.Transport
         /// </summary>
         protected override void Apply(PrivaZaHandler handler)
         {
-            handler.SwiftFuns.Add(GlobalRwVariableExtensions.ElFunSet(GlobalVariable.TGlobalRWVariable.IpProtocolSenderId, m_deviceId));
+            handler.SwiftFuns.Add(GlobalRwVariableExtensions.ElFunSet(Enums.GlobalVariable.TGlobalRWVariable.IpProtocolSenderId, m_deviceId));
             handler.SwiftFuns.Add(new PrivaZaFuncSetIpTransportParams {Ip = IpAddress, Port = Port});
         }
     }

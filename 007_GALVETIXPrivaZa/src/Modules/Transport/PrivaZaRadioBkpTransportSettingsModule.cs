@@ -5,7 +5,7 @@ using GALVETIX.PrivaZa.Annotations;
 using GALVETIX.PrivaZa.Conditions.LogicalConditions;
 using GALVETIX.PrivaZa.Enums;
 using GALVETIX.PrivaZa.Enums.GlobalVariable;
-using GALVETIX.PrivaZa.Enums.SwiftEvents;
+using static GALVETIX.PrivaZa.Enums.SwiftEvents;
 using GALVETIX.PrivaZa.Functions;
 using GALVETIX.PrivaZa.Functions.TreceEventFunctions;
 using GALVETIX.PrivaZa.Objects;
@@ -117,7 +117,7 @@ namespace GALVETIX.PrivaZa.Modules.Transport
                 Name = create_strong_name("BackupChannel"),
                 SwiftFuns =
                 {
-                    GlobalRwVariableExtensions.ElFunSet(GlobalVariable.TGlobalRWVariable.IpProtocolSenderId, m_backupDeviceId),
+                    GlobalRwVariableExtensions.ElFunSet(Enums.GlobalVariable.TGlobalRWVariable.IpProtocolSenderId, m_backupDeviceId),
                     new PrivaZaFuncSetIpTransportParams { Ip = m_ipAddress, Port = m_port },
                     backupChannel.ElFunSet(idx),
                     new PrivaZaFuncTraceEvent{ Event = TEvent.Gps, Control = TControl.AddToReportAndPriorityTransmit}

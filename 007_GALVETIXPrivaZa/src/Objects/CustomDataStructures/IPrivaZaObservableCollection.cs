@@ -3,7 +3,7 @@ namespace GALVETIX.PrivaZa.Objects.CustomDataStructures
     /// <summary>
     /// Adds no members. ValidateUniqueName checks a parent against this type.
     /// </summary>
-    public interface IPrivaZaObservableCollection<T> : IPrivaZaBaseCollection<T>
+    public interface IPrivaZaObservableCollection<out T> : IPrivaZaBaseCollection<T>
     {
 
     }

@@ -67,7 +67,7 @@ namespace GALVETIX.PrivaZa.Modules.CanLogModule.Pv1
             RenewSavedValue(handler);
             handler.SwiftFuns.Add(new PrivaZaFuncExecuteHandlerFromPool()
             {
-                ContinueIf = Functions.PrerequisiteToContinue.HandlerHasExecuted,
+                ContinueIf = GALVETIX.PrivaZa.Functions.PrerequisiteToContinue.HandlerHasExecuted,
                 HandlerName = ComparerHandler.Name
             });
             SaveToMask(handler);
