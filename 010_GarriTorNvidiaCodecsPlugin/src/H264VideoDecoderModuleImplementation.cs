@@ -13,13 +13,13 @@ namespace GarriTor.Nvidia.Codecs.Plugin
     /// </summary>
     [Export(typeof(IVideoDecoderModule))]
     [Export(typeof(ICodecModule))]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.DisplayName), "NVIDIAGPU H.264 Decoder")]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.Description), "NVIDIAGPU H.264 Decoder")]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.Version), "1.0")]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.Vendor), MediaSuiteExtensionVendor.GarriTor)]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.OperationDomain), MediaSuiteExtensionOperationDomain.Media)]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.OperationType), MediaSuiteExtensionOperationType.Decoder)]
-    [ExportMetadata(nameof(IVideoDecoderModule.Implements), "H264")]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.DisplayName), "NVIDIAGPU H.264 Decoder")]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.Description), "NVIDIAGPU H.264 Decoder")]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.Version), "1.0")]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.Vendor), MediaSuiteExtensionVendor.GarriTor)]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.OperationDomain), MediaSuiteExtensionOperationDomain.Media)]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.OperationType), MediaSuiteExtensionOperationType.Decoder)]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.Implements), "H264")]
     public class H264VideoDecoderModuleImplementation: IVideoDecoderModule
     {
         /// <summary>

@@ -12,13 +12,13 @@ namespace GarriTor.Nvidia.Codecs.Plugin
     /// </summary>
     [Export(typeof(IVideoEncoderModule))]
     [Export(typeof(ICodecModule))]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.DisplayName), "NVIDIAGPU H.264 Encoder")]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.Description), "Implementing H.264 support on CUDA capable hardware.")]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.Version), "1.0")]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.Vendor), MediaSuiteExtensionVendor.GarriTor)]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.OperationDomain), MediaSuiteExtensionOperationDomain.Media)]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.OperationType), MediaSuiteExtensionOperationType.Encoder)]
-    [ExportMetadata(nameof(IVideoEncoderModule.Implements), "H264")]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.DisplayName), "NVIDIAGPU H.264 Encoder")]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.Description), "Implementing H.264 support on CUDA capable hardware.")]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.Version), "1.0")]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.Vendor), MediaSuiteExtensionVendor.GarriTor)]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.OperationDomain), MediaSuiteExtensionOperationDomain.Media)]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.OperationType), MediaSuiteExtensionOperationType.Encoder)]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.Implements), "H264")]
     public class H264VideoEncoderModuleImplementation: IVideoEncoderModule
     {
         /// <summary>

@@ -12,13 +12,13 @@ namespace GarriTor.Nvidia.Codecs.Plugin
     /// </summary>
     [Export(typeof(IVideoEncoderModule))]
     [Export(typeof(ICodecModule))]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.DisplayName), "NVIDIAGPU HEVC Encoder")]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.Description), "NVIDIAGPU HEVC Encoder")]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.Version), "1.0")]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.Vendor), MediaSuiteExtensionVendor.GarriTor)]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.OperationDomain), MediaSuiteExtensionOperationDomain.Media)]
-    [ExportMetadata(nameof(IMediaSuiteModuleExtension.OperationType), MediaSuiteExtensionOperationType.Encoder)]
-    [ExportMetadata(nameof(IVideoEncoderModule.Implements), "HEVC")]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.DisplayName), "NVIDIAGPU HEVC Encoder")]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.Description), "NVIDIAGPU HEVC Encoder")]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.Version), "1.0")]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.Vendor), MediaSuiteExtensionVendor.GarriTor)]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.OperationDomain), MediaSuiteExtensionOperationDomain.Media)]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.OperationType), MediaSuiteExtensionOperationType.Encoder)]
+    [ExportMetadata(nameof(IMediaSuiteModuleInfo.Implements), "HEVC")]
     public class HevcVideoEncoderModuleImplementation: IVideoEncoderModule
     {
         public IVideoEncoderBase CreateInstance()

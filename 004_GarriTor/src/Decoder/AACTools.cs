@@ -7,13 +7,13 @@ namespace GarriTor.Decoder
     /// Groups the SBR and PS settings. Both start as fresh instances, but the setters accept null,
     /// so readers must allow for it.
     /// </summary>
-    public class AACTools
+    public class AacTools
     {
         private AAC_SBR_Tool sbr;
 
         private AAC_PS_Tool ps;
 
-        public AACTools()
+        public AacTools()
         {
             sbr = new AAC_SBR_Tool();
             ps = new AAC_PS_Tool();

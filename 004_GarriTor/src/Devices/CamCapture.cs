@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using GarriTor.Decoder;
-using RTPLibrary;
 
 namespace GarriTor.Devices
 {

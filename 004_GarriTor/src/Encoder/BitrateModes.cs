@@ -5,9 +5,9 @@ namespace GarriTor.Encoder
     /// <summary>
     /// Bitrate modes, numbered implicitly from zero.
     /// </summary>
-    public enum BitrateModes
+    public enum BitrateMode
     {
-        CONSTANT_BITRATE,
-        VARIABLE_BITRATE
+        Constant,
+        Variable
     };
 }

@@ -12,5 +12,6 @@ namespace GarriTor.Encoder
 
         Full = 0,
         Log = 2,
+        EnhancedPredictiveZonalSearch = 4,
     }
 }

@@ -3,13 +3,13 @@ using System.Text;
 namespace GarriTor.Encoder
 {
     /// <summary>
-    /// Higher numbers mean slower; HIGH_SPEED is zero.
+    /// Higher numbers mean slower; HighSpeed is zero.
     /// </summary>
     public enum H264Speed
     {
-        LOW_SPEED = 3,
-        MEDIUM_LOW = 2,
-        MEDIUM_HIGH = 1,
-        HIGH_SPEED = 0
+        LowSpeed = 3,
+        MediumLow = 2,
+        MediumHigh = 1,
+        HighSpeed = 0
     }
 }

@@ -7,8 +7,8 @@ namespace GarriTor.Encoder
     /// </summary>
     public enum H264TransformAdaptivity
     {
-        Transform_8x8 = 1,
+        Transform_8X8 = 1,
 
-        Transform_4x4 = 0,
+        Transform_4X4 = 0,
     }
 }

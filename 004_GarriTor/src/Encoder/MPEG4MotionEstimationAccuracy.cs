@@ -7,7 +7,7 @@ namespace GarriTor.Encoder
     /// Values 1, 2 and 4 are explicit. Zero is not a member, so default(...) gives an unnamed
     /// value.
     /// </summary>
-    public enum MPEG4MotionEstimationAccuracy
+    public enum Mpeg4MotionEstimationAccuracy
     {
         Quarter = 4,
 

@@ -5,7 +5,7 @@ namespace GarriTor.Encoder
     /// <summary>
     /// The values are explicit, with no 1.
     /// </summary>
-    public enum MPEG4RateControlType
+    public enum Mpeg4RateControlType
     {
         ConstantQuality = 0,
 

@@ -5,11 +5,11 @@ namespace GarriTor.Encoder
     /// <summary>
     /// Stereo modes, numbered implicitly from zero.
     /// </summary>
-    public enum StereoModes
+    public enum StereoMode
     {
-        MONO, 
-        LEFT_RIGHT_STEREO,
-        JOINT_STEREO, 
-        MID_SIDE_STEREO
+        Mono, 
+        LeftRightStereo,
+        JointStereo, 
+        MidSideStereo
     }
 }

@@ -2,7 +2,6 @@ using GarriTor;
 using GarriTor.Decoder;
 using System.ComponentModel.Composition;
 using System.Diagnostics.CodeAnalysis;
-using System.Windows.Media;
 
 namespace GarriTor.Decoder
 {

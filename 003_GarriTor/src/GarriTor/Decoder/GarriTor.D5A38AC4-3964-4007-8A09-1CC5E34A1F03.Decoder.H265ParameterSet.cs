@@ -28,6 +28,15 @@ namespace GarriTor.Decoder {
 			_metrics = ParseParameterSets(nals);
 		}
 
+		/// <summary>
+		/// Takes the base64 sprop-vps, sprop-sps and sprop-pps values of an SDP fmtp line; any of
+		/// them may be null.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public H265ParameterSet(string vps, string sps, string pps)
+			: this(ConvertStringParametersToNalList(vps, sps, pps)) {
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static List<H265NalUnit> ConvertStringParametersToNalList(string vps, string sps, string pps) {
 			var nals = new List<H265NalUnit>();

@@ -1,20 +1,20 @@
 namespace GarriTor.Encoder
 {
-    public enum AACFormats : int
+    public enum AacFormats : int
     {
-        ADTS,
-        ADIF
+        Adts,
+        Adif
     }
 
     /// <summary>
-    /// MAIN starts at 1, so the values run 1 to 4, matching the ADTS profile plus one that
+    /// Main starts at 1, so the values run 1 to 4, matching the ADTS profile plus one that
     /// AACTransform writes.
     /// </summary>
-    public enum AACProfiles : int
+    public enum AacProfiles : int
     {
-        MAIN = 1,
-        LC,
-        SRS,
-        LTP
+        Main = 1,
+        Lc,
+        Srs,
+        Ltp
     }
 }

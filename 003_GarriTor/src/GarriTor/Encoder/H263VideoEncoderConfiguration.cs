@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using GarriTor.Container.MKV;
 
 namespace GarriTor.Encoder
 {

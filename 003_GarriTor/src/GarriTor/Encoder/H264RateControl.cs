@@ -1,6 +1,5 @@
 using System.Text;
 using System.ComponentModel;
-using Newtonsoft.Json;
 
 namespace GarriTor.Encoder
 {

@@ -7,8 +7,6 @@ using System.Text;
 using System.IO;
 using System.ServiceModel.Channels;
 using System.ComponentModel;
-using Newtonsoft.Json;
-using GarriTor.Container.MXF.SMPTE;
 using GarriTor.Decoder;
 
 namespace GarriTor.Encoder
