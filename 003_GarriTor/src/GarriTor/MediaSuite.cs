@@ -5,7 +5,7 @@ namespace GarriTor
     /// <summary>
     /// Version of the GarriTor library, as stamped on its assembly.
     /// </summary>
-    public static class MediaSuite
+    public sealed class MediaSuite
     {
         private static readonly Version version = typeof(MediaSuite).Assembly.GetName().Version;
 

@@ -1,5 +1,6 @@
 using GarriTor.Encoder;
 using GarriTor.Helpers;
+using GarriTor.Properties;
 using System.Text;
 
 namespace GarriTor.Decoder

@@ -3,7 +3,6 @@ using System.Diagnostics;
 
 namespace GarriTor.Encoder
 {
-	using GarriTor.Container.MP4;
 
 	/// <summary>
 	/// Settings for the MPEG-4 Part 2 encoder. The codec passed to the base is Mpeg4V.

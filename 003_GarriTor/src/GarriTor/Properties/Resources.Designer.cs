@@ -48,6 +48,14 @@ namespace GarriTor.Properties
 			}
 		}
 
+		internal static string CodecRGBError
+		{
+			get
+			{
+				return ResourceManager.GetString("CodecRGBError", resourceCulture);
+			}
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal Resources()
 		{
