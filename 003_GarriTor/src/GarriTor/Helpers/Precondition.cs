@@ -31,5 +31,15 @@ namespace GarriTor.Helpers
             if (!condition)
                 throw new PreconditionFailedException(message());
         }
+
+        /// <summary>
+        /// Throws the given exception type instead, for example ArgumentNullException.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void Evaluate<TException>(bool condition) where TException : Exception, new()
+        {
+            if (!condition)
+                throw new TException();
+        }
     }
 }
