@@ -2,7 +2,7 @@
 // RpcServer.RegisterService<T> and NetworkStreamRpcChannel, calling interface methods across a stream.
 // Each message is a length-prefixed frame: a call (id, service, method, arguments) or its result.
 // Arguments and results may be null, int, long, bool, double, string or byte[].
-// Calls on a closed channel return the default value instead of throwing.
+// Calls on a closed channel are still written to the stream, then return the default value instead of throwing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -109,8 +109,6 @@ namespace ProtoBufRemote
             int id;
             lock (pending)
             {
-                if (closed)
-                    return null;
                 id = ++nextId;
                 pending[id] = call;
             }
@@ -123,8 +121,11 @@ namespace ProtoBufRemote
             w.Write(args.Length);
             foreach (object arg in args)
                 WriteValue(w, arg);
+            // Sent even when the channel has closed, so the socket learns that the link is gone.
             if (!Send(body))
                 return null;
+            if (closed)
+                FailPending();
             call.Done.WaitOne();
             if (call.Error != null)
                 throw new InvalidOperationException("Remote call " + method + " failed: " + call.Error);

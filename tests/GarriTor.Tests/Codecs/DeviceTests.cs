@@ -46,13 +46,15 @@ namespace GarriTor.Tests.Codecs
         [Fact]
         public void ProtoCamClientConnectsAndSendsFrames()
         {
+            var disconnected = new ManualResetEvent(false);
+            ProtoCamClient client;
             using (var service = new LoopbackProtoCamService(320, 240, 25))
             {
-                var client = new ProtoCamClient(service.EndPoint) { PollInterval = TimeSpan.FromMilliseconds(50) };
+                client = new ProtoCamClient(service.EndPoint) { PollInterval = TimeSpan.FromMilliseconds(50) };
                 ProtoCamConnectEventArgs connected = null;
                 var connectedEvent = new ManualResetEvent(false);
                 client.OnConnected += (sender, e) => { connected = e; connectedEvent.Set(); };
-                client.OnDisconnected += sender => { };
+                client.OnDisconnected += sender => disconnected.Set();
                 Assert.Throws<PreconditionFailedException>(() => client.SendNextFrame(null));
                 client.Start();
                 Assert.True(connectedEvent.WaitOne(TimeSpan.FromSeconds(10)));
@@ -67,8 +69,11 @@ namespace GarriTor.Tests.Codecs
                 Assert.True(service.FrameReceived.WaitOne(TimeSpan.FromSeconds(10)));
                 Assert.Equal(4, service.LastFrameWidth);
                 Assert.Equal(picture.Buffer.Array, service.LastFrame);
-                client.Stop();
+                Assert.True(service.KeepAlives > 0);
             }
+            // The service is gone: the client notices on a keep-alive and goes back to polling.
+            Assert.True(disconnected.WaitOne(TimeSpan.FromSeconds(10)));
+            client.Stop();
         }
 
         [Fact]
