@@ -116,7 +116,7 @@ namespace GarriTor.Network
 			TcpNetworkClient tcpNetworkClient = new TcpNetworkClient(e.AcceptSocket, State.Connected);
 			// Keep-alive values are in milliseconds: probing starts after 8000 ms idle, then every
 			// 2000 ms.
-			tcpNetworkClient.SetKeepAlive(enabled: true, 8000u, 2000u);
+			tcpNetworkClient.SetKeepAlive(turnOn: true, 8000u, 2000u);
 			tcpTransportOperationServerAcceptEventArgs.CompletionTime = DateTime.UtcNow;
 			tcpTransportOperationServerAcceptEventArgs.Mode = Mode.Accept;
 			tcpTransportOperationServerAcceptEventArgs.RemoteEndpoint = e.AcceptSocket.RemoteEndPoint;

@@ -27,7 +27,7 @@ namespace GarriTor.Network
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool FinishInit(bool startReceiving = true)
         {
-            if (InterfaceResolveMethod != NetworkInterfaceResolveMethod.Normal)
+            if (InterfaceResolveMethod != MulticastNetworkInterfaceResolveMethod.Default)
             {
                 // The option value is the interface index in network byte order.
                 socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastInterface, IPAddress.HostToNetworkOrder(GetNetworkInterfaceIndex()));

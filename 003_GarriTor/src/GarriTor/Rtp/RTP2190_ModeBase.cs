@@ -23,5 +23,16 @@ namespace GarriTor.Rtp
             offset++;
             Src = (buffer[offset] >> 5 & 0x7);
         }
+
+        /// <summary>
+        /// Writes what <see cref="ParseData" /> reads: the flags byte, then Src in the top three
+        /// bits of byte 2, leaving the offset on byte 2 for a derived writer.
+        /// </summary>
+        public virtual void ToByteArray(byte[] buffer, ref uint offset)
+        {
+            buffer[offset] = (byte)((F ? 0x80 : 0) | (PB ? 0x40 : 0) | ((SBit & 0x7) << 3) | (EBit & 0x7));
+            offset++;
+            buffer[offset] = (byte)((Src & 0x7) << 5);
+        }
     }
 }

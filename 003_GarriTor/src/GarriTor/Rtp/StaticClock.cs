@@ -6,6 +6,6 @@ namespace GarriTor.Rtp
         /// <summary>
         /// Set once when the type initializes; every use sees the same value.
         /// </summary>
-        public static readonly System.DateTime ConstantTimeOffset = Support.JaggedArrays.GetTimestamp(522, 604);
+        public static readonly System.DateTime ConstantTimeOffset = System.DateTime.Now;
     }
 }

@@ -112,7 +112,7 @@
                 // Each Digest field is searched from the start of the line, so fields may come in
                 // any order.
                 pos = 0;
-                this.Realm = ParserHelper.FindKeyValue(buf, ref pos, "realm", "=");
+                this.Realm = ParserHelper.FindKeyValue(buf, ref pos, "realm", ",");
 
                 // Any missing required field fails the whole parse, and fields read before it stay
                 // set.
@@ -122,26 +122,26 @@
                 Realm = ParserHelper.TrimBy(Realm, "\"");
 
                 pos = 0;
-                Nonce = ParserHelper.FindKeyValue(buf, ref pos, "nonce", "=");
+                Nonce = ParserHelper.FindKeyValue(buf, ref pos, "nonce", ",");
                 if (Nonce == null)
                     return false;
                 Nonce = ParserHelper.TrimBy(Nonce, "\"");
 
                 pos = 0;
-                Uri = ParserHelper.FindKeyValue(buf, ref pos, "uri", "=");
+                Uri = ParserHelper.FindKeyValue(buf, ref pos, "uri", ",");
                 if (Uri == null)
                     return false;
                 Uri = ParserHelper.TrimBy(Uri, "\"");
 
 
                 pos = 0;
-                Username = ParserHelper.FindKeyValue(buf, ref pos, "username", "=");
+                Username = ParserHelper.FindKeyValue(buf, ref pos, "username", ",");
                 if (Username == null)
                     return false;
                 Username = ParserHelper.TrimBy(Username, "\"");
 
                 pos = 0;
-                Response = ParserHelper.FindKeyValue(buf, ref pos, "response", "=");
+                Response = ParserHelper.FindKeyValue(buf, ref pos, "response", ",");
                 if (Response == null)
                     return false;
                 Response = ParserHelper.TrimBy(Response, "\"");

@@ -9,5 +9,10 @@ namespace GarriTor.Rtsp
                 return "RTSP/1.0";
             }
         }
+
+        /// <summary>
+        /// Separator between the parts of a request or status line.
+        /// </summary>
+        public const string SPACE = " ";
     }
 }

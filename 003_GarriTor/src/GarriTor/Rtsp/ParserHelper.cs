@@ -50,6 +50,33 @@ namespace GarriTor.Rtsp
             }
         }
 
+        /// <summary>
+        ///     Separator between a header value and its parameters.
+        /// </summary>
+        public static string SemiColon => ";";
+
+        /// <summary>
+        ///     Key of the timeout parameter of the Session header.
+        /// </summary>
+        public static string Timeout => "timeout";
+
+        /// <summary>
+        ///     Text of a header name or parameter key.
+        /// </summary>
+        public static string FindToken(Token token)
+        {
+            switch (token)
+            {
+                case Token.URL: return "url";
+                case Token.SEQ: return "seq";
+                case Token.RTPTIME: return "rtptime";
+                case Token.RTP_INFO: return "RTP-Info: ";
+                case Token.SCALE: return "Scale: ";
+                case Token.RTPMEASURE_MAX: return "-";
+                default: throw new ArgumentOutOfRangeException(nameof(token));
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string NextStringByToken(string stringToSearch, ref int offset, string token)
         {

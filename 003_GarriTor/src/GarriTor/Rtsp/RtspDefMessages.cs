@@ -252,6 +252,11 @@ namespace GarriTor.Rtsp
         /// <summary>
         /// The associated data is payload data
         /// </summary>
-        Payload
+        Payload,
+
+        /// <summary>
+        /// The kind of the data is not known; such a slice cannot be encoded
+        /// </summary>
+        Unknown
     }
 }

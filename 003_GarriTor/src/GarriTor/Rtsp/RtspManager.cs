@@ -13,7 +13,6 @@ namespace GarriTor.Rtsp
     using System.Text;
     using System.Threading;
     using System.Timers;
-    using MediaCommon;
     using Network;
     using Sdp;
 
@@ -1327,7 +1326,8 @@ namespace GarriTor.Rtsp
             }
 
             Authorization authorizationHeader = new Authorization(this.authenticationHeader,
-                                                                  originalRequest.RequestLine, this.username,
+                                                                  originalRequest.RequestLine.RequestUrl.ToString(),
+                                                                  originalRequest.RequestLine.MethodName, this.username,
                                                                   this.password);
 
             message.Headers.Add(authorizationHeader);

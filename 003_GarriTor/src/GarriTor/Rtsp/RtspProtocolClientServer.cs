@@ -9,6 +9,11 @@ namespace GarriTor.Rtsp
     /// </Summary>
     public class Transport : BaseHeader
     {
+        /// <summary>
+        /// The RTP profile token, as in "RTP/AVP/TCP".
+        /// </summary>
+        public const string RtpAvp = "RTP/AVP";
+
         private string mTtl;
         private string mInterleaved;
         private string mDestination;

@@ -31,6 +31,11 @@ namespace GarriTor.Sdp
         public static string LineFeed => "\n";
 
         /// <summary>
+        /// Separator between the values of one SDP line.
+        /// </summary>
+        public static string Space => " ";
+
+        /// <summary>
         ///     Move to next set of string data after partition token.
         /// </summary>
         /// <param name="stringToSearch">The string to search.</param>

@@ -1,3 +1,6 @@
+using GarriTor.Devices.Chromecast.CastV2.Requests;
+using GarriTor.Devices.Chromecast.CastV2.Responses;
+
 namespace GarriTor.Devices.Chromecast
 {
     /// <summary>

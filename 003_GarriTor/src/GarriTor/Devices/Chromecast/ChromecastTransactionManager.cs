@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using GarriTor.Devices.Chromecast.CastV2.Requests;
+using GarriTor.Devices.Chromecast.CastV2.Responses;
 
 namespace GarriTor.Devices.Chromecast
 {

@@ -198,7 +198,7 @@ namespace GarriTor.Rtsp.Extensions
 
             #endregion
 
-            if (message.MessageType == BaseMessage.Type.Request)
+            if (message.MessageType == MessageType.Request)
             {
                 #region Build POST http packet
 

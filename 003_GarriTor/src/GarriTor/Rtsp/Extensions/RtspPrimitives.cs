@@ -1,6 +1,4 @@
 using GarriTor.Helpers;
-using GarriTor.Rtsp.Authentication;
-using GarriTor.Rtsp.Harness.TransportModifier;
 using GarriTor.Sdp;
 using System;
 using System.Collections.Generic;
@@ -343,7 +341,7 @@ namespace GarriTor.Rtsp.Extensions
             {
                 // Every substream must be unconfigured. The check throws partway through, leaving
                 // earlier substreams already set up.
-                if (subStream.State != SubStreamState.Unconfigured)
+                if (subStream.State != RtspSubStream.RtspSubStreamState.Uninitialized)
                     throw new Exception("This method can be only used with 'Unconfigured Substream'");
 
                 var setupInterleaveRequest =
@@ -412,7 +410,7 @@ namespace GarriTor.Rtsp.Extensions
             var anySuccessful = false;
             foreach (var subStream in subStreams)
             {
-                if (subStream.State != SubStreamState.Unconfigured)
+                if (subStream.State != RtspSubStream.RtspSubStreamState.Uninitialized)
                     throw new Exception("This method can be only used with 'Unconfigured Substream'");
 
                 var setupRequest = this.manager.CreateSetup(subStream.RtspTrackInfo, (uint) mediaPort);
@@ -483,7 +481,7 @@ namespace GarriTor.Rtsp.Extensions
             var allSuccessful = true;
             foreach (var subStream in subStreams)
             {
-                if (subStream.State != SubStreamState.Unconfigured)
+                if (subStream.State != RtspSubStream.RtspSubStreamState.Uninitialized)
                     throw new Exception("This method can be only used with 'Unconfigured Substream'");
 
                 var setupRequest = this.manager.CreateMulticastSetup(subStream.RtspTrackInfo, (uint) mediaPort);

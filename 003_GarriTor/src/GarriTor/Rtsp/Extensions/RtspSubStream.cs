@@ -8,7 +8,6 @@ using System.Text;
 using System.Net.Sockets;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using GarneTor;
 
 namespace GarriTor.Rtsp.Extensions
 {
@@ -81,7 +80,7 @@ namespace GarriTor.Rtsp.Extensions
                 var eventTypeHeader = request.FindHeader(HeaderType.EventType);
                 // The comparison is made on the upper-cased header content, and only an event-type
                 // header that contains the configured text raises end of stream.
-                if ((eventTypeHeader != null) && ((EventType)eventTypeHeader).Content.ToUpper().Contains(StaticConfiguration.GetString(35404)))
+                if ((eventTypeHeader != null) && ((EventType)eventTypeHeader).Content.ToUpper().Contains(StringTable.Get(35404)))
                     OnEndOfStreamIndication?.Invoke(this, 0);
 
             }

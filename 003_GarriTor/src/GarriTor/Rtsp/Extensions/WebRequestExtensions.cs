@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.Runtime.CompilerServices;
 using System.Text;
-using GarneTor;
 
 namespace GarriTor.Rtsp.Extensions
 {
@@ -17,7 +16,7 @@ namespace GarriTor.Rtsp.Extensions
         {
             if (request == null)
             {
-                throw new ArgumentNullException(StaticConfiguration.GetString(35434));
+                throw new ArgumentNullException(StringTable.Get(35434));
             }
             try
             {

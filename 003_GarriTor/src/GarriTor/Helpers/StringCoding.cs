@@ -1,0 +1,19 @@
+using System;
+using System.Text;
+
+namespace GarriTor.Helpers
+{
+    /// <summary>
+    /// Text encodings for HTTP/RTSP Basic authentication.
+    /// </summary>
+    public static class StringCoding
+    {
+        /// <summary>
+        /// Base64 of the UTF-8 text.
+        /// </summary>
+        public static string ToBase64(string text)
+        {
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
+        }
+    }
+}
