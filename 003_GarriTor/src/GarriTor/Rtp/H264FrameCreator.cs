@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using GarriTor.Decoder;
 using System.Linq;
 using System.ComponentModel;
 using System.Diagnostics;

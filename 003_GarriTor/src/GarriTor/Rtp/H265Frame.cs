@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using GarriTor.Decoder;
 using GarriTor.Helpers;
 
 #endregion

@@ -1,7 +1,6 @@
 #region
 
 using System;
-using GarriTor.Decoder;
 using System.Linq;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -1,4 +1,5 @@
 using System;
+using GarriTor.Helpers;
 
 namespace GarriTor.Rtp
 {

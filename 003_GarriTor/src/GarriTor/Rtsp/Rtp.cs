@@ -36,9 +36,11 @@ namespace GarriTor.Rtsp
         /// </summary>
         public virtual bool Parse(string line)
         {
-            string sUrl = ParserHelper.FindKeyValue(line, ParserHelper.FindToken(Token.URL));
-            string sSequence = ParserHelper.FindKeyValue(line, ParserHelper.FindToken(Token.SEQ));
-            string sRtpTime = ParserHelper.FindKeyValue(line, ParserHelper.FindToken(Token.RTPTIME));
+            // Each value ends at the next ';' of the entry.
+            int urlAt = 0, seqAt = 0, rtpTimeAt = 0;
+            string sUrl = ParserHelper.FindKeyValue(line, ref urlAt, ParserHelper.FindToken(Token.URL), ParserHelper.SemiColon);
+            string sSequence = ParserHelper.FindKeyValue(line, ref seqAt, ParserHelper.FindToken(Token.SEQ), ParserHelper.SemiColon);
+            string sRtpTime = ParserHelper.FindKeyValue(line, ref rtpTimeAt, ParserHelper.FindToken(Token.RTPTIME), ParserHelper.SemiColon);
 
             if (string.IsNullOrEmpty(sUrl))
             {

@@ -58,8 +58,7 @@ namespace GarriTor.Rtsp
                 return SessionHeader + SessionId + ParserHelper.CarriageReturnLineFeed;
             }
 
-            // The timeout is written after the semicolon without a "timeout=" key.
-            return string.Format("Session: {0}; {1}{2}", SessionId, timeoutSeconds, ParserHelper.CarriageReturnLineFeed);
+            return string.Format("Session: {0};timeout={1}{2}", SessionId, timeoutSeconds, ParserHelper.CarriageReturnLineFeed);
         }
 
         public override bool Parse(string line)
