@@ -531,7 +531,7 @@ namespace GALVETIX.Audio {
 				case C_G729_CODEC: {
 						var decoder = ClassCache.CreateInstance<GarriTor.Decoder.SpeechDecoder>();
 						decoder.Bitrate = 8000;
-						decoder.SetCodec(GarriTor.Codec.G729);
+						decoder.SetCodec(GarriTor.Codec.G729A);
 						decoder.MaximumInputDataLength = GetFrameSize();
 						if (!decoder.Init()) {
 							throw new System.Exception("Cannot initialize decoder for " + m_name);
@@ -542,7 +542,7 @@ namespace GALVETIX.Audio {
 				case C_SPEEX_CODEC: {
 						var decoder = ClassCache.CreateInstance<GarriTor.Decoder.SpeechDecoder>();
 						decoder.Bitrate = 8000;
-						decoder.SetCodec(GarriTor.Codec.Speex);
+						decoder.SetCodec(GarriTor.Codec.SpeexNb);
 						decoder.MaximumInputDataLength = GetFrameSize();
 						if (!decoder.Init()) {
 							throw new System.Exception("Cannot initialize decoder for " + m_name);
@@ -564,7 +564,7 @@ namespace GALVETIX.Audio {
 				case C_AMR_CODEC: {
 						var decoder = new GarriTor.Decoder.SpeechDecoder();
 						decoder.Bitrate = 7950;
-						decoder.SetCodec(GarriTor.Codec.AMR);
+						decoder.SetCodec(GarriTor.Codec.Amrnb);
 						decoder.MaximumInputDataLength = GetFrameSize();
 						if (!decoder.Init()) {
 							throw new System.Exception("Cannot initialize decoder for " + m_name);
@@ -575,7 +575,7 @@ namespace GALVETIX.Audio {
 				case C_AMRWB_CODEC: {
 						var decoder = new GarriTor.Decoder.SpeechDecoder();
 						decoder.Bitrate = 15850;
-						decoder.SetCodec(GarriTor.Codec.AMRWB);
+						decoder.SetCodec(GarriTor.Codec.Amrwb);
 						decoder.MaximumInputDataLength = GetFrameSize();
 						if (!decoder.Init()) {
 							throw new System.Exception("Cannot initialize decoder for " + m_name);
@@ -675,7 +675,7 @@ namespace GALVETIX.Audio {
 						// Raw 16-bit PCM bytes for one configured frame: 8000/1000*2*20 = 320 at
 						// 20 ms.
 						encoder.MaximumInputDataLength = SampleRate / 1000 * 2 * AudioConfig.FrameSizeMs;
-						encoder.SetCodec(GarriTor.Codec.G729);
+						encoder.SetCodec(GarriTor.Codec.G729A);
 						encoder.OutputBitrate = 8000;
 						if (!encoder.Init()) {
 							throw new System.Exception("Cannot initialize encoder for " + m_name);
@@ -689,7 +689,7 @@ namespace GALVETIX.Audio {
 						encoder.InputChannels = 1;
 						encoder.InputSampleRate = 8000;
 						encoder.MaximumInputDataLength = SampleRate / 1000 * 2 * AudioConfig.FrameSizeMs;
-						encoder.SetCodec(GarriTor.Codec.Speex);
+						encoder.SetCodec(GarriTor.Codec.SpeexNb);
 						encoder.OutputBitrate = 8000;
 						if (!encoder.Init()) {
 							throw new System.Exception("Cannot initialize encoder for " + m_name);
@@ -717,7 +717,7 @@ namespace GALVETIX.Audio {
 						encoder.InputChannels = 1;
 						encoder.InputSampleRate = 8000;
 						encoder.MaximumInputDataLength = SampleRate / 1000 * 2 * AudioConfig.FrameSizeMs;
-						encoder.SetCodec(GarriTor.Codec.AMR);
+						encoder.SetCodec(GarriTor.Codec.Amrnb);
 						encoder.OutputBitrate = 7950;
 						if (!encoder.Init()) {
 							throw new System.Exception("Cannot initialize encoder for " + m_name);
@@ -731,7 +731,7 @@ namespace GALVETIX.Audio {
 						encoder.InputChannels = 1;
 						encoder.InputSampleRate = 16000;
 						encoder.MaximumInputDataLength = SampleRate / 1000 * 2 * AudioConfig.FrameSizeMs;
-						encoder.SetCodec(GarriTor.Codec.AMRWB);
+						encoder.SetCodec(GarriTor.Codec.Amrwb);
 						encoder.OutputBitrate = 15850;
 						if (!encoder.Init()) {
 							throw new System.Exception("Cannot initialize encoder for " + m_name);

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using GALVETIX.Lock;
 using System.Linq.Expressions;
 using System.Text;
-using MediaBase;
 using System.Runtime.InteropServices;
 
 namespace GALVETIX.Audio
