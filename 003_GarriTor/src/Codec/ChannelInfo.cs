@@ -108,7 +108,7 @@ namespace Codec {
         /// 10 and Profile 2 that is 3, since 9 ≤ 10 &lt; 16.
         /// </summary>
         public int CountMatches() {
-            int value = (int)Math.Floor(PowerCalculator.Power(Channels, 1f / Profile, 'ɨ', 550));
+            int value = (int)Math.Floor(Math.Pow(Channels, 1f / Profile));
             // The floating-point estimate can be off by one either way, so this loop steps it
             // until value^Profile ≤ Channels < (value+1)^Profile.
             for (; ; ) {

@@ -18,7 +18,7 @@ namespace Codec
             Start = start;
             Length = length;
             Coefficients = new float[coefficients.Length];
-            ArrayUtil.Ⴃ<System.Array, System.Array>(coefficients, 0, Coefficients, 0, coefficients.Length, 861, '̩');
+            System.Array.Copy(coefficients, 0, Coefficients, 0, coefficients.Length);
             Scale = scale;
         }
 

@@ -21,10 +21,10 @@ namespace Codec
         public FilterState(float[] window, int offset, float[] weights, float accumulator, float energy, int index)
         {
             Window = new float[17];
-            ArrayUtil.Ⴃ<System.Array, System.Array>(window, 0, Window, 0, window.Length, 838, '̲');
+            System.Array.Copy(window, 0, Window, 0, window.Length);
             Offset = offset;
             Weights = new float[15];
-            ArrayUtil.Ⴃ<System.Array, System.Array>(weights, 0, Weights, 0, weights.Length, 1019, 'Ώ');
+            System.Array.Copy(weights, 0, Weights, 0, weights.Length);
             Accumulator = accumulator;
             Energy = energy;
             Index = index;

@@ -10,10 +10,10 @@ namespace Codec
         /// </summary>
         public JaggedIntTable(int[][] values)
         {
-            this.Values = JaggedArrayFactory.CreateIntJagged(3, 17);
+            this.Values = JaggedArrayHelpers.CreateIntJagged(3, 17);
             for (int i = 0; i < values.Length; i++)
             {
-                ArrayUtil.Copy<System.Array, System.Array>(values[i], 0, this.Values[i], 0, values[i].Length, 14, 'z');
+                System.Array.Copy(values[i], 0, this.Values[i], 0, values[i].Length);
             }
         }
 

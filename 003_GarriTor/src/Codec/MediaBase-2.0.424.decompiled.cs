@@ -9,7 +9,7 @@ namespace Codec
         {
             Words = new int[17];
             // Input needs at most 17 words; the rest stay zero.
-            ByteParser.CopyArray<System.Array, System.Array>(a, 0, Words, 0, a.Length, 402, 466);
+            System.Array.Copy(a, 0, Words, 0, a.Length);
         }
 
         /// <summary>
