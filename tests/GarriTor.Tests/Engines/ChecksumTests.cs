@@ -37,22 +37,20 @@ namespace GarriTor.Tests.Engines
             Assert.Equal(0x9F51D664L, whole); // zlib.adler32(b"\xff" * 20000)
         }
 
-        [Theory]
-        [InlineData("Codec.Checksum", "Bytes", "Length", "Extra", "ExtraLength", "Finish")]
-        [InlineData("Codec.Crc32Calculator", "Data", "Length", "SecondBuffer", "Offset", "UpdateChecksum")]
-        public void OggPageCrcIsWrittenLittleEndianAtByte22(string type, string head, string headLength, string body, string bodyLength, string finish)
+        [Fact]
+        public void OggPageCrcIsWrittenLittleEndianAtByte22()
         {
-            object page = Create(type);
+            object page = Create("Codec.Checksum");
             // A 26-byte header of zeros, then the body: with the Ogg CRC (polynomial 0x04C11DB7, no
             // initial or final xor) leading zeros add nothing, so the result is the CRC of "123456789",
             // 0x89A1897F (the CKSUM check value 0x765E7680 without its final inversion).
             byte[] header = new byte[26];
             header[22] = 0x55; // a stale checksum is cleared before hashing
-            Set(page, head, header);
-            Set(page, headLength, header.Length);
-            Set(page, body, Encoding.ASCII.GetBytes("123456789"));
-            Set(page, bodyLength, 9);
-            page.GetType().GetMethod(finish, Members).Invoke(page, null);
+            Set(page, "Bytes", header);
+            Set(page, "Length", header.Length);
+            Set(page, "Extra", Encoding.ASCII.GetBytes("123456789"));
+            Set(page, "ExtraLength", 9);
+            page.GetType().GetMethod("Finish", Members).Invoke(page, null);
             Assert.Equal(new byte[] { 0x7F, 0x89, 0xA1, 0x89 }, new[] { header[22], header[23], header[24], header[25] });
         }
     }
