@@ -8,7 +8,7 @@ namespace GarriTor.Container.MP4
     /// Strips ADTS headers from AAC frames. Header fields and the config flag are instance state,
     /// so each call overwrites the last parsed header.
     /// </summary>
-    public class AACTransform
+    public class AacTransform
     {
         private readonly AdtsFixedData fixedData;
         private readonly int[] SampleFrequencyTable;
@@ -17,7 +17,7 @@ namespace GarriTor.Container.MP4
         private bool ConfigDataWritten;
         private int currentOffset;
 
-        public AACTransform()
+        public AacTransform()
         {
             fixedData = new AdtsFixedData();
             // Indexed by the 4-bit sampling_frequency_index, so there are 16 entries. Indices 13
@@ -30,15 +30,15 @@ namespace GarriTor.Container.MP4
             varData = new AdtsVarData();
         }
 
-        public AACTransformPackage TransformAdts(MediaBuffer<byte> mp, bool isFirstFrame)
+        public AacTransformPackage TransformAdts(MediaBuffer<byte> mp, bool isFirstFrame)
         {
             // Too short to hold a header (7 bytes, or 9 with CRC), so the input is passed back as
             // the frame with no config.
             if (mp.Buffer.Count < 8)
             {
-                var fail = new AACTransformPackage();
-                fail.frameData = mp;
-                fail.frameData.CopyMetaDataFrom(mp);
+                var fail = new AacTransformPackage();
+                fail.FrameData = mp;
+                fail.FrameData.CopyMetaDataFrom(mp);
 
                 return fail;
             }
@@ -47,9 +47,9 @@ namespace GarriTor.Container.MP4
             // input is passed back unchanged.
             if ((mp.Buffer[0] & 0xff) != 0xff)
             {
-                var fail = new AACTransformPackage();
-                fail.frameData = mp;
-                fail.frameData.CopyMetaDataFrom(mp);
+                var fail = new AacTransformPackage();
+                fail.FrameData = mp;
+                fail.FrameData.CopyMetaDataFrom(mp);
 
                 return fail;
             }
@@ -59,22 +59,22 @@ namespace GarriTor.Container.MP4
             currentOffset = mp.Buffer.Offset;
             var bstr = new BitBuffer(mp);
 
-            var result = new AACTransformPackage();
+            var result = new AacTransformPackage();
             if (ParseFixed(bstr) && ParseVariable(bstr))
             {
                 // A header is 7 bytes, or 9 when protection_absent is 0 and a CRC follows. With
                 // Offset 0, Count 100 and a CRC, 91 bytes are copied from index 9.
                 currentOffset += 7;
-                if (fixedData.protection_absent == 0)
+                if (fixedData.ProtectionAbsent == 0)
                     currentOffset += 2;
             }
 
-            result.frameData = new MediaBuffer<byte>(
+            result.FrameData = new MediaBuffer<byte>(
                 new byte[mp.Buffer.Count + mp.Buffer.Offset - currentOffset]);
-            Array.Copy(mp.Buffer.Array, currentOffset, result.frameData.Buffer.Array, 0,
+            Array.Copy(mp.Buffer.Array, currentOffset, result.FrameData.Buffer.Array, 0,
                 mp.Buffer.Count + mp.Buffer.Offset - currentOffset);
-            result.frameData.Buffer.Count = mp.Buffer.Count + mp.Buffer.Offset - currentOffset;
-            result.frameData.CopyMetaDataFrom(mp);
+            result.FrameData.Buffer.Count = mp.Buffer.Count + mp.Buffer.Offset - currentOffset;
+            result.FrameData.CopyMetaDataFrom(mp);
 
             // Only the first call on this instance gets DecSpec, SampleFrequency and
             // ChannelConfig. Later packages leave them null or 0.
@@ -84,8 +84,8 @@ namespace GarriTor.Container.MP4
             }
 
             result.DecSpec = CreateConfiguration();
-            result.SampleFrequency = SampleFrequencyTable[fixedData.sampling_frequency_index];
-            result.ChannelConfig = fixedData.channel_configuration;
+            result.SampleFrequency = SampleFrequencyTable[fixedData.SamplingFrequencyIndex];
+            result.ChannelConfig = fixedData.ChannelConfiguration;
 
             ConfigDataWritten = true;
 
@@ -96,10 +96,10 @@ namespace GarriTor.Container.MP4
         /// Splits back-to-back ADTS frames. The caller's Offset and Count are restored before
         /// returning.
         /// </summary>
-        private List<AACTransformPackage> TransformAdts2(OffsetBuffer<byte> inputBuffer)
+        private List<AacTransformPackage> TransformAdts2(OffsetBuffer<byte> inputBuffer)
         {
             inputBuffer.Push();
-            var packages = new List<AACTransformPackage>();
+            var packages = new List<AacTransformPackage>();
             var currentOffset2 = inputBuffer.Offset;
 
             var z = inputBuffer.Offset;
@@ -110,41 +110,41 @@ namespace GarriTor.Container.MP4
             {
                 var bstr = new BitBuffer(inputBuffer);
 
-                var result = new AACTransformPackage();
+                var result = new AacTransformPackage();
                 var headerParsed = ParseFixed(bstr) && ParseVariable(bstr);
                 if (headerParsed)
                 {
                     // This is relative to the frame start, unlike the absolute offset in
                     // TransformAdts.
                     currentOffset2 = 7;
-                    if (fixedData.protection_absent == 0)
+                    if (fixedData.ProtectionAbsent == 0)
                         currentOffset2 += 2;
                 }
 
                 // aac_frame_length counts the header too, so a value below the header size stops
                 // the loop.
-                if (!headerParsed || varData.aac_frame_length < currentOffset2)
+                if (!headerParsed || varData.AacFrameLength < currentOffset2)
                     break;
 
                 OffsetBuffer<byte> frame = null;
 
                 // A frame cut short by the end of the buffer leaves frame null. The loop still
                 // advances, and the frame is not added.
-                if (inputBuffer.Count >= varData.aac_frame_length)
+                if (inputBuffer.Count >= varData.AacFrameLength)
                     frame =
                         new OffsetBuffer<byte>(inputBuffer.ExtractArray(
                             inputBuffer.Offset + currentOffset2,
-                            varData.aac_frame_length - currentOffset2));
+                            varData.AacFrameLength - currentOffset2));
 
                 // Each frame is skipped by its whole length: header, CRC and payload.
-                inputBuffer.Offset += varData.aac_frame_length;
-                inputBuffer.Count -= varData.aac_frame_length;
+                inputBuffer.Offset += varData.AacFrameLength;
+                inputBuffer.Count -= varData.AacFrameLength;
 
                 // Unlike TransformAdts, every package carries its own config.
                 result.DecSpec = CreateConfiguration();
-                result.SampleFrequency = SampleFrequencyTable[fixedData.sampling_frequency_index];
-                result.ChannelConfig = fixedData.channel_configuration;
-                result.frameData = new MediaBuffer<byte>(frame);
+                result.SampleFrequency = SampleFrequencyTable[fixedData.SamplingFrequencyIndex];
+                result.ChannelConfig = fixedData.ChannelConfiguration;
+                result.FrameData = new MediaBuffer<byte>(frame);
 
                 if (frame != null)
                     packages.Add(result);
@@ -169,15 +169,15 @@ namespace GarriTor.Container.MP4
             }
 
             var aacFrames = new List<OffsetBuffer<byte>>();
-            foreach (AACTransformPackage frame in TransformAdts2(adtsFrames))
+            foreach (AacTransformPackage frame in TransformAdts2(adtsFrames))
             {
-                aacFrames.Add(frame.frameData.Buffer);
+                aacFrames.Add(frame.FrameData.Buffer);
             }
 
             return aacFrames;
         }
 
-        public List<AACTransformPackage> TransformAdtsToRaw2(
+        public List<AacTransformPackage> TransformAdtsToRaw2(
             OffsetBuffer<byte> adtsFrames)
         {
             var bstr = new BitBuffer(adtsFrames);
@@ -211,14 +211,14 @@ namespace GarriTor.Container.MP4
                 return false;
             }
 
-            fixedData.ID = bstr.GetBits(1);
+            fixedData.Id = bstr.GetBits(1);
             fixedData.Layer = bstr.GetBits(2);
-            fixedData.protection_absent = bstr.GetBits(1);
+            fixedData.ProtectionAbsent = bstr.GetBits(1);
             fixedData.Profile = bstr.GetBits(2);
-            fixedData.sampling_frequency_index = bstr.GetBits(4);
-            fixedData.private_bit = bstr.GetBits(1);
-            fixedData.channel_configuration = bstr.GetBits(3);
-            fixedData.original_copy = bstr.GetBits(1);
+            fixedData.SamplingFrequencyIndex = bstr.GetBits(4);
+            fixedData.PrivateBit = bstr.GetBits(1);
+            fixedData.ChannelConfiguration = bstr.GetBits(3);
+            fixedData.OriginalCopy = bstr.GetBits(1);
             fixedData.Home = bstr.GetBits(1);
 
             return true;
@@ -229,11 +229,11 @@ namespace GarriTor.Container.MP4
         /// </summary>
         private bool ParseVariable(BitBuffer bstr)
         {
-            varData.copyright_identification_bit = bstr.GetBits(1);
-            varData.copyright_identification_start = bstr.GetBits(1);
-            varData.aac_frame_length = bstr.GetBits(13);
-            varData.adts_buffer_fullness = bstr.GetBits(11);
-            varData.no_raw_data_blocks_in_frame = bstr.GetBits(2);
+            varData.CopyrightIdentificationBit = bstr.GetBits(1);
+            varData.CopyrightIdentificationStart = bstr.GetBits(1);
+            varData.AacFrameLength = bstr.GetBits(13);
+            varData.AdtsBufferFullness = bstr.GetBits(11);
+            varData.NoRawDataBlocksInFrame = bstr.GetBits(2);
 
             return true;
         }
@@ -249,14 +249,14 @@ namespace GarriTor.Container.MP4
             var profile = fixedData.Profile + 1;
             cfg.PutBits(profile, 5); // profile
 
-            cfg.PutBits(fixedData.sampling_frequency_index, 4);
-            if (fixedData.sampling_frequency_index == 15)
+            cfg.PutBits(fixedData.SamplingFrequencyIndex, 4);
+            if (fixedData.SamplingFrequencyIndex == 15)
             {
                 // Index 15 is followed by a 24-bit explicit frequency, which is written as 0 here.
                 cfg.PutBits(0, 24);
             }
 
-            cfg.PutBits(fixedData.channel_configuration, 4); // channel
+            cfg.PutBits(fixedData.ChannelConfiguration, 4); // channel
             if (profile != 5)
             {
                 cfg.PutBits(0, 3); // fillCnt
