@@ -52,6 +52,12 @@ namespace GarriTor
             }
         }
 
+        public H264DecoderSpecificData(AVCDecoderConfigurationRecord configurationRecord)
+            : base(configurationRecord.ToOffsetBuffer())
+        {
+            this.configurationRecord = configurationRecord;
+        }
+
         public override String ToStringRepresentation(DecoderSpecificDataOutputType outputType)
         {
             switch (outputType)

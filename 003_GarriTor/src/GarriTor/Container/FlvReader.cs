@@ -220,7 +220,7 @@ namespace GarriTor.Container
                         track.Codec = Codec.Aac;
                         // For AAC, decoder configuration is taken only when the first audio tag is
                         // a sequence header. Raw AAC frames do not carry it.
-                        if (firstAudioTag.AudioTag.AacType == FlvAacTypes.SequenceHeader)
+                        if (firstAudioTag.AudioTag.AacType == AacPacketType.SequenceHeader)
                         {
                             if (firstAudioTag.Data != null)
                             {
@@ -245,7 +245,7 @@ namespace GarriTor.Container
 
                 // The sample size is always reported as 16 bits, whatever the tag says.
                 aoDesc.BitsPerSample = 16;
-                aoDesc.Channels = firstAudioTag.AudioTag.Channels == FlvChannels.Mono ? 1 : 2;
+                aoDesc.Channels = firstAudioTag.AudioTag.Channels == FLV.ChannelMode.SndMono ? 1 : 2;
                 // These map the FLV rate codes to Hz. The lowest code is stored as 5500.
                 switch (firstAudioTag.AudioTag.Khz)
                 {
@@ -333,7 +333,7 @@ namespace GarriTor.Container
                     case FlvVideoFormats.Avc:
                         track.Codec = Codec.H264;
                         // For AVC, decoder configuration is taken only from a sequence header tag.
-                        if (firstVideoTag.VideoTag.Avc.AvcType == FlvAvcTypes.SequenceHeader)
+                        if (firstVideoTag.VideoTag.Avc.AvcType == AvcPacketType.SequenceHeader)
                         {
                             if (firstVideoTag.Data != null)
                             {
@@ -585,7 +585,7 @@ namespace GarriTor.Container
             var mediaBuffer = new MediaBuffer<byte>(tag.Data, (tag.TimestampComplete / 1000.0).SecondsToTimeSpanAccurate(), TimeSpan.Zero){ExtendedInfo = tag};
             // An AVC sequence header carries decoder configuration rather than a picture, so it is
             // marked as a config package.
-            if (tag.TagType == FlvTagType.VideoData && tag.VideoTag.Avc != null && tag.VideoTag.Avc.AvcType == FlvAvcTypes.SequenceHeader)
+            if (tag.TagType == FlvTagType.VideoData && tag.VideoTag.Avc != null && tag.VideoTag.Avc.AvcType == AvcPacketType.SequenceHeader)
             {
                 mediaBuffer.PackageType = PackageType.Config;
             }

@@ -17,6 +17,13 @@ namespace GarriTor.Container
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         readonly List<KaxCueAggregate> cues;
 
+        public MatroskaKaxCues(MatroskaWriterConfiguration configuration)
+            : base(ElementIdMap.Find(ElementType.Cues))
+        {
+            this.configuration = configuration;
+            cues = new List<KaxCueAggregate>();
+        }
+
         /// <summary>
         /// Cluster positions of sample-based cues are only known once the clusters have offsets.
         /// They are filled in here, right before writing, and only when still zero. Explicit

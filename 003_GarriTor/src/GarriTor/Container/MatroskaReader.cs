@@ -137,7 +137,7 @@ namespace GarriTor.Container
                 if (block.Id.ElementId == ElementType.SimpleBlock ||
                     block.Id.ElementId == ElementType.Block)
                 {
-                    if (block.LacingType != LacingType.None && block.DelacedElementBlocks != null &&
+                    if (block.LacingType != LacingType.NoLacing && block.DelacedElementBlocks != null &&
                         block.DelacedElementBlocks.Count > 0)
                     {
                         foreach (var elementBlock in block.DelacedElementBlocks)

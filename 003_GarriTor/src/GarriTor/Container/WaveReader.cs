@@ -8,7 +8,6 @@ namespace GarriTor.Container
     using System.Linq;
     using Adaptive.Common;
     using Helpers;
-    using MediaBase;
 
     /// <summary>
     /// Reads a RIFF wave file as a single audio track, returning consecutive blocks of at most half

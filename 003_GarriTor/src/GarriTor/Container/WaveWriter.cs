@@ -8,7 +8,6 @@ namespace GarriTor.Container
     using System.Linq;
     using Adaptive.Common;
     using Helpers;
-    using MediaBase;
 
     // https://source.chromium.org/chromium/chromium/src/+/master:media/muxers/wav_muxer.cc;l=25
     // https://docs.microsoft.com/en-us/windows/win32/api/mmreg/ns-mmreg-waveformatex

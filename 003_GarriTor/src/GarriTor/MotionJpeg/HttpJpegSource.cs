@@ -13,7 +13,7 @@ namespace GarriTor.MotionJpeg
         /// Initializes a new instance of the <see cref="HttpJpegSource"/> class.
         /// </summary>
         public HttpJpegSource(string url, string username, string password)
-            : base(url, username, password)
+            : base(url, new NetworkCredential(username, password))
         {
         }
 

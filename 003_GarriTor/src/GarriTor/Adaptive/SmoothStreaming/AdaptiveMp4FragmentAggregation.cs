@@ -1,6 +1,5 @@
 namespace GarriTor.Adaptive.SmoothStreaming
 {
-    using MediaBase;
     using GarriTor.Adaptive.Common;
     using System;
     using System.Collections.Generic;

@@ -206,7 +206,7 @@ namespace GarriTor.Container.AVI
         // Chunk ids begin with the stream number as two decimal digits, so track 1 matches ids
         // starting with "01".
         var trackString = string.Format("{0:00}", item.TrackInfo.TrackNumber);
-        IList<IAviIndexEntry> indexEntries = new List<IAviIndexEntry>();
+        List<IAviIndexEntry> indexEntries = new List<IAviIndexEntry>();
 
         // With AVIX extensions the legacy idx1 covers only the first RIFF part, so it is ignored
         // and the OpenDML child indices below supply the entries.

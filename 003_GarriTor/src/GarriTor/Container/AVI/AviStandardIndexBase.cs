@@ -68,7 +68,7 @@ namespace GarriTor.Container.AVI
             // 64-bit base offset followed by a reserved 32-bit word. A super index instead has
             // three reserved 32-bit words. Both branches consume 12 bytes, so the entries start at
             // the same place either way.
-            if (this.BIndexType == StandardIndexType.SuperIndex == false)
+            if (this.BIndexType == StandardIndexType.IndexOfIndexes == false)
             {
                 this.QwBaseOffset = reader.ReadUInt64();
                 reader.ReadUInt32();
@@ -83,7 +83,7 @@ namespace GarriTor.Container.AVI
             // Each entry is at least 8 bytes. A count larger than the remaining bytes divided by 8
             // cannot fit. For example, 800 bytes left allows at most 100 entries. Rejecting this
             // early stops a corrupt count from driving a long loop into end-of-stream reads.
-            if ((this.BIndexType == StandardIndexType.SuperIndex || this.BIndexType == StandardIndexType.Index)
+            if ((this.BIndexType == StandardIndexType.IndexOfIndexes || this.BIndexType == StandardIndexType.IndexOfChunks)
                 && this.NEntriesInUse > (reader.BaseStream.Length - reader.BaseStream.Position) / 8)
             {
                 throw new InvalidDataException("The index entry count exceeds the remaining stream length.");
@@ -91,7 +91,7 @@ namespace GarriTor.Container.AVI
 
             switch (this.BIndexType)
             {
-                case StandardIndexType.SuperIndex:
+                case StandardIndexType.IndexOfIndexes:
                     for (int i = 0; i < this.NEntriesInUse; i++)
                     {
                         var superIndexEntry = new AviSuperIndexEntry(reader);
@@ -118,7 +118,7 @@ namespace GarriTor.Container.AVI
                             // Refusing a nested super index keeps the recursion one level deep.
                             // Without it, a chunk pointing at itself would recurse until the stack
                             // overflows.
-                            if (childIndexType == StandardIndexType.SuperIndex)
+                            if (childIndexType == StandardIndexType.IndexOfIndexes)
                             {
                                 throw new InvalidDataException("A super index entry must refer to a standard index.");
                             }
@@ -130,7 +130,7 @@ namespace GarriTor.Container.AVI
                     break;
                 // Any index type other than SuperIndex or Index falls through both cases and
                 // leaves the entry list empty.
-                case StandardIndexType.Index:
+                case StandardIndexType.IndexOfChunks:
                     if (this.BIndexSubType == StandardSubIndexType.Index2Field)
                     {
                         for (int i = 0; i < this.NEntriesInUse; i++)

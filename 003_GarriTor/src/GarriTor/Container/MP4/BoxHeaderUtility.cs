@@ -244,7 +244,7 @@ namespace GarriTor.Container.MP4
         /// throws NullReferenceException.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Type GetBoxObjectType(Box b)
+        public static Type GetBoxObjectType(this Box b)
         {
             return (BoxHeaderUtility.GetBoxObjectType(b.BoxType));
         }

@@ -1,4 +1,4 @@
-using GarriTor.Codec.h265;
+using GarriTor.Decoder;
 using System.Collections.Generic;
 
 namespace GarriTor.Container.MP4

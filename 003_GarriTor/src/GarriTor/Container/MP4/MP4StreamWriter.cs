@@ -98,6 +98,11 @@ namespace GarriTor.Container.MP4
             BytesWritten += length;
         }
 
+        public void WriteByteBuffer(OffsetBuffer<byte> buffer)
+        {
+            WriteByteBuffer(buffer.Array, buffer.Offset, buffer.Count);
+        }
+
         public void Write(byte[] buffer, int startOffset, int length) { WriteByteBuffer(buffer, startOffset, length); }
 
         public void WriteUShortBuffer(ushort[] buffer)

@@ -1,4 +1,3 @@
-using MediaBase.Common.MP4;
 using System.Linq;
 
 namespace GarriTor.Container.MP4

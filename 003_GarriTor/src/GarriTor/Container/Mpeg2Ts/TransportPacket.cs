@@ -40,7 +40,7 @@ namespace GarriTor.Container.Mpeg2Ts
 		{
 			SyncByte = bs.NextBits (8);
 			// Every packet must begin with the sync byte 0x47.
-			Precondition.Evaluate (SyncByte == 0x47, null);
+			Precondition.Evaluate (SyncByte == 0x47, (string)null);
 			TransportErrorIndicator = bs.NextBit ();
 			PayloadUnitStartIndicator = bs.NextBit ();
 			TransportPriority = bs.NextBit ();
@@ -67,7 +67,7 @@ namespace GarriTor.Container.Mpeg2Ts
 							tsStruct.patParsing = !tsStruct.PatFullyParsed;
 							// The pointer field must be zero; a section starting partway into the
 							// payload is not handled.
-							Precondition.Evaluate (bs.NextBits (8) == 0, null);
+							Precondition.Evaluate (bs.NextBits (8) == 0, (string)null);
 							ProgramAssociationTable pat = new ProgramAssociationTable (bs, tsStruct);
 							tsStruct.pat.Add (pat);
 						} else {

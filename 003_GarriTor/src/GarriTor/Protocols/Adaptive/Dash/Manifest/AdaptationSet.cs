@@ -9,6 +9,11 @@ namespace GarriTor.Protocols.Adaptive.Dash.Manifest
     /// </summary>
     public class AdaptationSet : DashManifestElementBase
     {
+        public AdaptationSet(DashManifestElementBase parent)
+            : base(parent, "AdaptationSet")
+        {
+        }
+
         /// <summary>
         /// Each property reads and writes the XML attribute whose name comes from its DashNamed
         /// SpecName. Renaming the property therefore leaves the XML name unchanged.

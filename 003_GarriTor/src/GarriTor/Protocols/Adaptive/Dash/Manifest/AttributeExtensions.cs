@@ -30,13 +30,29 @@ namespace GarriTor.Protocols.Adaptive.Dash.Manifest
         /// <param name="nameOfProperty">The name of property to receive the named attribute for.</param>
         /// <returns>The <see cref="DashNamedAttribute" /> if found, otherwise null.</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static DashNamedAttribute GetDashNamedAttribute(Type type, string nameOfProperty)
+        public static DashNamedAttribute GetDashNamedAttribute(this Type type, string nameOfProperty)
         {
             // GetProperty returns null for an unknown name and throws when the name is ambiguous.
             // A null property makes the private overload throw, so callers must pass an existing,
             // unambiguous property name.
             var dashNamedAttribute = GetDashNamedAttribute(type.GetProperty(nameOfProperty));
             return dashNamedAttribute;
+        }
+    }
+
+    /// <summary>Integer helpers of the manifest writers.</summary>
+    internal static class DashNumberExtensions
+    {
+        /// <summary>Euclid's algorithm: 1920 and 1080 give 120.</summary>
+        public static int GreatestCommonDivisor(this int a, int b)
+        {
+            while (b != 0)
+            {
+                var t = b;
+                b = a % b;
+                a = t;
+            }
+            return Math.Abs(a);
         }
     }
 }

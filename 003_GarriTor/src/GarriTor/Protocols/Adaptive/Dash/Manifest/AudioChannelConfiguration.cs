@@ -6,6 +6,11 @@ namespace GarriTor.Protocols.Adaptive.Dash.Manifest
 {
     public class AudioChannelConfiguration : DashManifestElementBase
     {
+        public AudioChannelConfiguration(DashManifestElementBase parent)
+            : base(parent, "AudioChannelConfiguration")
+        {
+        }
+
         /// <summary>
         /// Holds the scheme URI that says how Value is to be interpreted.
         /// </summary>

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Xml.Linq;
-using Newtonsoft.Json;
 using GarriTor.Helpers;
 
 namespace GarriTor.Protocols.Adaptive.Dash.Manifest

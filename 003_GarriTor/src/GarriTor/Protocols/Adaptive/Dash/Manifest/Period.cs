@@ -8,6 +8,11 @@ namespace GarriTor.Protocols.Adaptive.Dash.Manifest
     /// </summary>
     public class Period : DashManifestElementBase
     {
+        public Period(DashManifestElementBase parent)
+            : base(parent, "Period")
+        {
+        }
+
         /// <summary>
         /// Gets or sets the id.
         /// </summary>

@@ -12,6 +12,12 @@ namespace GarriTor.Protocols.Adaptive.Dash.Manifest
     /// </summary>
     public class Presentation : DashManifestElementBase
     {
+        public Presentation()
+            : base(null, "MPD")
+        {
+            root = new XDocument(LevelElement);
+        }
+
         #region fields
 
         /// <summary>

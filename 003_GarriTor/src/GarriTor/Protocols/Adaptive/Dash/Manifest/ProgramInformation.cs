@@ -7,6 +7,11 @@ namespace GarriTor.Protocols.Adaptive.Dash.Manifest
     /// </summary>
     public class ProgramInformation : DashManifestElementBase
     {
+        public ProgramInformation(DashManifestElementBase parent)
+            : base(parent, "ProgramInformation")
+        {
+        }
+
         #region properties
         /// <summary>
         /// URL where more information about program can be found

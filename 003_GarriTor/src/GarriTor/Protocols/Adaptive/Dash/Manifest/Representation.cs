@@ -8,6 +8,11 @@ namespace GarriTor.Protocols.Adaptive.Dash.Manifest
     /// </summary>
     public class Representation : DashManifestElementBase
     {
+        public Representation(DashManifestElementBase parent)
+            : base(parent, "Representation")
+        {
+        }
+
         /// <summary>
         /// Gets or sets the id.
         /// </summary>

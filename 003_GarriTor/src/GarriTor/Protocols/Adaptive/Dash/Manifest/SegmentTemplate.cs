@@ -8,6 +8,11 @@ namespace GarriTor.Protocols.Adaptive.Dash.Manifest
     /// </summary>
     public class SegmentTemplate : DashManifestElementBase
     {
+        public SegmentTemplate(DashManifestElementBase parent)
+            : base(parent, "SegmentTemplate")
+        {
+        }
+
         /// <summary>
         /// This attribute specifies a timescale (see Semantics in table 20), in units of
         /// ticks per second.
