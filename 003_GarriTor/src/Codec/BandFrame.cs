@@ -26,7 +26,7 @@ namespace Codec
             }
             else
             {
-                Bands = (int[])GarriTor.Rtp.NtpSyncTime.Ⴀ<System.Array>(bands, 983, 927);
+                Bands = (int[])bands.Clone();
             }
 
             if (offsets == null)
@@ -35,7 +35,7 @@ namespace Codec
             }
             else
             {
-                Offsets = (int[])GarriTor.Rtp.NtpSyncTime.Ⴀ<System.Array>(offsets, 468, 412);
+                Offsets = (int[])offsets.Clone();
             }
 
             if (scales == null)
@@ -44,7 +44,7 @@ namespace Codec
             }
             else
             {
-                Scales = (int[])GarriTor.Rtp.NtpSyncTime.Ⴀ<System.Array>(scales, 415, 471);
+                Scales = (int[])scales.Clone();
             }
 
             if (signs == null)
@@ -53,7 +53,7 @@ namespace Codec
             }
             else
             {
-                Signs = (int[])GarriTor.Rtp.NtpSyncTime.Ⴀ<System.Array>(signs, 140, 196);
+                Signs = (int[])signs.Clone();
             }
 
             Flags = flags;

@@ -36,7 +36,7 @@ namespace Codec
             }
             else
             {
-                LeftMap = (int[])GarriTor.Rtp.NtpSyncTime.Ⴀ<System.Array>(leftMap, 58, 114);
+                LeftMap = (int[])leftMap.Clone();
             }
 
             Mode = mode;
@@ -46,7 +46,7 @@ namespace Codec
             }
             else
             {
-                Table = (int[])GarriTor.Rtp.NtpSyncTime.Ⴀ<System.Array>(table, 882, 826);
+                Table = (int[])table.Clone();
             }
 
             if (bandMap == null)
@@ -55,7 +55,7 @@ namespace Codec
             }
             else
             {
-                BandMap = (int[])GarriTor.Rtp.NtpSyncTime.Ⴀ<System.Array>(bandMap, 681, 737);
+                BandMap = (int[])bandMap.Clone();
             }
 
             // Returning here skips the clone, so a null extra leaves Extra null. No later step is

@@ -21,7 +21,7 @@ namespace Codec
             }
             else
             {
-                Samples = (float[])GarriTor.Rtp.NtpSyncTime.Ⴀ<System.Array>(samples, 735, 663);
+                Samples = (float[])samples.Clone();
             }
 
             if (positions == null)
@@ -30,7 +30,7 @@ namespace Codec
             }
             else
             {
-                Positions = (int[])GarriTor.Rtp.NtpSyncTime.Ⴀ<System.Array>(positions, 52, 124);
+                Positions = (int[])positions.Clone();
             }
 
             Count = count;
