@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using GarriTor.Container;
-using GarriTor.MP4Toolkit;
 #pragma warning disable 1591,0169
 namespace Codec
 {
