@@ -387,9 +387,7 @@ namespace GALVETIX.PrivaZa.Conditions.LogicalConditions
     {
         public enum TReceivedEvent : byte
         {
-            ReceivedReport = 0,
-            VarLenDebugData,
-            UserEvent1,
+            UserEvent1 = 0,
             UserEvent2,
             UserEvent3,
             UserEvent4,
@@ -401,6 +399,8 @@ namespace GALVETIX.PrivaZa.Conditions.LogicalConditions
             TUserEventW2Param2,
             TUserEventW2Param3,
             TUserEventW2Param4,
+            VarLenDebugData,
+            ReceivedReport,
             TelemetryRequest,
             NeonRequest,
         }

@@ -182,12 +182,14 @@ namespace GALVETIX.PrivaZa.Objects
 
         /// <summary>
         /// A copy of this script with every enabled event module and every configuration module
-        /// expanded into handlers and variables. This configuration stays as it is.
+        /// expanded into handlers and variables, and the variables laid out in global memory.
+        /// This configuration stays as it is.
         /// </summary>
         public PrivaZaConfiguration Compile()
         {
             var cfg = Clone();
             cfg.IncludeModules();
+            cfg.GlobalVariables.AssignAddresses();
             return cfg;
         }
 

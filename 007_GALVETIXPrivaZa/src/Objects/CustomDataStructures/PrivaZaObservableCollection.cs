@@ -85,17 +85,18 @@ namespace GALVETIX.PrivaZa.Objects.CustomDataStructures
             else if (item is PrivaZaConfigurationModule m) m.Configuration = m_configuration;
         }
 
-        public ValidationInfo Contains(string name)
-        {
-            return ValidateItem(name);
-        }
-
         /// <summary>Success unless two or more items carry the name.</summary>
-        public ValidationInfo ValidateItem(string name)
+        public ValidationInfo Contains(string name)
         {
             if (this.Count(i => NameOf(i) == name) > 1)
                 return new ValidationInfo(ValidationResults.Invalid, Resources.Validation_NameIsNotUnique + ": \"" + name + "\"");
             return new ValidationInfo(ValidationResults.Success);
+        }
+
+        /// <summary>Success when exactly one item carries the name (a module checks itself, or the one it needs).</summary>
+        public ValidationInfo ValidateItem(string name)
+        {
+            return ValidateReference(name);
         }
 
         /// <summary>Success when exactly one item carries the name.</summary>

@@ -1,0 +1,167 @@
+using System;
+using System.Linq;
+using GALVETIX.PrivaZa.Enums.GlobalVariable;
+using GALVETIX.PrivaZa.Extentions.UserDataManagement;
+using GALVETIX.PrivaZa.Modules;
+using GALVETIX.PrivaZa.Modules.BatteryCharge;
+using GALVETIX.PrivaZa.Modules.Ergonomic;
+using GALVETIX.PrivaZa.Modules.Ergonomic.Menu;
+using GALVETIX.PrivaZa.Modules.GeoRoaming;
+using GALVETIX.PrivaZa.Modules.Solutions;
+using GALVETIX.PrivaZa.Modules.Telemetry;
+using GALVETIX.PrivaZa.Modules.TimeLine;
+using GALVETIX.PrivaZa.Modules.Transport;
+using GALVETIX.PrivaZa.Modules.UserModule;
+using GALVETIX.PrivaZa.Objects;
+using GALVETIX.PrivaZa.Objects.ElContainers;
+using GALVETIX.PrivaZa.Objects.Geo;
+using Xunit;
+
+namespace GarriTor.Tests.PrivaZa
+{
+    public class ModuleTests
+    {
+        static PrivaZaConfiguration WithRegions()
+        {
+            var cfg = new PrivaZaConfiguration();
+            cfg.SwiftHandlersPool.Add(new PrivaZaHandler { Name = "UserH", SwiftFuns = { TGlobalRWVariable.UserVariable1.ElFunInc() } });
+            cfg.RadialRegions.Add(new PrivaZaRadialRegion { Name = "Base", CenterPoint = new SwiftGeoPoint(55, 37), Radius = 0.5 });
+            return cfg;
+        }
+
+        static PrivaZaConfiguration CompileValid(PrivaZaConfiguration cfg)
+        {
+            var v = cfg.Validate();
+            Assert.True(v.IsValidly, string.Join("; ", v.Errors()));
+            Assert.NotEmpty(cfg.Render());
+            return cfg.Compile();
+        }
+
+        [Fact]
+        public void EveryEventModuleStartsItsTimeline()
+        {
+            var types = PrivaZaEventModule.GetModuleTypes().ToList();
+            Assert.Equal(14, types.Count);
+            foreach (var type in types)
+            {
+                var cfg = WithRegions();
+                var ev = PrivaZaEventModule.Create(type, cfg, true);
+                ev.Name = "E1";
+                ev.IsEnabled = true;
+                ev.Action.TimeSteps.Add(new PrivaZaActionStepModule { TimePoint = 2, Functions = { TGlobalRWVariable.UserVariable1.ElFunInc() } });
+                var compiled = CompileValid(cfg);
+                var step = ev.Action.TimeSteps[0].StrongName;
+                Assert.True(compiled.SwiftHandlersPool.IndexOf(step) >= 0, type.Name);
+                // Something the board runs on an event refers to the first step.
+                var starters = compiled.SwiftHandlersPool.Concat(compiled.SwiftStartHandlers).Concat(compiled.SwiftAccelerometerHandlers)
+                    .Concat(compiled.RadioStatusBrdcstHandlers).Concat(compiled.SwiftPhysicalUserInputHandlers).Concat(compiled.PrivaZaReceivedEventMsgHandlers)
+                    .Concat(compiled.SwiftBconHandlers).Concat(compiled.SwiftReceivedDataHandlers)
+                    .SelectMany(h => h.SwiftFuns).OfType<GALVETIX.PrivaZa.Functions.PrivaZaFuncHandlerRef>();
+                Assert.Contains(starters, f => f.HandlerName == step);
+                Assert.NotNull(compiled.GlobalVariables["TimeLine." + ev.StrongName + ".State"]);
+            }
+            // A disabled event adds nothing.
+            var off = WithRegions();
+            var e2 = PrivaZaEventModule.Create(typeof(PrivaZaStartOfDeviceEventModule), off, true);
+            e2.Name = "Off";
+            e2.Action.TimeSteps.Add(new PrivaZaActionStepModule { TimePoint = 1 });
+            Assert.Single(off.Compile().SwiftHandlersPool);
+        }
+
+        [Fact]
+        public void ConfigurationModulesExpandIntoHandlers()
+        {
+            var cases = new (string name, Action<PrivaZaConfiguration> add, Func<PrivaZaConfiguration, bool> check)[]
+            {
+                ("transport", cfg =>
+                {
+                    var t = PrivaZaTransportCoreModule.GetModule(cfg);
+                    t.Settings.Add(new PrivaZaRadioTransportSettingsModule { Name = "R", Cai = 12, RadioId = 100, Port = 4001, IsDefault = true });
+                    t.Settings.Add(new PrivaZaNetworkTransportSettingsModule { Name = "N", IpAddress = "10.0.0.5", Port = 4002 });
+                    t.Settings.Add(new PrivaZaRadioBkpTransportSettingsModule { Name = "B", BackupIp = "10.0.0.6", BackupPort = 4003 });
+                    cfg.SwiftHandlersPool["UserH"].SwiftFuns.Add(new PrivaZaFunSetTransportParams { TransportParams = "N" });
+                }, c => c.SwiftHandlersPool["NetworkTransportSettings.N"] != null && c.SwiftStartHandlers.Any()),
+                ("forwarder", cfg => cfg.Modules.Add(new PrivaZaDataForwarderModule { ForwardMode = true }), c => c.SwiftReceivedDataHandlers.Any()),
+                ("receiver", cfg => cfg.Modules.Add(new PrivaZaReportReceiverModule { IsSaveEnabled = true, IsForwardToNetworkEnabled = true, IP = "10.0.0.9", Port = 5000 }),
+                    c => c.PrivaZaReceivedEventMsgHandlers.Any() || c.SwiftReceivedDataHandlers.Any()),
+                ("battery", cfg => { cfg.Modules.Add(new PrivaZaBatteryChargeEventModule()); cfg.Modules.Add(new PrivaZaBatteryChargeReportModule()); },
+                    c => c.RadioStatusBrdcstHandlers.Any(h => h.Name == PrivaZaBatteryChargeReportModule.BatteryStateMsgToReportHandler)),
+                ("pui locker", cfg => { cfg.Modules.Add(new PrivaZaPuiLockerModule()); cfg.SwiftHandlersPool["UserH"].SwiftFuns.Add(new PrivaZaExtFuncLockPui { IsActive = true }); },
+                    c => c.SwiftPhysicalUserInputHandlers.Count == 1 && c.GlobalVariables["PuiLocker.IsActive"] != null),
+                ("selector locker", cfg => cfg.Modules.Add(new PrivaZaChannelSelectorLockerModule()), c => c.SwiftPhysicalUserInputHandlers.Any()),
+                ("menu", cfg =>
+                {
+                    var um = (PrivaZaUserModule)PrivaZaEventModule.Create(typeof(PrivaZaUserModule), cfg, true);
+                    um.Name = "Job"; um.IsEnabled = true;
+                    um.Action.TimeSteps.Add(new PrivaZaActionStepModule { TimePoint = 1 });
+                    var menu = new PrivaZaMenuCoreModule { IsEnabled = true };
+                    menu.Header.Text = "Tools";
+                    menu.Header.Items.Add(new PrivaZaMenuItemModule { Text = "Start", Id = 11, ModuleName = um.StrongName, StartModule = true });
+                    cfg.Modules.Add(menu);
+                }, c => c.SwiftPhysicalUserInputHandlers.Count == 2 && c.SwiftStartHandlers.Any()),
+                ("georoaming", cfg =>
+                {
+                    var g = new PrivaZaGeoRoamingModule { Enabled = true, LockChannelSelector = true, UseSettingForNowhere = true, NowhereRadioChannel = 3 };
+                    cfg.Modules.Add(g);
+                    g.RoamingRules.Add(new PrivaZaGeoRoamingRule { Region = "Base", RadioZone = 1, RadioChannel = 2 });
+                    var byBeacon = new PrivaZaGeoRoamingRule { RadioZone = 1, RadioChannel = 5 };
+                    byBeacon.Beacons.MajorMinValue = 10; byBeacon.Beacons.MajorMaxValue = 10; byBeacon.Beacons.MinorMinValue = 1; byBeacon.Beacons.MinorMaxValue = 1;
+                    g.RoamingRules.Add(byBeacon);
+                }, c => c.SwiftHandlersPool["RegionsCore.Entering.Base"] != null && c.SwiftBconHandlers.Any() && c.GlobalVariables["ChannelLocker.IsActive"] != null),
+                ("dt200", cfg => cfg.Modules.Add(new SwiftDt200TestModule { Master = true, TestRadio = true, TestLan = true, TestSerial = true, Ip = "10.0.0.7", RadioId = 5 }),
+                    c => c.SwiftReceivedDataHandlers.Any()),
+                ("neon", cfg =>
+                {
+                    cfg.GlobalVariables.Add(new PrivaZaGlobalVariable { Name = "Tid" });
+                    cfg.Modules.Add(new PrivaZaNeonConfigurationModule { StatusRequestHandler = "UserH", LastTransactionId = "Tid" });
+                }, c => c.SwiftHandlersPool["Neon.StatusRequest"] != null),
+                ("telemetry", cfg => { cfg.Modules.Add(new PrivaZaTelemetryReplyModule()); cfg.Modules.Add(new PrivaZaTelemetryReportModule()); },
+                    c => c.SwiftHandlersPool["Telemetry.GetRequest"] != null && c.SwiftReceivedDataHandlers.Any()),
+            };
+            foreach (var (name, add, check) in cases)
+            {
+                var cfg = WithRegions();
+                add(cfg);
+                Assert.True(check(CompileValid(cfg)), name);
+            }
+        }
+
+        [Fact]
+        public void TimelineChainsStepsWithStateAndStopHandler()
+        {
+            var cfg = new PrivaZaConfiguration();
+            var ev = PrivaZaEventModule.Create(typeof(PrivaZaUserModule), cfg, true);
+            ev.Name = "Seq";
+            ev.IsEnabled = true;
+            var tone = new GALVETIX.PrivaZa.Functions.Mototrbo.PrivaZaFuncSendTone { Tone = GALVETIX.PrivaZa.Enums.ToneIdentifiers.RepeatingRingStyleTone1 };
+            ev.Action.TimeSteps.Add(new PrivaZaActionStepModule { TimePoint = 2, Functions = { tone } });
+            ev.Action.TimeSteps.Add(new PrivaZaActionStepModule { TimePoint = 5, Functions = { TGlobalRWVariable.UserVariable1.ElFunInc() } });
+            ev.Action.TimeSteps.Add(new PrivaZaRestartStepModule());
+            Assert.Equal("TimeStep.TimeLine.PrivaZaUserModule.Seq.Step3", ev.Action.TimeSteps[2].StrongName);
+
+            var c = cfg.Compile();
+            var step1 = c.SwiftHandlersPool["TimeStep.TimeLine.PrivaZaUserModule.Seq.Step1"];
+            // Step 1 sets the state and starts step 2 after its time point (2 s).
+            var next = step1.SwiftFuns.OfType<GALVETIX.PrivaZa.Functions.PrivaZaFuncOverridingDefferedExecutionHandlerFromPool>().Single();
+            Assert.Equal("TimeStep.TimeLine.PrivaZaUserModule.Seq.Step2", next.HandlerName);
+            Assert.Equal(2000u, next.MilisecondsDelay.ParamValue);
+            // The continuous tone of step 1 is stopped when step 2 starts, and by the stop handler.
+            var step2 = c.SwiftHandlersPool["TimeStep.TimeLine.PrivaZaUserModule.Seq.Step2"];
+            Assert.Equal(GALVETIX.PrivaZa.Enums.ToneControls.Stop, step2.SwiftFuns.OfType<GALVETIX.PrivaZa.Functions.Mototrbo.PrivaZaFuncSendTone>().Single().ToneControl);
+            var stop = c.SwiftHandlersPool["TimeLine.PrivaZaUserModule.Seq.StopHandler"];
+            Assert.Equal(3, stop.SwiftFuns.OfType<GALVETIX.PrivaZa.Functions.PrivaZaFuncCancelingDefferedExecutionHandlerFromPool>().Count());
+            Assert.Contains(stop.SwiftFuns, f => f is GALVETIX.PrivaZa.Functions.Mototrbo.PrivaZaFuncSendTone);
+            // The entry point runs only while the timeline is idle (state 0).
+            var entry = c.SwiftHandlersPool["PrivaZaUserModule.Seq.Handler"];
+            Assert.Equal("TimeLine.PrivaZaUserModule.Seq.State", ((GALVETIX.PrivaZa.Conditions.LogicalConditions.PrivaZaConditionGlobalLogical)entry.SwiftConditions[0]).FirstOperand.ExtVariable);
+            Assert.NotEmpty(cfg.Render());
+
+            // A timeline with no step cannot be started.
+            var empty = new PrivaZaConfiguration();
+            var e2 = PrivaZaEventModule.Create(typeof(PrivaZaStartOfDeviceEventModule), empty, true);
+            e2.Name = "Empty";
+            e2.IsEnabled = true;
+            Assert.Throws<GALVETIX.PrivaZa.Objects.Exceptions.RenderExceptions.InvalidPropertyRenderException>(() => empty.Render());
+        }
+    }
+}
