@@ -12,6 +12,7 @@ namespace GALVETIX.PrivaZa.Modules
     [XmlInclude(typeof(PrivaZaNeonConfigurationModule))]
     [XmlInclude(typeof(PrivaZaDataForwarderModule))]
     [XmlInclude(typeof(Modules.PrivaZaReportReceiverModule))]
+    [XmlInclude(typeof(CanLogModule.Pv1.CanLogP1Module))]
     [XmlInclude(typeof(Telemetry.PrivaZaTelemetryReplyModule))]
     [XmlInclude(typeof(Telemetry.PrivaZaTelemetryReportModule))]
     [XmlInclude(typeof(Modules.BatteryCharge.PrivaZaBatteryChargeEventModule))]

@@ -21,6 +21,13 @@ namespace GarriTor.Tests.PrivaZa
 {
     public class ModuleTests
     {
+        /// <summary>No value kind of the CAN logger is in the tree; the test brings one.</summary>
+        public class GearValue : GALVETIX.PrivaZa.Modules.CanLogModule.Pv1.CanLogEnumerableValue
+        {
+            public override GALVETIX.PrivaZa.Modules.CanLogModule.Pv1.Enums.CanLogEventTypes CanLogEventType => GALVETIX.PrivaZa.Modules.CanLogModule.Pv1.Enums.CanLogEventTypes.ExtendedValue;
+            public override string Tag => "GEAR";
+        }
+
         static PrivaZaConfiguration WithRegions()
         {
             var cfg = new PrivaZaConfiguration();
@@ -124,6 +131,18 @@ namespace GarriTor.Tests.PrivaZa
                 add(cfg);
                 Assert.True(check(CompileValid(cfg)), name);
             }
+
+            // The CAN logger's value kinds come from its caller, so it is included in place.
+            var log = WithRegions();
+            var can = new GALVETIX.PrivaZa.Modules.CanLogModule.Pv1.CanLogP1Module { Debug = true };
+            can.UsedValues.Add(new GearValue());
+            can.UsedValues.Add(new GearValue { Trigger = GALVETIX.PrivaZa.Modules.CanLogModule.Pv1.SendTrigger.ByMainTimer });
+            log.Modules.Add(can);
+            log.IncludeModules();
+            Assert.Equal(4, log.SwiftHandlersPool["CanLog.Parser"].SwiftFuns.Count);
+            Assert.NotNull(log.SwiftHandlersPool["CanLog.Timer"]);
+            Assert.Equal(2 * 4, log.GlobalVariables["CanLogValues"].GetValueSize());
+            Assert.NotEmpty(log.RenderCompiled());
         }
 
         [Fact]

@@ -504,7 +504,7 @@ namespace GALVETIX.PrivaZa.Functions.PackDataFunctions.PackDataUdVarFunctions
     [XmlType("UserData_ReadNext")]
     public class PrivaZaFuncValueFromUserDataStream : PackDataFunctions.PrivaZaFuncPackDataBase
     {
-        [XmlAttribute] public TGlobalRWVariable Variable { get; set; }
+        [XmlAttribute] public TGlobalVariable Variable { get; set; }
         protected override byte Variant { get { return 4; } }
         protected override byte Register { get { return (byte)Variable; } }
     }
@@ -623,7 +623,7 @@ namespace GALVETIX.PrivaZa.Functions.DataArrayFunctions
         public PrivaZaFuncAllocDataBufMaxLen() : base(SwiftFunID.DataBuffer, (byte)DataBufferFunID.AllocMaxLen, 0) { }
     }
 
-    /// <summary>Changes the length of the TX buffer, keeping its data.</summary>
+    /// <summary>Changes the length of the TX buffer, keeping its data; by default to the length written so far (PktBuffLength).</summary>
     [ElGroup(ElGroup.Actions, ElGroup.ActionsWithTheData)]
     [ElItemLocalization(ElCulture.En, "Resize data buffer")]
     [XmlType("TxData_Resize")]
@@ -631,6 +631,7 @@ namespace GALVETIX.PrivaZa.Functions.DataArrayFunctions
     {
         public PrivaZaFuncResizeDataBuf() : base(SwiftFunID.DataBuffer, (byte)DataBufferFunID.Resize, 1)
         {
+            Params[0].Variable = TGlobalVariable.PktBuffLength;
             ResetProperty(nameof(NewDataLenght), 0, this);
         }
 

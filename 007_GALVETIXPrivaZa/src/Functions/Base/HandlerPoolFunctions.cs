@@ -326,7 +326,3 @@ namespace GALVETIX.PrivaZa.PCCodes
 namespace GALVETIX.PrivaZa.PC.Constants.Btn
 {
 }
-
-namespace GALVETIX.PrivaZa.Modules.CanLogModule.Pv1.Enums
-{
-}

@@ -159,6 +159,12 @@ namespace GALVETIX.PrivaZa.Objects.CustomDataStructures
     {
         public PrivaZaHandlersPoolCollection(PrivaZaConfiguration configuration) : base(configuration) { }
 
+        /// <summary>Pool entries are handlers; modules that collect containers add them here.</summary>
+        public void Add(PrivaZaContainer container)
+        {
+            base.Add((PrivaZaHandler)container);
+        }
+
         /// <summary>Offset of the handler in the EL image, as set by the last render.</summary>
         public int MemOffsetOf(string name)
         {
