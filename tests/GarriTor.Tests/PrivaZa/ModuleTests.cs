@@ -56,7 +56,10 @@ namespace GarriTor.Tests.PrivaZa
                 ev.Name = "E1";
                 ev.IsEnabled = true;
                 ev.Action.TimeSteps.Add(new PrivaZaActionStepModule { TimePoint = 2, Functions = { TGlobalRWVariable.UserVariable1.ElFunInc() } });
+                ev.Conditions.Add(TGlobalVariable.UserVariable2.ElConLess(7u));
                 var compiled = CompileValid(cfg);
+                // The extra condition gets a pool handler of its own, tested through an aggregate one.
+                Assert.Single(compiled.SwiftHandlersPool, h => h.Name.StartsWith(ev.StrongName + ".Condition0."));
                 var step = ev.Action.TimeSteps[0].StrongName;
                 Assert.True(compiled.SwiftHandlersPool.IndexOf(step) >= 0, type.Name);
                 // Something the board runs on an event refers to the first step.
