@@ -35,18 +35,8 @@ namespace GALVETIX.PrivaZa.Objects
     {
         public const byte ImageVersion = 4;
         public const int MaxGlobalMemorySize = 1024;
-        static readonly ConfigHeaderAddressFlag[] s_headerOrder =
-        {
-            ConfigHeaderAddressFlag.StartHandlerOffset,
-            ConfigHeaderAddressFlag.AccelerometerHandlersOffset,
-            ConfigHeaderAddressFlag.SwiftReceivedDataHandlersOffset,
-            ConfigHeaderAddressFlag.RadioStatusBrdcstHandlersOffset,
-            ConfigHeaderAddressFlag.SwiftPhysicalUserInputHandlersOffset,
-            ConfigHeaderAddressFlag.SwiftReceivedEventMsgHandlersOffset,
-            ConfigHeaderAddressFlag.BconHandlersOffset,
-            ConfigHeaderAddressFlag.SwiftOptionBoardFeaturesHandlersOffset,
-            ConfigHeaderAddressFlag.SwiftRssiReadinessHandlersOffset,
-        };
+        /// <summary>Handler lists in the header: one per <see cref="ConfigHeaderAddressFlag"/> member from 0.</summary>
+        const int HeaderListCount = (int)ConfigHeaderAddressFlag.SwiftRssiReadinessHandlersOffset + 1;
 
         public PrivaZaConfiguration()
         {
@@ -245,12 +235,12 @@ namespace GALVETIX.PrivaZa.Objects
             {
                 // Lists are written after room for the header, so every offset (handlers note
                 // their own) is an offset in the image.
-                var headerSize = 3 + 2 * (s_headerOrder.Length + 3);
+                var headerSize = 3 + 2 * (HeaderListCount + 3);
                 image.Write(new byte[headerSize], 0, headerSize);
-                var lists = HandlerLists.ToArray();
-                var listOffsets = new int[lists.Length];
-                for (var i = 0; i < lists.Length; i++)
-                    listOffsets[i] = lists[i].Count == 0 ? 0 : RenderList(image, lists[i]);
+                // Each list's offset goes to the header word its collection was given.
+                var listOffsets = new int[HeaderListCount];
+                foreach (var list in HandlerLists)
+                    listOffsets[(int)list.HeaderAddressFlag] = list.Count == 0 ? 0 : RenderList(image, list);
                 var poolOffset = RenderList(image, SwiftHandlersPool);
                 var regionsOffset = (int)image.Position;
                 RenderRegions(image);
