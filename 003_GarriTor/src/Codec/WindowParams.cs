@@ -1,6 +1,5 @@
 using System;
 using GarriTor;
-using GarriTor.MP4Toolkit;
 using GarriTor.Rtsp;
 using GarriTor.Decoder;
 
