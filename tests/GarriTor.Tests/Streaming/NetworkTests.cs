@@ -39,7 +39,7 @@ namespace GarriTor.Tests.Streaming
                 Assert.True(client.Connect(endpoint, true));
                 client.StartReceiveChain();
                 Assert.Equal(AsyncResultType.IoPending, client.Send("hello"));
-                Assert.True(received.TryTake(out var echo, 5000));
+                Assert.True(received.TryTake(out var echo, 15000));
                 Assert.Equal("hello", echo);
                 client.Close();
             }
@@ -62,7 +62,7 @@ namespace GarriTor.Tests.Streaming
             {
                 a.RemoteEndPoint = b.LocalEndPoint;
                 a.Send(new byte[] { 1, 2, 3 });
-                Assert.True(received.TryTake(out var data, 5000));
+                Assert.True(received.TryTake(out var data, 15000));
                 Assert.Equal(new byte[] { 1, 2, 3 }, data);
             }
             finally

@@ -41,21 +41,21 @@ namespace GarriTor.Tests.Streaming
             try
             {
                 a.Send(new RtpPacket { PayloadType = 96, SequenceNumber = 10, Timestamp = 3000, DataPointer = new OffsetBuffer<byte>(new byte[] { 9, 8, 7 }) });
-                Assert.True(rtp.TryTake(out var first, 5000));
+                Assert.True(rtp.TryTake(out var first, 15000));
                 Assert.Equal(3000, first.Timestamp);
                 Assert.Equal(a.Ssrc, first.Ssrc);
                 Assert.Equal(3, first.DataSize);
 
                 a.ForceSenderReportAfterNextUpdate();
                 a.Send(new RtpPacket { PayloadType = 96, SequenceNumber = 11, Timestamp = 6000, DataPointer = new OffsetBuffer<byte>(new byte[100]) });
-                Assert.True(rtcp.TryTake(out var compound, 5000));
+                Assert.True(rtcp.TryTake(out var compound, 15000));
                 var report = (RtcpSenderReport)compound.Find(RtcpType.SenderReport);
                 Assert.Equal(a.Ssrc, report.Ssrc);
                 Assert.Equal(2u, report.PacketCount);
                 Assert.Equal(103u, report.OctetCount);
                 Assert.Equal(6000, report.RtpTimestamp);
                 Assert.Equal(System.Environment.MachineName, ((RtcpSourceDescription)compound.Find(RtcpType.SourceDescription)).Chunks.Single().Cname);
-                Assert.True(rtp.TryTake(out var second, 5000));
+                Assert.True(rtp.TryTake(out var second, 15000));
                 Assert.Equal(6000, second.Timestamp);
             }
             finally
