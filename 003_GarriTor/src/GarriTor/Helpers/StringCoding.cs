@@ -15,5 +15,13 @@ namespace GarriTor.Helpers
         {
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
         }
+
+        /// <summary>
+        /// The bytes of a base64 value, such as an SDP sprop parameter set.
+        /// </summary>
+        public static byte[] FromBase64ToByteArray(string base64)
+        {
+            return Convert.FromBase64String(base64);
+        }
     }
 }
