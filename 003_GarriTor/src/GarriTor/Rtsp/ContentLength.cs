@@ -30,7 +30,7 @@ namespace GarriTor.Rtsp
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return String.Format("{0}: {1}{2}", this.HeaderType, this.Length, ParserHelper.CarriageReturnLineFeed);
+            return String.Format("Content-Length: {0}{1}", this.Length, ParserHelper.CarriageReturnLineFeed);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Parse(string line)
