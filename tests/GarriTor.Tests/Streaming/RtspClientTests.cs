@@ -107,5 +107,31 @@ namespace GarriTor.Tests.Streaming
                 }
             }
         }
+
+        [Fact]
+        public void ManagerTunnelsRequestsThroughHttp()
+        {
+            using (var camera = new RtspCamera())
+            {
+                var manager = new RtspManager();
+                Assert.True(manager.Init(null, camera.Url));
+                var tunnel = new GarriTor.Rtsp.Extensions.RtspOverHttp();
+                tunnel.AttachManager(manager);
+                manager.Start();
+                try
+                {
+                    Assert.True(SendAndWait(manager, manager.CreateOptions()).IsResponseOk);
+                    Assert.True(SendAndWait(manager, manager.CreateDescribe()).IsResponseOk);
+                    Assert.Single(manager.Tracks);
+                    Assert.Equal(new[] { "OPTIONS", "DESCRIBE" }, camera.Received);
+                }
+                finally
+                {
+                    tunnel.Close();
+                    manager.Stop();
+                    manager.Close();
+                }
+            }
+        }
 }
 }

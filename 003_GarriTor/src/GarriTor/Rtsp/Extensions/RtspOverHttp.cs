@@ -84,7 +84,7 @@ namespace GarriTor.Rtsp.Extensions
             // Clearing the sign bit keeps the cookie non-negative, so it never prints with a minus
             // sign; 0xFFFFFFFF becomes 2147483647.
             int cookiVal = BitConverter.ToInt32(cookieBytes, 0) & int.MaxValue;
-            xsessionCookie = $"x-sessioncookie: {cookiVal}";
+            xsessionCookie = $"x-sessioncookie: {cookiVal}\r\n";
 
             #endregion
 
