@@ -32,7 +32,7 @@ namespace GarriTor.Stubs.RtspServer
             this.user = user;
             this.password = password;
             var random = new Random(7);
-            Sps = new byte[] { 0x67, 0x42, 0xC0, 0x1E, 0xD9, 0x00, 0xA0, 0x47, 0xFE, 0xC8 };
+            Sps = new byte[] { 0x67, 0x42, 0xC0, 0x1E, 0xDA, 0x05, 0x07, 0xE4 }; // baseline, level 3.0, 320x240
             Pps = new byte[] { 0x68, 0xCE, 0x32, 0xC8 };
             var slice = new byte[3000];
             random.NextBytes(slice);

@@ -245,9 +245,9 @@ namespace GarriTor.Rtsp.Extensions
             if (data.Array[0] == 'H' && data.Array[1] == 'T' && data.Array[2] == 'T' && data.Array[3] == 'P')
             {
                 string http = Encoding.UTF8.GetString(data.Array, data.Offset, data.Count);
-                // Any reply without the exact text "HTTP/1.0 OK" raises the error event, but the
-                // sender is still released.
-                if (!http.Contains("HTTP/1.0 OK"))
+                // Any reply other than "200 OK" raises the error event, but the sender is still
+                // released.
+                if (!http.Contains(" 200 OK"))
                 {
                     OnTransportModifierError(new RtspOverHttpErrorEventArgs());
                 }
