@@ -520,7 +520,7 @@ namespace OnvifDeviceStandIn
         private void RegisterAnalytics()
         {
             Put("AnalyticsConfiguration", AnalyticsConfiguration, new XElement("Configuration"));
-            Put("AnalyticsEngine", "AnalyticsEngine_1", new XElement(Tad + "AnalyticsEngine", new XAttribute("token", "AnalyticsEngine_1"),
+            Put("AnalyticsEngine", "AnalyticsEngine_1", new XElement(Tad + "Configuration", new XAttribute("token", "AnalyticsEngine_1"),
                 Tt_("Name", "Motion engine"), Tt_("UseCount", 0), Tt_("AnalyticsEngineConfiguration")));
 
             RegisterConfigItems(Tan, "Rule", "CreateRules", "GetRules", "ModifyRules", "DeleteRules", "RuleName");

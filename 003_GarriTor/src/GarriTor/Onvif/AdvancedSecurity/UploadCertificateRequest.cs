@@ -18,7 +18,6 @@ namespace GarriTor.Onvif.AdvancedSecurity
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/advancedsecurity/wsdl", Order=2)]
         public string KeyAlias;
         
-        [DefaultValueAttribute(false)]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/advancedsecurity/wsdl", Order=3)]
         public bool PrivateKeyRequired;
 
