@@ -109,6 +109,12 @@ namespace OnvifDeviceStandIn
                 status = 500;
                 responseBody = fault.ToXml();
             }
+            catch (Exception e) when (e is FormatException || e is NullReferenceException || e is InvalidOperationException)
+            {
+                // A request the device cannot read (a missing or malformed argument).
+                status = 500;
+                responseBody = new DeviceFault("ter:InvalidArgVal", e.Message).ToXml();
+            }
             var envelope = new XElement(Soap + "Envelope",
                 new XAttribute(XNamespace.Xmlns + "s", Soap), new XAttribute(XNamespace.Xmlns + "tt", Tt),
                 AddressingReply(header), new XElement(Soap + "Body", responseBody));

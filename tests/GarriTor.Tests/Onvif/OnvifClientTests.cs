@@ -13,6 +13,7 @@ using Xunit;
 namespace GarriTor.Tests.Onvif
 {
     /// <summary>Each ONVIF job through its generated client, bound to the loopback device stand-in.</summary>
+    [Collection("OnvifDevice")]
     public class OnvifClientTests : IDisposable
     {
         private readonly OnvifDevice device = new OnvifDevice();

@@ -18,6 +18,7 @@ using Search = GarriTor.Onvif.Search;
 namespace GarriTor.Tests.Onvif
 {
     /// <summary>The recorder, display, analytics, action, security and provisioning jobs against the device stand-in.</summary>
+    [Collection("OnvifDevice")]
     public class OnvifServiceTests : IDisposable
     {
         private readonly OnvifDevice device = new OnvifDevice();

@@ -252,7 +252,7 @@ namespace GarriTor.Onvif.AdvancedSecurity {
             }
         }
         
-        [System.Xml.Serialization.XmlArrayItemAttribute("Attribute", typeof(DNAttributeTypeAndValue), IsNullable=false)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("Attribute", typeof(DNAttributeTypeAndValue[]), IsNullable=false)]
         [System.Xml.Serialization.XmlArrayAttribute(Order=15)]
         public DNAttributeTypeAndValue[][] MultiValuedRDN {
             get {

@@ -346,7 +346,6 @@ namespace GarriTor.Onvif.AdvancedSecurity {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/advancedsecurity/wsdl", Order=2)]
         public string KeyAlias;
         
-        [System.ComponentModel.DefaultValueAttribute(false)]
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/advancedsecurity/wsdl", Order=3)]
         public bool IgnoreAdditionalCertificates;
         
