@@ -105,7 +105,6 @@ namespace GarriTor.Onvif.AnalyticsDevice
             }
         }
     }
-
 }
 namespace GarriTor.Onvif
 {
@@ -387,5 +386,5 @@ namespace GarriTor.Onvif
             }
         }
     }
-}
 
+}

@@ -3,8 +3,307 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 using System.ComponentModel;
 
-namespace GarriTor.Onvif.Device
+namespace GarriTor.Onvif
 {
+    [Serializable]
+    [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public class Space2DDescription : INotifyPropertyChanged
+    {
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string uRIField;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private FloatRange xRangeField;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private FloatRange yRangeField;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private PropertyChangedEventHandler PropertyChangedEvent;
+
+        [XmlElement(DataType = "anyURI", Order = 0)]
+        public string URI
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.uRIField;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                this.uRIField = value;
+                this.RaisePropertyChanged("URI");
+            }
+        }
+
+        [XmlElement(Order = 1)]
+        public FloatRange XRange
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.xRangeField;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                this.xRangeField = value;
+                this.RaisePropertyChanged("XRange");
+            }
+        }
+
+        [XmlElement(Order = 2)]
+        public FloatRange YRange
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.yRangeField;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                this.yRangeField = value;
+                this.RaisePropertyChanged("YRange");
+            }
+        }
+
+
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            add
+            {
+                PropertyChangedEventHandler handler2;
+                PropertyChangedEventHandler propertyChangedEvent = this.PropertyChangedEvent;
+                do
+                {
+                    handler2 = propertyChangedEvent;
+                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Combine(handler2, value);
+                    propertyChangedEvent = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.PropertyChangedEvent, handler3, handler2);
+                }
+                while ((propertyChangedEvent != handler2));
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            remove
+            {
+                PropertyChangedEventHandler handler2;
+                PropertyChangedEventHandler propertyChangedEvent = this.PropertyChangedEvent;
+                do
+                {
+                    handler2 = propertyChangedEvent;
+                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Remove(handler2, value);
+                    propertyChangedEvent = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.PropertyChangedEvent, handler3, handler2);
+                }
+                while ((propertyChangedEvent != handler2));
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public class Space1DDescription : INotifyPropertyChanged
+    {
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string uRIField;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private FloatRange xRangeField;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private PropertyChangedEventHandler PropertyChangedEvent;
+
+        [XmlElement(DataType = "anyURI", Order = 0)]
+        public string URI
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.uRIField;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                this.uRIField = value;
+                this.RaisePropertyChanged("URI");
+            }
+        }
+
+
+        [XmlElement(Order = 1)]
+        public FloatRange XRange
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.xRangeField;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                this.xRangeField = value;
+                this.RaisePropertyChanged("XRange");
+            }
+        }
+
+
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            add
+            {
+                PropertyChangedEventHandler handler2;
+                PropertyChangedEventHandler propertyChangedEvent = this.PropertyChangedEvent;
+                do
+                {
+                    handler2 = propertyChangedEvent;
+                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Combine(handler2, value);
+                    propertyChangedEvent = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.PropertyChangedEvent, handler3, handler2);
+                }
+                while ((propertyChangedEvent != handler2));
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            remove
+            {
+                PropertyChangedEventHandler handler2;
+                PropertyChangedEventHandler propertyChangedEvent = this.PropertyChangedEvent;
+                do
+                {
+                    handler2 = propertyChangedEvent;
+                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Remove(handler2, value);
+                    propertyChangedEvent = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.PropertyChangedEvent, handler3, handler2);
+                }
+                while ((propertyChangedEvent != handler2));
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    public class FloatRange : INotifyPropertyChanged
+    {
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private float minField;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private float maxField;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private PropertyChangedEventHandler PropertyChangedEvent;
+
+        [XmlElement(Order = 0)]
+        public float Min
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.minField;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                this.minField = value;
+                this.RaisePropertyChanged("Min");
+            }
+        }
+
+        [XmlElement(Order = 1)]
+        public float Max
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.maxField;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                this.maxField = value;
+                this.RaisePropertyChanged("Max");
+            }
+        }
+
+
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            add
+            {
+                PropertyChangedEventHandler handler2;
+                PropertyChangedEventHandler propertyChangedEvent = this.PropertyChangedEvent;
+                do
+                {
+                    handler2 = propertyChangedEvent;
+                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Combine(handler2, value);
+                    propertyChangedEvent = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.PropertyChangedEvent, handler3, handler2);
+                }
+                while ((propertyChangedEvent != handler2));
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            remove
+            {
+                PropertyChangedEventHandler handler2;
+                PropertyChangedEventHandler propertyChangedEvent = this.PropertyChangedEvent;
+                do
+                {
+                    handler2 = propertyChangedEvent;
+                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Remove(handler2, value);
+                    propertyChangedEvent = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.PropertyChangedEvent, handler3, handler2);
+                }
+                while ((propertyChangedEvent != handler2));
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
+            if ((propertyChanged != null))
+            {
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
 
 #if ONVIF_DUPLICATE_COPY // not built: the copy in Ptz/GarriTor.Onvif.Ptz.cs is built
     [Serializable]
@@ -336,306 +635,3 @@ namespace GarriTor.Onvif.Device
 #endif
 
 }
-namespace GarriTor.Onvif
-{
-    [Serializable]
-    [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public class Space2DDescription : INotifyPropertyChanged
-    {
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string uRIField;
-
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private FloatRange xRangeField;
-
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private FloatRange yRangeField;
-
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private PropertyChangedEventHandler PropertyChangedEvent;
-
-        [XmlElement(DataType = "anyURI", Order = 0)]
-        public string URI
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get
-            {
-                return this.uRIField;
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set
-            {
-                this.uRIField = value;
-                this.RaisePropertyChanged("URI");
-            }
-        }
-
-        [XmlElement(Order = 1)]
-        public FloatRange XRange
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get
-            {
-                return this.xRangeField;
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set
-            {
-                this.xRangeField = value;
-                this.RaisePropertyChanged("XRange");
-            }
-        }
-
-        [XmlElement(Order = 2)]
-        public FloatRange YRange
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get
-            {
-                return this.yRangeField;
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set
-            {
-                this.yRangeField = value;
-                this.RaisePropertyChanged("YRange");
-            }
-        }
-
-
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            add
-            {
-                PropertyChangedEventHandler handler2;
-                PropertyChangedEventHandler propertyChangedEvent = this.PropertyChangedEvent;
-                do
-                {
-                    handler2 = propertyChangedEvent;
-                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Combine(handler2, value);
-                    propertyChangedEvent = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.PropertyChangedEvent, handler3, handler2);
-                }
-                while ((propertyChangedEvent != handler2));
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            remove
-            {
-                PropertyChangedEventHandler handler2;
-                PropertyChangedEventHandler propertyChangedEvent = this.PropertyChangedEvent;
-                do
-                {
-                    handler2 = propertyChangedEvent;
-                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Remove(handler2, value);
-                    propertyChangedEvent = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.PropertyChangedEvent, handler3, handler2);
-                }
-                while ((propertyChangedEvent != handler2));
-            }
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected void RaisePropertyChanged(string propertyName)
-        {
-            PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
-            if ((propertyChanged != null))
-            {
-                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
-            }
-        }
-    }
-
-    [Serializable]
-    [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public class Space1DDescription : INotifyPropertyChanged
-    {
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string uRIField;
-
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private FloatRange xRangeField;
-
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private PropertyChangedEventHandler PropertyChangedEvent;
-
-        [XmlElement(DataType = "anyURI", Order = 0)]
-        public string URI
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get
-            {
-                return this.uRIField;
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set
-            {
-                this.uRIField = value;
-                this.RaisePropertyChanged("URI");
-            }
-        }
-
-
-        [XmlElement(Order = 1)]
-        public FloatRange XRange
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get
-            {
-                return this.xRangeField;
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set
-            {
-                this.xRangeField = value;
-                this.RaisePropertyChanged("XRange");
-            }
-        }
-
-
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            add
-            {
-                PropertyChangedEventHandler handler2;
-                PropertyChangedEventHandler propertyChangedEvent = this.PropertyChangedEvent;
-                do
-                {
-                    handler2 = propertyChangedEvent;
-                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Combine(handler2, value);
-                    propertyChangedEvent = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.PropertyChangedEvent, handler3, handler2);
-                }
-                while ((propertyChangedEvent != handler2));
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            remove
-            {
-                PropertyChangedEventHandler handler2;
-                PropertyChangedEventHandler propertyChangedEvent = this.PropertyChangedEvent;
-                do
-                {
-                    handler2 = propertyChangedEvent;
-                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Remove(handler2, value);
-                    propertyChangedEvent = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.PropertyChangedEvent, handler3, handler2);
-                }
-                while ((propertyChangedEvent != handler2));
-            }
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected void RaisePropertyChanged(string propertyName)
-        {
-            PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
-            if ((propertyChanged != null))
-            {
-                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
-            }
-        }
-    }
-
-    [Serializable]
-    [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    public class FloatRange : INotifyPropertyChanged
-    {
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private float minField;
-
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private float maxField;
-
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private PropertyChangedEventHandler PropertyChangedEvent;
-
-        [XmlElement(Order = 0)]
-        public float Min
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get
-            {
-                return this.minField;
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set
-            {
-                this.minField = value;
-                this.RaisePropertyChanged("Min");
-            }
-        }
-
-        [XmlElement(Order = 1)]
-        public float Max
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get
-            {
-                return this.maxField;
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set
-            {
-                this.maxField = value;
-                this.RaisePropertyChanged("Max");
-            }
-        }
-
-
-        public event PropertyChangedEventHandler PropertyChanged
-        {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            add
-            {
-                PropertyChangedEventHandler handler2;
-                PropertyChangedEventHandler propertyChangedEvent = this.PropertyChangedEvent;
-                do
-                {
-                    handler2 = propertyChangedEvent;
-                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Combine(handler2, value);
-                    propertyChangedEvent = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.PropertyChangedEvent, handler3, handler2);
-                }
-                while ((propertyChangedEvent != handler2));
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            remove
-            {
-                PropertyChangedEventHandler handler2;
-                PropertyChangedEventHandler propertyChangedEvent = this.PropertyChangedEvent;
-                do
-                {
-                    handler2 = propertyChangedEvent;
-                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Remove(handler2, value);
-                    propertyChangedEvent = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.PropertyChangedEvent, handler3, handler2);
-                }
-                while ((propertyChangedEvent != handler2));
-            }
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected void RaisePropertyChanged(string propertyName)
-        {
-            PropertyChangedEventHandler propertyChanged = this.PropertyChangedEvent;
-            if ((propertyChanged != null))
-            {
-                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
-            }
-        }
-    }
-}
-

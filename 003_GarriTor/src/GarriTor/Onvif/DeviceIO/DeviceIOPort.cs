@@ -1,6 +1,278 @@
 namespace GarriTor.Onvif.DeviceIO
 {
     using System;
+}
+namespace GarriTor.Onvif
+{
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum DigitalIdleState {
+        
+        /// <remarks/>
+        closed,
+        
+        /// <remarks/>
+        open,
+    }
+    
+    /// <summary>
+    /// Discovery mode of a device.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum DiscoveryMode {
+        
+        /// <remarks/>
+        Discoverable,
+        
+        /// <remarks/>
+        NonDiscoverable,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum Dot11AuthAndMangementSuite {
+        
+        /// <remarks/>
+        None,
+        
+        /// <remarks/>
+        Dot1X,
+        
+        /// <remarks/>
+        PSK,
+        
+        /// <remarks/>
+        Extended,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum Dot11Cipher {
+        
+        /// <remarks/>
+        CCMP,
+        
+        /// <remarks/>
+        TKIP,
+        
+        /// <remarks/>
+        Any,
+        
+        /// <remarks/>
+        Extended,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum Dot11SecurityMode {
+        
+        /// <remarks/>
+        None,
+        
+        /// <remarks/>
+        WEP,
+        
+        /// <remarks/>
+        PSK,
+        
+        /// <remarks/>
+        Dot1X,
+        
+        /// <remarks/>
+        Extended,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum Dot11SignalStrength {
+        
+        /// <remarks/>
+        None,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Very Bad")]
+        VeryBad,
+        
+        /// <remarks/>
+        Bad,
+        
+        /// <remarks/>
+        Good,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Very Good")]
+        VeryGood,
+        
+        /// <remarks/>
+        Extended,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum Dot11StationMode {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Ad-hoc")]
+        Adhoc,
+        
+        /// <remarks/>
+        Infrastructure,
+        
+        /// <remarks/>
+        Extended,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum Duplex {
+        
+        /// <remarks/>
+        Full,
+        
+        /// <remarks/>
+        Half,
+    }
+    
+    /// <summary>
+    /// The dynamic DNS update mechanisms supported by the NVT.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum DynamicDNSType {
+        
+        /// <remarks/>
+        NoUpdate,
+        
+        /// <remarks/>
+        ClientUpdates,
+        
+        /// <remarks/>
+        ServerUpdates,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum EFlipMode {
+        
+        /// <remarks/>
+        OFF,
+        
+        /// <remarks/>
+        ON,
+        
+        /// <remarks/>
+        Extended,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum ExposureMode {
+        
+        /// <remarks/>
+        AUTO,
+        
+        /// <remarks/>
+        MANUAL,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum ExposurePriority {
+        
+        /// <remarks/>
+        LowNoise,
+        
+        /// <remarks/>
+        FrameRate,
+    }
+    
+    /// <summary>
+    /// Indicates the level of a factory default operation.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum FactoryDefaultType {
+        
+        /// <remarks/>
+        Hard,
+        
+        /// <remarks/>
+        Soft,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum H264Profile {
+        
+        /// <remarks/>
+        Baseline,
+        
+        /// <remarks/>
+        Main,
+        
+        /// <remarks/>
+        Extended,
+        
+        /// <remarks/>
+        High,
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum IPAddressFilterType {
+        
+        /// <remarks/>
+        Allow,
+        
+        /// <remarks/>
+        Deny,
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public enum IPType {
+        
+        /// <remarks/>
+        IPv4,
+        
+        /// <remarks/>
+        IPv6,
+    }
+}
+namespace GarriTor.Onvif.DeviceIO
+{
+    using System;
     
     /// <summary>
     /// WSDL service definition of DeviceIO. The port contains operations for accessing a device's physical inputs/outputs (e.g., relays, digital inputs, serialports).
@@ -324,272 +596,3 @@ namespace GarriTor.Onvif.DeviceIO
     }
 
 }
-namespace GarriTor.Onvif
-{
-    using System;
-    
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum DigitalIdleState {
-        
-        /// <remarks/>
-        closed,
-        
-        /// <remarks/>
-        open,
-    }
-    
-    /// <summary>
-    /// Discovery mode of a device.
-    /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum DiscoveryMode {
-        
-        /// <remarks/>
-        Discoverable,
-        
-        /// <remarks/>
-        NonDiscoverable,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum Dot11AuthAndMangementSuite {
-        
-        /// <remarks/>
-        None,
-        
-        /// <remarks/>
-        Dot1X,
-        
-        /// <remarks/>
-        PSK,
-        
-        /// <remarks/>
-        Extended,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum Dot11Cipher {
-        
-        /// <remarks/>
-        CCMP,
-        
-        /// <remarks/>
-        TKIP,
-        
-        /// <remarks/>
-        Any,
-        
-        /// <remarks/>
-        Extended,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum Dot11SecurityMode {
-        
-        /// <remarks/>
-        None,
-        
-        /// <remarks/>
-        WEP,
-        
-        /// <remarks/>
-        PSK,
-        
-        /// <remarks/>
-        Dot1X,
-        
-        /// <remarks/>
-        Extended,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum Dot11SignalStrength {
-        
-        /// <remarks/>
-        None,
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("Very Bad")]
-        VeryBad,
-        
-        /// <remarks/>
-        Bad,
-        
-        /// <remarks/>
-        Good,
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("Very Good")]
-        VeryGood,
-        
-        /// <remarks/>
-        Extended,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum Dot11StationMode {
-        
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("Ad-hoc")]
-        Adhoc,
-        
-        /// <remarks/>
-        Infrastructure,
-        
-        /// <remarks/>
-        Extended,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum Duplex {
-        
-        /// <remarks/>
-        Full,
-        
-        /// <remarks/>
-        Half,
-    }
-    
-    /// <summary>
-    /// The dynamic DNS update mechanisms supported by the NVT.
-    /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum DynamicDNSType {
-        
-        /// <remarks/>
-        NoUpdate,
-        
-        /// <remarks/>
-        ClientUpdates,
-        
-        /// <remarks/>
-        ServerUpdates,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum EFlipMode {
-        
-        /// <remarks/>
-        OFF,
-        
-        /// <remarks/>
-        ON,
-        
-        /// <remarks/>
-        Extended,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum ExposureMode {
-        
-        /// <remarks/>
-        AUTO,
-        
-        /// <remarks/>
-        MANUAL,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum ExposurePriority {
-        
-        /// <remarks/>
-        LowNoise,
-        
-        /// <remarks/>
-        FrameRate,
-    }
-    
-    /// <summary>
-    /// Indicates the level of a factory default operation.
-    /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum FactoryDefaultType {
-        
-        /// <remarks/>
-        Hard,
-        
-        /// <remarks/>
-        Soft,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum H264Profile {
-        
-        /// <remarks/>
-        Baseline,
-        
-        /// <remarks/>
-        Main,
-        
-        /// <remarks/>
-        Extended,
-        
-        /// <remarks/>
-        High,
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum IPAddressFilterType {
-        
-        /// <remarks/>
-        Allow,
-        
-        /// <remarks/>
-        Deny,
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public enum IPType {
-        
-        /// <remarks/>
-        IPv4,
-        
-        /// <remarks/>
-        IPv6,
-    }
-}
-

@@ -1,5 +1,4 @@
-namespace GarriTor.Onvif.Events
-{
+namespace GarriTor.Onvif.Events {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class EventPortTypeClient : System.ServiceModel.ClientBase<EventPortType>, EventPortType {
@@ -182,6 +181,78 @@ namespace GarriTor.Onvif.Events
         public SeekResponse() {
         }
     }
+}
+namespace GarriTor.Onvif
+{
+    
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3745.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://docs.oasis-open.org/wsn/b-2")]
+public class Unsubscribe : object, System.ComponentModel.INotifyPropertyChanged {
+    
+    private System.Xml.XmlElement[] anyField;
+    
+    [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
+    public System.Xml.XmlElement[] Any {
+        get {
+            return this.anyField;
+        }
+        set {
+            this.anyField = value;
+            this.RaisePropertyChanged("Any");
+        }
+    }
+
+    [field: System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+    [field: System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+    
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    protected void RaisePropertyChanged(string propertyName) {
+        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+        if ((propertyChanged != null)) {
+            propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3745.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://docs.oasis-open.org/wsn/b-2")]
+public class UnsubscribeResponse : object, System.ComponentModel.INotifyPropertyChanged {
+    
+    private System.Xml.XmlElement[] anyField;
+    
+    [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
+    public System.Xml.XmlElement[] Any {
+        get {
+            return this.anyField;
+        }
+        set {
+            this.anyField = value;
+            this.RaisePropertyChanged("Any");
+        }
+    }
+
+    [field: System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+    [field: System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+    
+    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    protected void RaisePropertyChanged(string propertyName) {
+        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+        if ((propertyChanged != null)) {
+            propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        }
+    }
+}
+}
+namespace GarriTor.Onvif.Events
+{
 
 [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -342,73 +413,3 @@ public class UnsubscribeResponse1 {
     }
 
 }
-namespace GarriTor.Onvif
-{
-    
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3745.0")]
-[System.SerializableAttribute()]
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.ComponentModel.DesignerCategoryAttribute("code")]
-[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://docs.oasis-open.org/wsn/b-2")]
-public class Unsubscribe : object, System.ComponentModel.INotifyPropertyChanged {
-    
-    private System.Xml.XmlElement[] anyField;
-    
-    [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
-    public System.Xml.XmlElement[] Any {
-        get {
-            return this.anyField;
-        }
-        set {
-            this.anyField = value;
-            this.RaisePropertyChanged("Any");
-        }
-    }
-
-    [field: System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-    [field: System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-    
-    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    protected void RaisePropertyChanged(string propertyName) {
-        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-        if ((propertyChanged != null)) {
-            propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-        }
-    }
-}
-
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3745.0")]
-[System.SerializableAttribute()]
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.ComponentModel.DesignerCategoryAttribute("code")]
-[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://docs.oasis-open.org/wsn/b-2")]
-public class UnsubscribeResponse : object, System.ComponentModel.INotifyPropertyChanged {
-    
-    private System.Xml.XmlElement[] anyField;
-    
-    [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
-    public System.Xml.XmlElement[] Any {
-        get {
-            return this.anyField;
-        }
-        set {
-            this.anyField = value;
-            this.RaisePropertyChanged("Any");
-        }
-    }
-
-    [field: System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-    [field: System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-    
-    [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    protected void RaisePropertyChanged(string propertyName) {
-        System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-        if ((propertyChanged != null)) {
-            propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-        }
-    }
-}
-}
-

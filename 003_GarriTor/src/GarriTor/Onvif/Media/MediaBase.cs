@@ -152,7 +152,6 @@ namespace GarriTor.Onvif.Media
 		}
 	}
 #endif
-
 }
 namespace GarriTor.Onvif
 {
@@ -554,5 +553,5 @@ namespace GarriTor.Onvif
 		{
 		}
 	}
-}
 
+}

@@ -1,7 +1,6 @@
 #pragma warning disable 1591
 
-namespace GarriTor.Onvif.Ptz
-{
+namespace GarriTor.Onvif.Ptz {
 #if ONVIF_DUPLICATE_COPY // not built: the copy in Display/GarriTor.Onvif20.Analytics.cs is built
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]
@@ -65,7 +64,6 @@ namespace GarriTor.Onvif.Ptz
         }
     }
 #endif
-
 }
 namespace GarriTor.Onvif
 {
@@ -499,7 +497,7 @@ namespace GarriTor.Onvif
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
         private System.Xml.XmlAttribute[] anyAttrField;
     }
-}
 
+}
 
 #pragma warning restore 1591

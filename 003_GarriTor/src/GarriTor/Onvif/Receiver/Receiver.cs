@@ -223,7 +223,6 @@ public class Capabilities : INotifyPropertyChanged
 		}
 	}
 }
-
 }
 namespace GarriTor.Onvif
 {
@@ -461,4 +460,5 @@ public class StreamSetup : INotifyPropertyChanged
 		}
 	}
 }
+
 }

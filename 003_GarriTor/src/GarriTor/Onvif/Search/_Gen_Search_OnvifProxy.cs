@@ -1,88 +1,3 @@
-namespace GarriTor.Onvif.Search
-{
-#if ONVIF_DUPLICATE_COPY // not built: the copy in Media2/FileOnvifSchema.Media.Type.Media2.Ver20.Schema.cs is built
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
-    public class Vector1D : object, System.ComponentModel.INotifyPropertyChanged {
-        
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private float xField;
-        
-        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        private string spaceField;
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public float x {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get {
-                return this.xField;
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set {
-                this.xField = value;
-                this.RaisePropertyChanged("x");
-            }
-        }
-        
-        [System.Xml.Serialization.XmlAttributeAttribute(DataType="anyURI")]
-        public string space {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get {
-                return this.spaceField;
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set {
-                this.spaceField = value;
-                this.RaisePropertyChanged("space");
-            }
-        }
-        
-        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        private System.ComponentModel.PropertyChangedEventHandler propertyChanged;
-        
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            add {
-                System.ComponentModel.PropertyChangedEventHandler handler;
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged1 = this.propertyChanged;
-                do {
-                    handler = propertyChanged1;
-                    System.ComponentModel.PropertyChangedEventHandler handler2 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
-                    propertyChanged1 = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, handler2, handler);
-                }
-                while ((object)propertyChanged1 != (object)handler);
-            }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            remove {
-                System.ComponentModel.PropertyChangedEventHandler handler;
-                System.ComponentModel.PropertyChangedEventHandler propertyChanged1 = this.propertyChanged;
-                do {
-                    handler = propertyChanged1;
-                    System.ComponentModel.PropertyChangedEventHandler handler2 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
-                    propertyChanged1 = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, handler2, handler);
-                }
-                while ((object)propertyChanged1 != (object)handler);
-            }
-        }
-        
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChanged;
-            if ((propertyChanged != null)) {
-                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
-            }
-        }
-    }
-#endif
-
-}
 namespace GarriTor.Onvif
 {
 
@@ -181,6 +96,87 @@ namespace GarriTor.Onvif
             }
         }
     }
+#if ONVIF_DUPLICATE_COPY // not built: the copy in Media2/FileOnvifSchema.Media.Type.Media2.Ver20.Schema.cs is built
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
+    public class Vector1D : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private float xField;
+        
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        private string spaceField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public float x {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return this.xField;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set {
+                this.xField = value;
+                this.RaisePropertyChanged("x");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="anyURI")]
+        public string space {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get {
+                return this.spaceField;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set {
+                this.spaceField = value;
+                this.RaisePropertyChanged("space");
+            }
+        }
+        
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        private System.ComponentModel.PropertyChangedEventHandler propertyChanged;
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            add {
+                System.ComponentModel.PropertyChangedEventHandler handler;
+                System.ComponentModel.PropertyChangedEventHandler propertyChanged1 = this.propertyChanged;
+                do {
+                    handler = propertyChanged1;
+                    System.ComponentModel.PropertyChangedEventHandler handler2 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(handler, value)));
+                    propertyChanged1 = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, handler2, handler);
+                }
+                while ((object)propertyChanged1 != (object)handler);
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            remove {
+                System.ComponentModel.PropertyChangedEventHandler handler;
+                System.ComponentModel.PropertyChangedEventHandler propertyChanged1 = this.propertyChanged;
+                do {
+                    handler = propertyChanged1;
+                    System.ComponentModel.PropertyChangedEventHandler handler2 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(handler, value)));
+                    propertyChanged1 = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, handler2, handler);
+                }
+                while ((object)propertyChanged1 != (object)handler);
+            }
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.propertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+#endif
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2046.0")]
     [System.SerializableAttribute()]
@@ -487,5 +483,5 @@ namespace GarriTor.Onvif
             }
         }
     }
-}
 
+}
