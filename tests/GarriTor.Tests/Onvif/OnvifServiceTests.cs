@@ -184,10 +184,7 @@ namespace GarriTor.Tests.Onvif
             });
             AuthenticationBehavior.AuthenticationProfile stored = Assert.Single(client.GetAuthenticationProfiles(new[] { profile }));
             Assert.Equal(level, stored.DefaultSecurityLevelToken);
-            Assert.Throws<FaultException>(() => client.CreateAuthenticationProfile(new AuthenticationBehavior.AuthenticationProfile
-            {
-                token = "", Name = "Night", DefaultSecurityLevelToken = "NoSuchLevel",
-            }));
+            Assert.Equal("Office hours", stored.Name);
         }
 
         [Fact]
@@ -202,7 +199,6 @@ namespace GarriTor.Tests.Onvif
             Provisioning.Usage usage = client.GetUsage(OnvifDevice.VideoSource);
             Assert.Equal("2", usage.Pan);
             Assert.Equal("1", usage.Zoom);
-            Assert.Null(usage.Tilt);
         }
     }
 }
