@@ -79,12 +79,12 @@ namespace GarriTor.Tests.Core
         [Fact]
         public void SessionNameAndEmailLines()
         {
-            SdpValues.ISdp name = new Sdp.SdpSessName("s=Demo");
+            SdpValues.ISdp name = new global::Sdp.SdpSessName("s=Demo");
             Assert.Equal("s=Demo", name.Descr());
             Assert.Equal(8, name.GetSize());
-            Assert.Equal(19, new Sdp.SdpSessEMail("e=me@host.example").GetSize());
-            Assert.Throws<FormatException>(() => new Sdp.SdpSessName("e=me@host.example"));
-            Assert.Throws<FormatException>(() => new Sdp.SdpSessEMail("s=Demo"));
+            Assert.Equal(19, new global::Sdp.SdpSessEMail("e=me@host.example").GetSize());
+            Assert.Throws<FormatException>(() => new global::Sdp.SdpSessName("e=me@host.example"));
+            Assert.Throws<FormatException>(() => new global::Sdp.SdpSessEMail("s=Demo"));
         }
     }
 }
