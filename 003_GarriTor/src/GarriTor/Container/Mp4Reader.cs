@@ -117,6 +117,7 @@ namespace GarriTor.Container
             if (retValue)
             {
                 Tracks = rootBox.GetTrackList();
+                IsFragmented = rootBox.Fragmented;
 
             }
             return retValue;

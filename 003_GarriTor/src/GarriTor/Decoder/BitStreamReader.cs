@@ -227,10 +227,10 @@ namespace GarriTor.Decoder
             Precondition.Evaluate(this.IsByteAligned(), "!Aligned_Buffer");
             byte[] ret = new byte[n];
             int i = 0;
-            while (this.pointer != 0)
+            // Whole bytes still held in the bit buffer come first.
+            while (this.pointer != 0 && i < n)
             {
-                ret[i] = (byte)this.NextBits(8);
-                this.pointer -= 8;
+                ret[i++] = (byte)this.NextBits(8);
             }
 
             // Stream.Read may return fewer bytes than asked; the remaining array entries then stay

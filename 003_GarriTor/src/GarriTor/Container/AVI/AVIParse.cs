@@ -115,11 +115,11 @@ namespace GarriTor.Container.AVI
                         break;
                     case "STRF":
                         {
-                            if (AviStreamHeader.FccType.Value == "VIDS")//setup video format
+                            if (AviStreamHeader.FccType.Value.ToUpper() == "VIDS")//setup video format
                             {
                                 this.BitmapInfoheader = new BitmapInfoheader(this.reader);
                             }
-                            if (AviStreamHeader.FccType.Value == "AUDS")//setup audio format
+                            if (AviStreamHeader.FccType.Value.ToUpper() == "AUDS")//setup audio format
                             {
                                 WaveFormatExtensible = WaveFormatExtensible.CreateFrom(this.reader);
                             }

@@ -110,7 +110,7 @@ namespace GarriTor.Container.AVI
           case "JUNK":
             riffChunk.Skip();
             break;
-          case "LIST":
+          case "RIFF":
             var tempChunk = new RiffList(reader, riffChunk);
 
             // An AVIX list is entered rather than skipped, so its contents are read as top-level
@@ -125,7 +125,7 @@ namespace GarriTor.Container.AVI
             riffIndex1List = new RiffIndex1List(reader, riffChunk);
             riffIndex1List.ParseIndex();
             break;
-          case "????":
+          case "LIST":
             var listChunk = new RiffList(reader, riffChunk);
 
             switch (listChunk.ListFourCc.Value.ToUpper())

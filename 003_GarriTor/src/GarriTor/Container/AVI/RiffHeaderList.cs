@@ -58,7 +58,7 @@ namespace GarriTor.Container.AVI
             var riffElement = new RiffElement(reader);
             // The id is upper-cased before comparison, so "list" also passes; the main header is
             // parsed only when the id matches.
-            return riffElement.FourCc.Value.ToUpper() == "LIST" && AviHeader.Parse();
+            return riffElement.FourCc.Value.ToUpper() == "AVIH" && AviHeader.Parse();
         }
     }
 }

@@ -19,6 +19,13 @@ namespace GarriTor.Container.Elements
             this.Value = Default;
         }
 
+        /// <summary>ElementIdMap gives unsigned defaults.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ElementUInt(ElementMap id, ulong Default)
+            : this(id, (long)Default)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override PopulateResult Populate(EbmlReader reader)
         {

@@ -34,7 +34,7 @@ namespace GarriTor.Container.ExtendedM3U
                 {
                     case TokenType.TagIndicator:
                         Token tag = this.tokenizer.GetNextToken();
-                        TagBaseImplementation tagObject = this.keywordParser.Find(tag.Literal).Create(this.tokenizer);
+                        TagBaseImplementation tagObject = this.keywordParser.Find(token.Literal + tag.Literal).Create(this.tokenizer);
                         tagObject.Parse();
                         Trace.WriteLine(tagObject);
                         

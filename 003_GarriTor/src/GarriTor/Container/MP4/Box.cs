@@ -99,8 +99,8 @@ namespace GarriTor.Container.MP4
         }
 
         /// <summary>
-        /// Reads child boxes until this box's body is used up or the stream ends. Unknown types
-        /// are skipped and not added.
+        /// Reads child boxes until this box's body is used up or the stream ends. Unknown and
+        /// unsupported types are skipped and not added.
         /// </summary>
         public virtual bool Parse()
         {
@@ -109,12 +109,23 @@ namespace GarriTor.Container.MP4
                 var child = new Box(streamReader) { Parent = this };
                 if (streamReader.EOS)
                     break;
-                if (child.BoxType != BoxType.unkn && child.BoxType != BoxType.Inval)
+                if (child.BoxType == BoxType.unkn)
+                    continue;
+                if (child.BoxType == BoxType.Inval)
                 {
-                    var typed = Utility.CreateBox(BoxHeaderUtility.GetBoxObjectType(child), child);
-                    AddChild(typed);
-                    typed.Parse();
+                    child.Skip();
+                    continue;
                 }
+                var boxObjectType = BoxHeaderUtility.GetBoxObjectType(child);
+                // Boxes known but not parsed by this library are passed over.
+                if (boxObjectType == typeof(UnsupportedBox))
+                {
+                    child.Skip();
+                    continue;
+                }
+                var typed = Utility.CreateBox(boxObjectType, child);
+                AddChild(typed);
+                typed.Parse();
             }
             return true;
         }

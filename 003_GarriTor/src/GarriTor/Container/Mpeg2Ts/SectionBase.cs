@@ -34,7 +34,8 @@ namespace GarriTor.Container.Mpeg2Ts
       // Common objects of section tables ...
 
       SectionSyntaxIndicator = bs.NextBit();
-      bs.NextBits(2);
+      // The '0' bit and two reserved bits.
+      bs.NextBits(3);
       // Counts the bytes after this field, up to and including the 4 CRC bytes.
       SectionLength = bs.NextBits(12);
       // Max. length of section shall not exceed 1021 bytes, otherwise invalid ...
