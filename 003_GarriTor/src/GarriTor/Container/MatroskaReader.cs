@@ -105,7 +105,9 @@ namespace GarriTor.Container
             var readerTrackStatus = mkvBaseReader.GetTrackStatus(trackNumber);
             lock (prefetchDictionary)
             {
-                if (readerTrackStatus == TrackStatus.StreamEnd && prefetchDictionary[trackNumber].Payloads.Count == 0)
+                // A frame held back to learn its end time still has to be handed out.
+                if (readerTrackStatus == TrackStatus.StreamEnd && prefetchDictionary[trackNumber].Payloads.Count == 0 &&
+                    !previousFrameDict.ContainsKey(trackNumber))
                     return readerTrackStatus;
             }
             return TrackStatus.Ok;
