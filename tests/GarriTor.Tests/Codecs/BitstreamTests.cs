@@ -16,6 +16,29 @@ namespace GarriTor.Tests.Codecs
         internal const string Pps = "RAHBcrRiQA==";
 
         [Fact]
+        public void H265ParameterSetsGiveThePictureSizeAndAConfigurationRecord()
+        {
+            H265Metrics metrics = new H265ParameterSet(Vps, Sps, Pps).GetMetrics();
+            Assert.Equal(320, metrics.PixelWidth);
+            Assert.Equal(240, metrics.PixelHeight);
+            Assert.Equal(new[] { HevcNalType.VpsNut, HevcNalType.SpsNut, HevcNalType.PpsNut }, metrics.Nals.Select(n => n.NalType).ToArray());
+
+            var record = HevcDecoderConfigurationRecord.CreateFromParameterSet(metrics.Nals);
+            Assert.Equal(1, record.GeneralProfileIdc);
+            Assert.Equal(60, record.GeneralLevelIdc);
+            var stored = new MemoryStream();
+            record.WriteTo(stored);
+            Assert.Equal(record.ContentSize, stored.Length);
+            var parsed = HevcDecoderConfigurationRecord.Create(stored.ToArray());
+            Assert.Equal(3, parsed.NalGroups.Count);
+            Assert.Equal(Convert.FromBase64String(Sps), parsed.NalGroups[1].Nals[0].Payload.Buffer.ExtractArray());
+
+            // The Annex B form splits back into the same units, which parse to the same size.
+            OffsetBuffer<byte> annexB = parsed.ToSpsPpsVpsOffsetBuffer();
+            Assert.Equal(320, new H265ParameterSet(annexB).GetMetrics().PixelWidth);
+        }
+
+        [Fact]
         public void Av1RecordAndBitStreamRoundTrip()
         {
             AV1DecoderConfigurationRecord av1 = AV1DecoderConfigurationRecord.Create(new byte[] { 0x81, 0x08, 0x0C, 0x00, 0x0A });
@@ -38,6 +61,28 @@ namespace GarriTor.Tests.Codecs
             Assert.Equal(0x123456789, reader.NextBits(36));
             Assert.Equal(0x3FFF, reader.NextBits(14));
             Assert.Throws<PreconditionFailedException>(() => writer.WriteInt(1, 33));
+        }
+
+        [Fact]
+        public void AccessUnitToolsExpandLengthPrefixedUnits()
+        {
+            byte[] sps = { 0x67, 0x4D, 0x40, 0x1E }, pps = { 0x68, 0xEE, 0x3C, 0x80 };
+            byte[] avcC = new byte[] { 1, 0x4D, 0x40, 0x1E, 0xFF, 0xE1, 0, 4 }.Concat(sps).Concat(new byte[] { 1, 0, 4 }).Concat(pps).ToArray();
+            var h264 = new H264AccessUnitTool(avcC);
+            Assert.Equal(3, h264.LengthSizeMinusOne);
+            Assert.Equal(new byte[] { 0, 0, 1, 0x67, 0x4D, 0x40, 0x1E, 0, 0, 1, 0x68, 0xEE, 0x3C, 0x80 },
+                         h264.ExtractParameterSet(avcC, 0, avcC.Length).Buffer.ExtractArray());
+
+            byte[] sample = { 0, 0, 0, 2, 0x65, 0x88, 0, 0, 0, 3, 0x41, 0x9A, 0x02 };
+            var input = new MediaBuffer<byte>(new OffsetBuffer<byte>(sample), TimeSpan.FromSeconds(1), TimeSpan.FromSeconds(2)) { IsKeyFrame = true };
+            MediaBuffer<byte> expanded = h264.ExpandStorageAccessUnit(input);
+            Assert.Equal(new byte[] { 0, 0, 1, 0x65, 0x88, 0, 0, 1, 0x41, 0x9A, 0x02 }, expanded.Buffer.ExtractArray());
+            Assert.True(expanded.IsKeyFrame);
+            Assert.Equal(TimeSpan.FromSeconds(1), expanded.StartTime);
+
+            var offsets = new H265AccessUnitTool(null).GetNalOffsets(new OffsetBuffer<byte>(sample));
+            Assert.Equal(new[] { 4L, 10L }, offsets.Select(o => o.Offset));
+            Assert.Equal(new[] { 2, 3 }, offsets.Select(o => o.Count));
         }
 
         [Fact]

@@ -42,7 +42,7 @@ namespace GarriTor.Tests.Codecs
         public void NullDecoderPassesFramesThrough()
         {
             var decoder = new NullVideoDecoder();
-            Assert.Equal(CodecOperationStatus.Success, decoder.Init(new H265VideoDecoderConfiguration()).InitializationStatus);
+            Assert.Equal(CodecOperationStatus.Success, decoder.Init(new H264VideoDecoderConfiguration()).InitializationStatus);
             var frame = new MediaBuffer<byte>(new OffsetBuffer<byte>(new byte[] { 0, 0, 1, 0x65 }));
             Assert.Equal(CodecOperationStatus.Success, decoder.Transform(frame));
             Assert.Same(frame, decoder.OutputQueue.Take());

@@ -35,7 +35,7 @@ namespace GarriTor.Tests.Codecs
             var decoders = new ExtensionsModuleManager<IVideoDecoderModule>(folders).Modules;
             Assert.Equal(2, decoders.Count);
             IVideoDecoderBase decoder = decoders[0].Item1.CreateInstance();
-            Assert.Equal(CodecOperationStatus.HardwareNotSupported, decoder.Init(new H265VideoDecoderConfiguration()).InitializationStatus);
+            Assert.Equal(CodecOperationStatus.HardwareNotSupported, decoder.Init(new H264VideoDecoderConfiguration()).InitializationStatus);
 
             var encoders = new ExtensionsModuleManager<IVideoEncoderModule>(folders).Modules;
             Assert.Equal(3, encoders.Count);
