@@ -62,6 +62,23 @@ namespace GarriTor.Tests.Streaming
         }
 
         [Fact]
+        public void AacFramesBecomeNumberedAccessUnitPackets()
+        {
+            var creator = new AacFrameCreator(1400, 5, 48000, 97);
+            var frame = Nal(0x21, 300);
+            var first = creator.CreateFrame(new MediaBuffer<byte>(frame, TimeSpan.Zero, TimeSpan.FromMilliseconds(21))).GetNextPacket();
+            var second = creator.CreateFrame(new MediaBuffer<byte>(frame, TimeSpan.FromSeconds(1), TimeSpan.FromSeconds(1.021))).GetNextPacket();
+
+            Assert.Equal(first.SequenceNumber + 1, second.SequenceNumber);
+            Assert.Equal(first.Timestamp + 48000, second.Timestamp);
+            Assert.True(second.Marker);
+            // RFC 3640 AU header section: 16 bits of header length, then AU-size (13 bits) and index.
+            var payload = second.DataPointer.ExtractArray();
+            Assert.Equal(new byte[] { 0, 16, 300 >> 5, (300 & 31) << 3 }, payload.Take(4));
+            Assert.Equal(frame, payload.Skip(4));
+        }
+
+        [Fact]
         public void Mpeg4FrameIsSplitAtTheMtuAndJoinedBack()
         {
             var input = Nal(0xB6, 2500);

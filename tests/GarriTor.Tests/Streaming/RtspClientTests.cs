@@ -108,30 +108,52 @@ namespace GarriTor.Tests.Streaming
             }
         }
 
+        private static void PullStream(RtspCamera camera, GarriTor.Rtsp.Extensions.TransportModifier modifier, GarriTor.Rtsp.Extensions.DeliveryMethod method)
+        {
+            var manager = new GarriTor.Rtsp.Extensions.RtspSessionManager();
+            if (modifier != null)
+                manager.AddTransportModifier(modifier);
+            var report = manager.Discover(new Url(camera.Url), null, "", "");
+            try
+            {
+                Assert.True(report.Successful);
+                var track = report.Tracks.Single();
+                Assert.Equal(Codec.H264, track.Codec);
+                Assert.Equal(320, ((VideoTrackDescriptor)track.Media).Width);
+                Assert.Equal(240, ((VideoTrackDescriptor)track.Media).Height);
+
+                var subStream = report.Session.RtspSubStreams.Single();
+                subStream.UseSubStream = true;
+                var packets = new BlockingCollection<RtpPacket>();
+                subStream.OnInterleaveData += (s, slice) =>
+                {
+                    if (slice.ChannelId == track.ChannelId)
+                        packets.Add(s.CreateRtpFromSlice(slice));
+                };
+                Assert.True(subStream.Setup(0, method));
+                Assert.True(subStream.Play());
+                Assert.All(Frames(packets, camera.FramesPerPlay), f => Assert.Equal(Expected(camera), f));
+                Assert.True(report.Session.Teardown());
+                Assert.Equal(new[] { "DESCRIBE", "SETUP", "channel=0-1", "PLAY", "TEARDOWN" }, camera.Received);
+            }
+            finally
+            {
+                manager.TearDownSession();
+            }
+        }
+
         [Fact]
-        public void ManagerTunnelsRequestsThroughHttp()
+        public void SessionManagerPullsAStreamFromAnRtspUrl()
         {
             using (var camera = new RtspCamera())
-            {
-                var manager = new RtspManager();
-                Assert.True(manager.Init(null, camera.Url));
-                var tunnel = new GarriTor.Rtsp.Extensions.RtspOverHttp();
-                tunnel.AttachManager(manager);
-                manager.Start();
-                try
-                {
-                    Assert.True(SendAndWait(manager, manager.CreateOptions()).IsResponseOk);
-                    Assert.True(SendAndWait(manager, manager.CreateDescribe()).IsResponseOk);
-                    Assert.Single(manager.Tracks);
-                    Assert.Equal(new[] { "OPTIONS", "DESCRIBE" }, camera.Received);
-                }
-                finally
-                {
-                    tunnel.Close();
-                    manager.Stop();
-                    manager.Close();
-                }
-            }
+                PullStream(camera, null, GarriTor.Rtsp.Extensions.DeliveryMethod.TcpInterleave);
+        }
+
+        [Fact]
+        public void SessionManagerPullsAStreamThroughTheHttpTunnel()
+        {
+            using (var camera = new RtspCamera())
+                PullStream(camera, new GarriTor.Rtsp.Extensions.RtspOverHttp(), GarriTor.Rtsp.Extensions.DeliveryMethod.RtspOverHttp);
         }
 }
 }

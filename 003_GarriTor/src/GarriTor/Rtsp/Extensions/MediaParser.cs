@@ -507,7 +507,7 @@ namespace GarriTor.Rtsp.Extensions
                                     // The sprop-parameter-sets value is stored first so the
                                     // SPS/PPS string can be rebuilt from it to measure the picture
                                     // size.
-                                    videoTrackDescriptor.DecoderSpecificData = new H264DecoderSpecificData(decoderSpecificKeyValue.Value);
+                                    videoTrackDescriptor.DecoderSpecificData = new H264DecoderSpecificData(SDPMediaHelper.SpsPpsToAvcConfigurationRecord(decoderSpecificKeyValue.Value));
 
                                     // The cast holds because DecoderSpecificData was assigned an
                                     // H264DecoderSpecificData on the line above.
@@ -1087,7 +1087,7 @@ namespace GarriTor.Rtsp.Extensions
                                 AttributeKeyValue decoderSpecificKeyValue = sdpBaseAttribute.FindKeyValue("sprop-parameter-sets"); //sprop-parameter-sets
                                 if (decoderSpecificKeyValue != null)
                                 {
-                                    videoTrackDescriptor.DecoderSpecificData = new H264DecoderSpecificData(decoderSpecificKeyValue.Value);
+                                    videoTrackDescriptor.DecoderSpecificData = new H264DecoderSpecificData(SDPMediaHelper.SpsPpsToAvcConfigurationRecord(decoderSpecificKeyValue.Value));
 
                                     H264ParameterSet h264ParameterSet = new H264ParameterSet(((H264DecoderSpecificData)videoTrackDescriptor.DecoderSpecificData).ToSpsPpsSdpString());
 
