@@ -198,7 +198,7 @@ namespace GarriTor.Adaptive.SmoothStreaming
 
             // The manifest is rewritten after every committed fragment, so it always lists the
             // chunks written so far.
-            this.media.Serialize(string.Format(assembledOutputFile));
+            this.media.Serialize(string.Format(assembledOutputFile, "Manifest"));
         }
 
         /// <summary>Method finds the fragment aggregation with container id defined in parameter adaptive track.</summary>

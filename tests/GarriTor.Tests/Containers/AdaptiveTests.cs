@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using GarriTor.Adaptive;
+using GarriTor.Adaptive.Common;
+using GarriTor.Adaptive.SmoothStreaming;
+using Xunit;
+
+namespace GarriTor.Tests.Containers
+{
+    public class AdaptiveTests
+    {
+        /// <summary>Serves the files of a folder on 127.0.0.1 until disposed.</summary>
+        internal sealed class FolderServer : IDisposable
+        {
+            private readonly HttpListener listener = new HttpListener();
+            public readonly string Url;
+
+            public FolderServer(string folder, Func<string, string> map = null)
+            {
+                Url = "http://127.0.0.1:" + ContainerReaderTests.FreePort() + "/";
+                listener.Prefixes.Add(Url);
+                listener.Start();
+                new Thread(() =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext context;
+                        try { context = listener.GetContext(); }
+                        catch (Exception) { return; }
+                        var name = Uri.UnescapeDataString(context.Request.Url.AbsolutePath.TrimStart('/'));
+                        var path = Path.Combine(folder, map?.Invoke(name) ?? name);
+                        if (File.Exists(path))
+                        {
+                            var bytes = File.ReadAllBytes(path);
+                            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        }
+                        else
+                        {
+                            context.Response.StatusCode = 404;
+                        }
+                        context.Response.Close();
+                    }
+                }) { IsBackground = true }.Start();
+            }
+
+            public void Dispose()
+            {
+                listener.Close();
+            }
+        }
+
+        [Fact]
+        public void PackagesSmoothStreamingAndPlaysItBackOverHttp()
+        {
+            var folder = Media.TempDir();
+            var units = Media.AccessUnits("a.264");
+            var server = new SmoothStreamingServer { FragmentLookAheadCount = 0 };
+            server.ContainerConfiguration.OutputDirectory = folder;
+            server.ContainerConfiguration.ApproximateChunkDuration = TimeSpan.FromSeconds(0.45);
+            var level = new ExtendedTrackInfo { MediaContentType = MediaContentType.Video, Codec = Codec.H264 };
+            level.Media = new VideoTrackDescriptor { Width = 64, Height = 48, Framerate = 10, Bitrate = 100000 };
+            level.Media.DecoderSpecificData = new H264DecoderSpecificData(new OffsetBuffer<byte>(units[0].Buffer.ExtractArray()), H264DecoderSpecificDataInputType.FromSpsPpsNal);
+            var track = new SmoothStreamingAdaptiveTrackInfo { MediaContentType = MediaContentType.Video, Codec = Codec.H264, Media = level.Media };
+            track.Adaptations.Add(level);
+            server.AddTrack(track);
+            foreach (var unit in units)
+                server.WriteTrack(track, unit.Duration, new List<AdaptiveSample> { new AdaptiveSample { Track = level, Sample = unit } });
+
+            var fragments = Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Where(f => f.Contains("Fragments")).OrderBy(f => f.Length).ThenBy(f => f).ToList();
+            Assert.Equal(2, fragments.Count);
+            using (var file = File.OpenRead(fragments[0]))
+            {
+                var reader = new Mp4FragmentReader();
+                var pair = reader.Parse(file);
+                Assert.Equal(5, reader.GetFrames(pair, 10000000, TimeSpan.Zero).Count);
+            }
+
+            using (var http = new FolderServer(folder, name => name == "Manifest" ? "Manifest.ismc" : name))
+            using (var client = new SmoothStreamingClient(http.Url, http.Url + "Manifest"))
+            {
+                Assert.True(client.Init());
+                var played = client.AdaptiveTracks.Single();
+                played.SelectBitrate(100000);
+                played.Active = true;
+                var samples = new List<AdaptiveSample>();
+                var watch = Stopwatch.StartNew();
+                while (samples.Count < 10 && watch.Elapsed < TimeSpan.FromSeconds(20))
+                {
+                    var sample = played.GetNextSample();
+                    if (sample == null)
+                        Thread.Sleep(50);
+                    else
+                        samples.Add(sample);
+                }
+                Assert.Equal(10, samples.Count);
+                Assert.Equal(units[9].Buffer.Count, samples[9].Sample.Buffer.Count);
+            }
+        }
+    }
+}
