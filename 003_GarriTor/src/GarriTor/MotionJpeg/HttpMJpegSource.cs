@@ -67,9 +67,9 @@ namespace GarriTor.MotionJpeg
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override async Task WorkerTaskProc()
         {
-            // This marker is searched for only in the first 100 bytes after each frame separator,
-            // and the picture data starts right after it.
-            byte[] JPEG_EYE_CATCHER = ToByteArray("SOI");
+            // This marker, the blank line that ends a part's headers, is searched for only in the
+            // first 100 bytes after each frame separator, and the picture data starts right after it.
+            byte[] JPEG_EYE_CATCHER = ToByteArray("\r\n\r\n");
             Stream responseStream = null;
             // This method carries Conditional("FRAMEWORK"), so calls to it exist only while the
             // FRAMEWORK symbol at the top of the file is defined.
@@ -113,7 +113,7 @@ namespace GarriTor.MotionJpeg
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 // The part separator comes from the content type header and is forced to begin
                 // with "--", the form the separator takes inside the body.
-                string FRAME_SEPARATOR_T = contenttype.Substring(contenttype.IndexOf("--", 0, StringComparison.Ordinal) + 9);
+                string FRAME_SEPARATOR_T = contenttype.Substring(contenttype.IndexOf("boundary=", 0, StringComparison.Ordinal) + 9);
                 if (!FRAME_SEPARATOR_T.StartsWith("--", StringComparison.Ordinal))
                 {
                     FRAME_SEPARATOR_T = "--" + FRAME_SEPARATOR_T;
