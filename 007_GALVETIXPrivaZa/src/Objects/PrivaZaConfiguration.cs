@@ -35,18 +35,8 @@ namespace GALVETIX.PrivaZa.Objects
     {
         public const byte ImageVersion = 4;
         public const int MaxGlobalMemorySize = 1024;
-        static readonly ConfigHeaderAddressFlag[] s_headerOrder =
-        {
-            ConfigHeaderAddressFlag.StartHandlerOffset,
-            ConfigHeaderAddressFlag.AccelerometerHandlersOffset,
-            ConfigHeaderAddressFlag.SwiftReceivedDataHandlersOffset,
-            ConfigHeaderAddressFlag.RadioStatusBrdcstHandlersOffset,
-            ConfigHeaderAddressFlag.SwiftPhysicalUserInputHandlersOffset,
-            ConfigHeaderAddressFlag.SwiftReceivedEventMsgHandlersOffset,
-            ConfigHeaderAddressFlag.BconHandlersOffset,
-            ConfigHeaderAddressFlag.SwiftOptionBoardFeaturesHandlersOffset,
-            ConfigHeaderAddressFlag.SwiftRssiReadinessHandlersOffset,
-        };
+        /// <summary>Handler lists in the header: one per <see cref="ConfigHeaderAddressFlag"/> member from 0.</summary>
+        const int HeaderListCount = (int)ConfigHeaderAddressFlag.SwiftRssiReadinessHandlersOffset + 1;
 
         public PrivaZaConfiguration()
         {
@@ -182,12 +172,14 @@ namespace GALVETIX.PrivaZa.Objects
 
         /// <summary>
         /// A copy of this script with every enabled event module and every configuration module
-        /// expanded into handlers and variables. This configuration stays as it is.
+        /// expanded into handlers and variables, and the variables laid out in global memory.
+        /// This configuration stays as it is.
         /// </summary>
         public PrivaZaConfiguration Compile()
         {
             var cfg = Clone();
             cfg.IncludeModules();
+            cfg.GlobalVariables.AssignAddresses();
             return cfg;
         }
 
@@ -243,12 +235,12 @@ namespace GALVETIX.PrivaZa.Objects
             {
                 // Lists are written after room for the header, so every offset (handlers note
                 // their own) is an offset in the image.
-                var headerSize = 3 + 2 * (s_headerOrder.Length + 3);
+                var headerSize = 3 + 2 * (HeaderListCount + 3);
                 image.Write(new byte[headerSize], 0, headerSize);
-                var lists = HandlerLists.ToArray();
-                var listOffsets = new int[lists.Length];
-                for (var i = 0; i < lists.Length; i++)
-                    listOffsets[i] = lists[i].Count == 0 ? 0 : RenderList(image, lists[i]);
+                // Each list's offset goes to the header word its collection was given.
+                var listOffsets = new int[HeaderListCount];
+                foreach (var list in HandlerLists)
+                    listOffsets[(int)list.HeaderAddressFlag] = list.Count == 0 ? 0 : RenderList(image, list);
                 var poolOffset = RenderList(image, SwiftHandlersPool);
                 var regionsOffset = (int)image.Position;
                 RenderRegions(image);
