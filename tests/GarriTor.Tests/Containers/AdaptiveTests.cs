@@ -8,6 +8,8 @@ using System.Threading;
 using GarriTor.Adaptive;
 using GarriTor.Adaptive.Common;
 using GarriTor.Adaptive.SmoothStreaming;
+using GarriTor.Container;
+using GarriTor.Protocols.Adaptive.Dash;
 using Xunit;
 
 namespace GarriTor.Tests.Containers
@@ -99,6 +101,58 @@ namespace GarriTor.Tests.Containers
                 }
                 Assert.Equal(10, samples.Count);
                 Assert.Equal(units[9].Buffer.Count, samples[9].Sample.Buffer.Count);
+            }
+        }
+    
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void PackagesDashSegmentsAndTheMpd(bool dynamic)
+        {
+            var folder = Media.TempDir();
+            // Fed from an MP4 file: the samples are already length-prefixed NAL units.
+            List<MediaBuffer<byte>> units;
+            TrackInfo source;
+            using (var mp4 = new Mp4Reader())
+            {
+                Assert.True(mp4.Init(Media.Path("a.mp4")));
+                source = mp4.Tracks.Single(t => t.MediaContentType == MediaContentType.Video);
+                units = Media.ReadAll(mp4, source);
+            }
+            DashIsoWriter writer;
+            if (dynamic)
+                writer = new DashIsoWriter(new DashDynamicWriterConfiguration(folder) { SegmentDuration = TimeSpan.FromSeconds(0.5), MinimumUpdatePeriod = TimeSpan.FromSeconds(2) });
+            else
+                writer = new DashIsoWriter(new DashStaticWriterConfiguration(folder) { SegmentDuration = TimeSpan.FromSeconds(0.5) });
+            var flushed = new List<long>();
+            writer.AfterSegmentFlush += (s, e) => flushed.Add(e.SegmentInformation.SegmentToBeWritten);
+            ((VideoTrackDescriptor)source.Media).Framerate = 10;
+            var track = writer.AddTrack(source);
+            Assert.True(writer.Init("manifest.mpd"));
+            foreach (var unit in units)
+                Assert.True(writer.WriteTrack(track, unit));
+            writer.Dispose();
+
+            Assert.Equal(new long[] { 1, 2 }, flushed);
+            var mpd = System.Xml.Linq.XDocument.Load(Path.Combine(folder, "manifest.mpd"));
+            var template = mpd.Descendants().Single(e => e.Name.LocalName == "SegmentTemplate");
+            Assert.Equal("Segment1_$Number$.mp4", (string)template.Attribute("media"));
+            Assert.Equal("1.mp4", (string)template.Attribute("initialization"));
+            Assert.Equal(dynamic ? "PT2S" : null, (string)mpd.Root.Attribute("minimumUpdatePeriod"));
+
+            // The init segment followed by the media segments is one fragmented MP4 file.
+            var whole = new MemoryStream();
+            foreach (var name in new[] { "1.mp4", "Segment1_1.mp4", "Segment1_2.mp4" })
+            {
+                var bytes = File.ReadAllBytes(Path.Combine(folder, name));
+                whole.Write(bytes, 0, bytes.Length);
+            }
+            whole.Position = 0;
+            using (var reader = new Mp4Reader())
+            {
+                Assert.True(reader.Init(whole));
+                Assert.True(reader.IsFragmented);
+                Assert.Equal(units.Count, Media.ReadAll(reader, reader.Tracks.Single()).Count);
             }
         }
     }

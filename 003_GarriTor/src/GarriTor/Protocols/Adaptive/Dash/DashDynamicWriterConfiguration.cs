@@ -28,6 +28,31 @@ namespace GarriTor.Protocols.Adaptive.Dash
     /// </summary>
     public class DashAdaptiveTrackInfo : AdaptiveTrackInfo
     {
+        /// <summary>Number, content type, codec and media are those of the first adaptation.</summary>
+        public override int TrackNumber
+        {
+            get { return Adaptations.Count > 0 ? Adaptations[0].TrackNumber : base.TrackNumber; }
+            set { base.TrackNumber = value; }
+        }
+
+        public override MediaContentType MediaContentType
+        {
+            get { return Adaptations.Count > 0 ? Adaptations[0].MediaContentType : base.MediaContentType; }
+            set { base.MediaContentType = value; }
+        }
+
+        public override Codec Codec
+        {
+            get { return Adaptations.Count > 0 ? Adaptations[0].Codec : base.Codec; }
+            set { base.Codec = value; }
+        }
+
+        public override ITrackDescriptor Media
+        {
+            get { return Adaptations.Count > 0 ? Adaptations[0].Media : base.Media; }
+            set { base.Media = value; }
+        }
+
         public override IEnumerable<uint> GetBitrates()
         {
             return Adaptations.OfType<ExtendedTrackInfo>().Select(a => (uint)a.Bitrate);
