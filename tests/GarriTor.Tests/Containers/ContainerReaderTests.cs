@@ -102,8 +102,15 @@ namespace GarriTor.Tests.Containers
         [Fact]
         public void ReadsMp3AfterItsId3Tag()
         {
-            // The file starts with an ID3v2.3 tag holding the title "Tone".
-            Assert.Equal("ID3", Encoding.ASCII.GetString(File.ReadAllBytes(Media.Path("a.mp3")), 0, 3));
+            // The file starts with an ID3v2.3 tag holding the title "Tone"; the tag is read whole
+            // and the stream left at the first frame.
+            using (var file = File.OpenRead(Media.Path("a.mp3")))
+            {
+                var tag = new Id3Tag(file);
+                Assert.Contains("Tone", Encoding.ASCII.GetString(tag.RawData));
+                Assert.Equal(tag.RawData.Length, file.Position);
+                Assert.Equal(0xFF, file.ReadByte());
+            }
             using (var reader = new Mp3Reader())
             {
                 Assert.True(reader.Init(Media.Path("a.mp3")));
