@@ -13,7 +13,7 @@ namespace Codec
             // A step of zero or less would never advance position, so Ordinal must be positive
             // whenever Rate is.
             int length = frame.byp;
-            int[][] indices = (int[][])JaggedArrayHelpers.CreateIntJagged(tables.Bits, length);
+            int[][] indices = (int[][])JaggedArrayFactory.CreateIntJagged(tables.Bits, length);
             int step = frame.byq.Ordinal;
             for (int channel = 0; channel < tables.Bits; channel++)
             {

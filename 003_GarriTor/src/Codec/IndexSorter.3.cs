@@ -11,7 +11,7 @@ namespace Codec
 			int partitions = tables.Stop;
 			int span = tables.Count - tables.Mode;
 			int blocks = span / grouping;
-			var list = (int[][])JaggedArrayHelpers.CreateIntJagged(1, span * d / grouping);
+			var list = (int[][])JaggedArrayFactory.CreateIntJagged(1, span * d / grouping);
 			int position = tables.Mode / d;
 
 			for (int block = 0; block < blocks; block++)

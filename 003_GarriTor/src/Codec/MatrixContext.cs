@@ -14,7 +14,7 @@ namespace Codec
             Options = options;
             // The caller's rows are copied into new arrays, so later changes to grid don't reach
             // this context. grid must not be null.
-            this.Grid = JaggedArrayHelpers.CreateIntJagged(2, 3);
+            this.Grid = JaggedArrayFactory.CreateIntJagged(2, 3);
             for (int row = 0; row < grid.Length; row++)
             {
                 Array.Copy(grid[row], 0, this.Grid[row], 0, grid[row].Length);
@@ -29,7 +29,7 @@ namespace Codec
         }
         public MatrixContext(FrameState2 state)
         {
-            this.Grid = JaggedArrayHelpers.CreateIntJagged(2, 3);
+            this.Grid = JaggedArrayFactory.CreateIntJagged(2, 3);
             Level = state.Counter;
             Scale = -9999f;
             // Shares the state's tables by reference rather than copying them.
