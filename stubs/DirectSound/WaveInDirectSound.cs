@@ -1,3 +1,5 @@
+// Stand-in for recording through Managed DirectX DirectSound capture, which no served package holds:
+// Init fails, so the recorder reports an open error.
 using System;
 using GALVETIX.Audio.Filters;
 
