@@ -1,3 +1,5 @@
+// Stand-in for the obfuscator's runtime-init calls under their other spellings (RuntimeSupport.Loader.Initialize,
+// ModuleSupport.Runtime.Initialize): both go to the no-op RuntimeSupport.ModuleInitializer.
 namespace RuntimeSupport
 {
     /// <summary>
