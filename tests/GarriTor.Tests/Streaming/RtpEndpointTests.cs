@@ -36,6 +36,8 @@ namespace GarriTor.Tests.Streaming
             var rtcp = new BlockingCollection<RtcpCompoundPacket>();
             b.RtpReceive += (s, e) => rtp.Add(e.RtpPacket);
             b.RtcpReceive += (s, e) => rtcp.Add(e.Packet);
+            var back = new BlockingCollection<RtpPacket>();
+            a.RtpReceive += (s, e) => back.Add(e.RtpPacket);
             Assert.True(a.Start());
             Assert.True(b.Start());
             try
@@ -45,6 +47,12 @@ namespace GarriTor.Tests.Streaming
                 Assert.Equal(3000, first.Timestamp);
                 Assert.Equal(a.Ssrc, first.Ssrc);
                 Assert.Equal(3, first.DataSize);
+
+                b.Send(new RtpPacket { PayloadType = 96, SequenceNumber = 20, Timestamp = 9000, DataPointer = new OffsetBuffer<byte>(new byte[] { 1, 2 }) });
+                Assert.True(back.TryTake(out var reply, 15000));
+                Assert.Equal(9000, reply.Timestamp);
+                Assert.Equal(b.Ssrc, reply.Ssrc);
+                Assert.Equal(2, reply.DataSize);
 
                 a.ForceSenderReportAfterNextUpdate();
                 a.Send(new RtpPacket { PayloadType = 96, SequenceNumber = 11, Timestamp = 6000, DataPointer = new OffsetBuffer<byte>(new byte[100]) });

@@ -91,6 +91,14 @@ namespace GarriTor.Container.MP4
 
         public byte[] ReadByteBuffer(ulong size) { return ReadByteBuffer((long)size); }
 
+        /// <summary>Reads up to size bytes; count is set to the number of bytes read.</summary>
+        public byte[] ReadByteBuffer(int size, ref int count)
+        {
+            var buffer = ReadByteBuffer(size);
+            count = buffer.Length;
+            return buffer;
+        }
+
         public byte[] ReadBytes(int size) { return ReadByteBuffer(size); }
 
         public ushort[] ReadUShortBuffer(int size)
