@@ -28,9 +28,16 @@ namespace GarriTor.Tests.Codecs
 
             var codecs = new ExtensionsModuleManager<ICodecModule>(folders).Modules;
             Assert.Equal(5, codecs.Count);
-            Assert.Equal(new[] { "H264", "H264", "H264", "H264", "HEVC" }, codecs.Select(m => m.Item2.Implements).OrderBy(s => s));
-            Assert.All(codecs, m => Assert.False(string.IsNullOrEmpty(m.Item2.DisplayName + m.Item2.Description + m.Item2.Version)));
-            Assert.Contains(codecs, m => m.Item2.Vendor == MediaSuiteExtensionVendor.Intel && m.Item2.OperationType == MediaSuiteExtensionOperationType.Decoder);
+            // Each of the seven metadata keys, module by module (AMD, Intel, then NVIDIA's decoder, H.264 and HEVC encoders);
+            // the enum keys are compared by name: under Mono, xunit reads an expected enum array's items as Int32 and fails.
+            var info = codecs.Select(m => m.Item2).OrderBy(m => m.DisplayName, StringComparer.Ordinal).ToList();
+            Assert.Equal(new[] { "AMDGPU H.264 Encoder", "INTELGPU H.264 Decoder", "NVIDIAGPU H.264 Decoder", "NVIDIAGPU H.264 Encoder", "NVIDIAGPU HEVC Encoder" }, info.Select(m => m.DisplayName));
+            Assert.Equal(new[] { "AMDGPU H.264 Encoder", "INTELGPU H.264 Decoder", "NVIDIAGPU H.264 Decoder", "Implementing H.264 support on CUDA capable hardware.", "NVIDIAGPU HEVC Encoder" }, info.Select(m => m.Description));
+            Assert.All(info, m => Assert.Equal("1.0", m.Version));
+            Assert.Equal(new[] { "GarriTor", "Intel", "GarriTor", "GarriTor", "GarriTor" }, info.Select(m => m.Vendor.ToString()));
+            Assert.Equal(new[] { "Encode", "Codec", "Media", "Media", "Media" }, info.Select(m => m.OperationDomain.ToString()));
+            Assert.Equal(new[] { "Convert", "Decoder", "Decoder", "Encoder", "Encoder" }, info.Select(m => m.OperationType.ToString()));
+            Assert.Equal(new[] { "H264", "H264", "H264", "H264", "HEVC" }, info.Select(m => m.Implements));
 
             var decoders = new ExtensionsModuleManager<IVideoDecoderModule>(folders).Modules;
             Assert.Equal(2, decoders.Count);

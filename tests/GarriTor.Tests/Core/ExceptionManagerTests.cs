@@ -16,6 +16,9 @@ namespace GarriTor.Tests.Core
         [Fact]
         public void CrashReportIsWrittenToTheWorkingDirectory()
         {
+            // As a program starts: Initialize subscribes a handler for the process's lifetime.
+            var configuration = new ExceptionHandlingConfiguration { ShowNotification = false, WriteEventLog = false };
+            ExceptionManager.Initialize(configuration);
             var previous = Directory.GetCurrentDirectory();
             var folder = Path.Combine(Path.GetTempPath(), "garritor-crash-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -26,7 +29,7 @@ namespace GarriTor.Tests.Core
                 try { throw new InvalidOperationException("decoder lost", new IOException("disk gone")); }
                 catch (Exception e) { error = e; }
 
-                ExceptionManager.HandleException(error, new ExceptionHandlingConfiguration { ShowNotification = false, WriteEventLog = false });
+                ExceptionManager.HandleException(error, configuration);
 
                 var text = File.ReadAllText(Assert.Single(Directory.GetFiles(folder, "*_crash.txt")));
                 Assert.StartsWith("A fatal error has occured.", text);
@@ -40,6 +43,8 @@ namespace GarriTor.Tests.Core
             }
             finally
             {
+                // The handler can't be removed; with WriteMiniDump off it does nothing if another test crashes.
+                configuration.WriteMiniDump = false;
                 Directory.SetCurrentDirectory(previous);
                 Directory.Delete(folder, true);
             }
