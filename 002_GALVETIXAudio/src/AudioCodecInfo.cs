@@ -334,7 +334,7 @@ namespace GALVETIX.Audio {
 					return 48 * (uint)frameSizeMs;
 			}
 
-			return (uint)(frameSizeMs * (SampleRate / 1000));
+			return (uint)(frameSizeMs * SampleRate / 1000);
 		}
 
 		public static AudioCodecInfo Default {

@@ -79,8 +79,7 @@ namespace GALVETIX.Audio
             set
             {
                 // Rounds down to a whole frame so playback never starts mid-frame; with a 320-byte
-                // frame, 1000 becomes 960. Needs Open to have set the frame size first, otherwise
-                // this divides by zero.
+                // frame, 1000 becomes 960.
                 value = value / m_blockSize * m_blockSize;
                 if (value < 0) m_offset = 0;
                 else if (value > Length) m_offset = Length;
@@ -151,8 +150,6 @@ namespace GALVETIX.Audio
 
         public void Open()
         {
-            // The frame size is read here rather than in the constructor, so Position and playback
-            // both depend on Open having run.
             m_blockSize = m_data.Codec.GetFrameSize();
             // Starts the timestamp from the low 16 bits of the clock ticks, so it varies between
             // players and stays well below the uint range.
@@ -223,6 +220,7 @@ namespace GALVETIX.Audio
         private void initializeInternal(AudioDataInfo data)
         {
             m_data = data;
+            m_blockSize = data.Codec.GetFrameSize();
             m_recorderTask = Utils.ThreadManager.StartTask("Audio Data Player", recordData);
         }
 

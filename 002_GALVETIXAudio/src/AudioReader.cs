@@ -322,7 +322,7 @@ namespace GALVETIX.Audio
                     {
                         using (AudioConverter converter = new AudioConverter())
                         {
-                            channelData = converter.Resample(m_codec.SampleRate, codec.SampleRate, 1, channelData);
+                            channelData = converter.Resample(m_sampleRate, codec.SampleRate, 1, channelData);
                         }
                     }
 

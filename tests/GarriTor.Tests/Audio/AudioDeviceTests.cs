@@ -104,15 +104,24 @@ namespace GarriTor.Tests.Audio
             }
         }
 
+        /// <summary>
+        /// The playback task asks the Start handlers as soon as the player is made, before a caller
+        /// can attach one, so the start is seen through the protected hook.
+        /// </summary>
+        private class StartCountingPlayer : AudioDataPlayer
+        {
+            public volatile bool Started;
+            public StartCountingPlayer(AudioDataInfo data) : base(data) { }
+            protected override void OnStart(AudioStartEventArgs e) { Started = true; base.OnStart(e); }
+        }
+
         [Fact]
         public void DataPlayer_SendsTimedFramesWithPauseAndDone()
         {
             byte[] clip = AudioSignals.Bytes(AudioSignals.Tone(8000, 200, 400));
-            AudioDataPlayer player = new AudioDataPlayer(new AudioDataInfo(AudioCodecInfo.PCM8k, clip));
+            StartCountingPlayer player = new StartCountingPlayer(new AudioDataInfo(AudioCodecInfo.PCM8k, clip));
             List<AudioDataEventArgs> frames = new List<AudioDataEventArgs>();
-            bool started = false;
             ManualResetEvent done = new ManualResetEvent(false);
-            player.Start += (s, e) => started = true;
             player.Data += (s, e) => { lock (frames) frames.Add(e); };
             player.Done += (s, e) => done.Set();
             player.Open();
@@ -126,7 +135,7 @@ namespace GarriTor.Tests.Audio
             Assert.True(player.IsPaused);
             player.Resume();
             Assert.True(done.WaitOne(5000));
-            Assert.True(started);
+            Assert.True(player.Started);
             Assert.Equal(10, frames.Count);
             Assert.Equal(clip, frames.SelectMany(f => f.Data).ToArray());
         }
