@@ -236,11 +236,11 @@ namespace GarriTor.Decoder
 
             // The fixed header totals 1+7+3+5+1+1+1+1+1+1+2+3+1+4 = 32 bits, so the reader has
             // consumed exactly four whole bytes and holds no leftover bits; everything remaining
-            // in the stream is taken as setup data.
+            // in the stream is taken as setup data, which may be empty.
             long configDataLength = reader.DataLength;
             // GetBuffer requires a positive length and a byte-aligned reader, which the 32-bit
             // header guarantees for the alignment.
-            this.ConfigObUs = new OffsetBuffer<byte>(reader.GetBuffer(configDataLength));
+            this.ConfigObUs = new OffsetBuffer<byte>(configDataLength > 0 ? reader.GetBuffer(configDataLength) : new byte[0]);
 
             return true;
         }

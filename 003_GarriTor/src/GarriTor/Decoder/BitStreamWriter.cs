@@ -66,6 +66,7 @@ namespace GarriTor.Decoder
                     return;
                 }
 
+                value = (byte)(value & ((1 << bits) - 1));
                 var n = bits;
                 if (this.pos >= bits)
                 {

@@ -77,8 +77,9 @@ namespace GarriTor.Decoder {
 
 			if (sps != null) {
 				_metrics = new H265Metrics {
-					PixelWidth = (int)sps.PicWidthInLumaSamples,
-					PixelHeight = (int)sps.PicHeightInLumaSamples,
+					// Cropped by the conformance window, in chroma units (H.265 7.4.3.2.1).
+					PixelWidth = (int)(sps.PicWidthInLumaSamples - (sps.ChromaFormatIdc == 1 || sps.ChromaFormatIdc == 2 ? 2 : 1) * (sps.ConformanceWindowLeftOffset + sps.ConformanceWindowRightOffset)),
+					PixelHeight = (int)(sps.PicHeightInLumaSamples - (sps.ChromaFormatIdc == 1 ? 2 : 1) * (sps.ConformanceWindowTopOffset + sps.ConformanceWindowBottomOffset)),
 					VideoParameterSet = vps,
 					SequenceParameterSet = sps,
 					Nals = nals
@@ -368,7 +369,7 @@ namespace GarriTor.Decoder {
 			int j = 0;
 			int c = nal.Count;
 			var rbsp = new byte[nal.Count];
-			for (int i = 2; i < c; i++) {
+			for (int i = skipForce2Bytes ? 2 : 0; i < c; i++) {
 				if (i + 3 < c && reader.ShowBits(24) == 0x00000003) {
 					rbsp[j++] = (byte)reader.NextBits(8);
 					rbsp[j++] = (byte)reader.NextBits(8);

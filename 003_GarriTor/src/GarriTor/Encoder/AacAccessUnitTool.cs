@@ -117,10 +117,10 @@ namespace GarriTor.Encoder
             short aulength = (short)old.Length;
             Array.Copy(inputData.Buffer.Array, 0, copy, 0, inputData.Buffer.Count);
 
-            // Writes a 13-bit size and a zero 3-bit index whatever SizeLength is. For length 300
-            // this gives 9 and 96, and (9<<8 | 96) >> 3 = 300. Only sizes up to 8191 fit.
-            extendedInfo[0] = (byte)(aulength >> 5);
-            extendedInfo[1] = (byte)((aulength & 31) << 3);
+            // Writes a SizeLength-bit size and a zero IndexLength-bit index, big-endian. For 13/3
+            // and length 300 this gives 9 and 96, and (9<<8 | 96) >> 3 = 300.
+            for (int k = 0; k < extendedInfo.Length; k++)
+                extendedInfo[k] = (byte)((aulength << IndexLength) >> (8 * (extendedInfo.Length - 1 - k)));
 
 
             return new MediaBuffer<byte>(copy, inputData.StartTime, inputData.EndTime) { ExtendedInfo  = extendedInfo};
@@ -149,8 +149,8 @@ namespace GarriTor.Encoder
                 return SerializeAu();
             }
 
-            //if adding this packet will exceed the maximum packet size
-            if (accumulatedBytes + mp.Buffer.Count > MaxPacketSize)
+            //if adding this packet will exceed the maximum packet size (an AU alone is kept for the next packet)
+            if (this.retainedAUs.Count > 0 && accumulatedBytes + mp.Buffer.Count > MaxPacketSize)
             {
                 // release the collected aus
                 MediaBuffer<byte> released = SerializeAu();
@@ -274,16 +274,18 @@ namespace GarriTor.Encoder
             
             for (int i = 0; i < numFrames; i++)
             {
-                // Headers are read as 2-byte words from offset 2, which assumes 16-bit headers.
+                // Headers are read as (SizeLength + IndexLength) / 8-byte words from offset 2.
                 // Reading stops at the end of the buffer.
-                if (i * 2 + 3 >= available)
+                int headerBytes = (SizeLength + IndexLength) >> 3;
+                if (2 + (i + 1) * headerBytes > available)
                 {
                     break;
                 }
-                var q0 = (ushort)(buffer.Buffer[i * 2 + 2] << 8);
-                var q1 = buffer.Buffer[i * 2 + 3];
+                int q = 0;
+                for (int k = 0; k < headerBytes; k++)
+                    q = (q << 8) | buffer.Buffer[2 + i * headerBytes + k];
                 // Shifts out the index bits and keeps the low SizeLength bits as the AU size.
-                var sizehdr = (ushort)((ushort)(q0 | q1) >> IndexLength);
+                var sizehdr = (ushort)(q >> IndexLength);
                 var mask = (ushort)((1 << SizeLength) - 1);
 
                 ushort sizeheader = (ushort)(sizehdr & mask);

@@ -99,9 +99,9 @@ namespace GarriTor.Encoder
                 case Codec.Wma:
                     configuration = new WmaAudioEncoderConfiguration();
                     break;
-                // WmaPro gets the same class as Wma, and its Codec reads Wma rather than WmaPro.
+                // WmaPro gets the same class as Wma, with its Codec set to WmaPro.
                 case Codec.WmaPro:
-                    configuration = new WmaAudioEncoderConfiguration();
+                    configuration = new WmaAudioEncoderConfiguration { Codec = Codec.WmaPro };
                     break;
                 case Codec.Mp3:
                     configuration = new Mp3AudioEncoderConfiguration();

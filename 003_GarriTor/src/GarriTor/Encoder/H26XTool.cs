@@ -156,7 +156,7 @@ namespace GarriTor.Encoder
         /// <returns></returns>
         public MediaBuffer<byte> ExtractParameterSet(byte[] avcC, int offset, int count)
         {
-            // Reads an avcC record and returns the last SPS and the last PPS, each after a start
+            // Reads an avcC record and returns every SPS and then every PPS, each after a start
             // code, in one buffer. It also sets the length-field size as a side effect.
             Container.MP4.MP4StreamReader reader;
             byte[] sps, pps;
@@ -184,9 +184,9 @@ namespace GarriTor.Encoder
             for (int i = 1; i <= sequenceParameterSetNumber; i++)
             {
                 sequenceParameterSetLength = reader.ReadUShort();
-                // With more than one SPS, each read replaces the one before, so only the last one
-                // is kept. The same holds for the PPS loop below.
-                sps = reader.ReadByteBuffer(sequenceParameterSetLength);
+                // A second and later SPS follows the ones before after a start code. The same
+                // holds for the PPS loop below.
+                sps = sps == null ? reader.ReadByteBuffer(sequenceParameterSetLength) : sps.Concat(StartCode).Concat(reader.ReadByteBuffer(sequenceParameterSetLength)).ToArray();
 
             }
             pictureParameterSetNumber = reader.ReadByte();
@@ -194,7 +194,7 @@ namespace GarriTor.Encoder
             for (int i = 1; i <= pictureParameterSetNumber; i++)
             {
                 pictureParameterSetLength = reader.ReadUShort();
-                pps = reader.ReadByteBuffer(pictureParameterSetLength);
+                pps = pps == null ? reader.ReadByteBuffer(pictureParameterSetLength) : pps.Concat(StartCode).Concat(reader.ReadByteBuffer(pictureParameterSetLength)).ToArray();
             }
             //检查SPS和PPS是否存在
             if (sps == null || pps == null) return null;

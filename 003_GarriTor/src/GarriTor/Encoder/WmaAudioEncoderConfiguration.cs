@@ -6,7 +6,7 @@ using GarriTor.Helpers;
 namespace GarriTor.Encoder
 {
     /// <summary>
-    /// Also used for WmaPro by the factory, though the codec is always set to Wma here.
+    /// Also used for WmaPro by the factory, which then sets the codec to WmaPro.
     /// </summary>
     public class WmaAudioEncoderConfiguration : AudioEncoderConfiguration
     {

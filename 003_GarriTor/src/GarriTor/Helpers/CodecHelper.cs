@@ -158,9 +158,8 @@ namespace GarriTor.Helpers
             AllCodecCapabilities.Add(c);
             c = new SpeechCodecCapability(Codec.SpeexNb, true) { Bitrates = new List<int>() { 250, 2150, 3950, 5950, 8000, 11000, 15000, 18200, 24600 }, SampleFrequencies = new List<int>() { 8000 }, PacketDuration = 20 };
             AllCodecCapabilities.Add(c);
-            // Codec.SpeexNb appears twice. Find returns the first entry, the one at 8000 Hz, so
-            // this 16000 Hz entry is reachable only by enumerating SpeechCodecCapabilities.
-            c = new SpeechCodecCapability(Codec.SpeexNb, true) { Bitrates = new List<int>() { 3950, 5750, 7750, 9800, 12800, 16800, 20600, 23800, 27800, 34400, 42400 }, SampleFrequencies = new List<int>() { 16000 }, PacketDuration = 20 };
+            // The 16000 Hz (wideband) Speex entry.
+            c = new SpeechCodecCapability(Codec.SpeexWb, true) { Bitrates = new List<int>() { 3950, 5750, 7750, 9800, 12800, 16800, 20600, 23800, 27800, 34400, 42400 }, SampleFrequencies = new List<int>() { 16000 }, PacketDuration = 20 };
             AllCodecCapabilities.Add(c);
             c = new SpeechCodecCapability(Codec.GsmFullrate, true) { Bitrates = new List<int>() { 13000 }, SampleFrequencies = new List<int>() { 8000 }, PacketDuration = 20 };
             AllCodecCapabilities.Add(c);
