@@ -22,7 +22,7 @@ namespace GarriTor.Devices
         private string devDisplayName_;
 
         /// <summary>
-        /// Starts true, so the first IsDeviceLost read always queries the native side.
+        /// The last answer of the native side to IsDeviceLost; true until the first read.
         /// </summary>
         private bool isDeviceLost = true;
 
@@ -164,16 +164,9 @@ namespace GarriTor.Devices
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                // Once the cached flag is false, the native side is no longer queried.
-                if (!this.isDeviceLost)
-                {
-                    return false;
-                }
-                bool raw = CamCaptureNative.cam_isDeviceLost(this.cam);
-                this.isDeviceLost = raw;
-                // This returns the inverse of the native result, while the cache stores the raw
-                // value.
-                return !raw;
+                // The native side is queried on every read.
+                this.isDeviceLost = CamCaptureNative.cam_isDeviceLost(this.cam);
+                return this.isDeviceLost;
             }
         }
 

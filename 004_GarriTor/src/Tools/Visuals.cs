@@ -5,9 +5,8 @@ namespace GarriTor.Tools
     public class Visuals
     {
         /// <summary>
-        /// Copies the buffer's byte segment straight into the bitmap's pixel memory. Row padding is
-        /// ignored, so the input must match the locked stride times the height. Returns null for
-        /// null input.
+        /// Copies the buffer's tightly packed rows into the bitmap's pixel memory, row by row at the
+        /// bitmap's stride. Returns null for null input.
         /// </summary>
         public static System.Drawing.Bitmap ByteArrayToBitmap_RGB24(
             int width, int height, MediaBuffer<byte> input)
@@ -28,9 +27,10 @@ namespace GarriTor.Tools
                 System.Drawing.Imaging.ImageLockMode.ReadWrite, 
                 bitmap.PixelFormat);
             output = bitmapdata.Scan0;
-            // Copies Count bytes from Offset. A longer segment overruns the bitmap memory.
-            System.Runtime.InteropServices.Marshal.Copy(input.Buffer.Array, input.Buffer.Offset, 
-                output, input.Buffer.Count);
+            // Copies width * 3 bytes a row from Offset; bitmap rows are padded to 4 bytes.
+            for (int y = 0; y < height; y++)
+                System.Runtime.InteropServices.Marshal.Copy(input.Buffer.Array, input.Buffer.Offset + y * width * 3, 
+                    output + y * bitmapdata.Stride, width * 3);
             bitmap.UnlockBits(bitmapdata);
             return bitmap;
         }
@@ -43,8 +43,7 @@ namespace GarriTor.Tools
         }
 
         /// <summary>
-        /// Same as above for a whole array. input.Length bytes are copied, so the array must fit
-        /// the bitmap.
+        /// Same as above for a whole array of tightly packed rows.
         /// </summary>
         public static System.Drawing.Bitmap ByteArrayToBitmap_RGB24(
             uint width, uint height, byte[] input)
@@ -65,7 +64,8 @@ namespace GarriTor.Tools
                 System.Drawing.Imaging.ImageLockMode.ReadWrite, 
                 bitmap.PixelFormat);
             output = bitmapdata.Scan0;
-            System.Runtime.InteropServices.Marshal.Copy(input, 0, output, input.Length);
+            for (int y = 0; y < (int)height; y++)
+                System.Runtime.InteropServices.Marshal.Copy(input, y * (int)width * 3, output + y * bitmapdata.Stride, (int)width * 3);
             bitmap.UnlockBits(bitmapdata);
             return bitmap;
         }
@@ -97,11 +97,12 @@ namespace GarriTor.Tools
                     System.Drawing.Imaging.ImageLockMode.ReadWrite, 
                     bitmap.PixelFormat);
 
-            // The output has the same length as the input. That holds when rotation does not
-            // change the stride padding, for example with widths that are multiples of 4.
+            // The output has the same length as the input, tightly packed rows of the rotated
+            // width, copied row by row from the padded bitmap rows.
             byte[] buffer = new byte[input.Length];
-            System.Runtime.InteropServices.Marshal.Copy(
-                bitmapdata.Scan0, buffer, 0, buffer.Length);
+            for (int y = 0; y < bitmap.Height; y++)
+                System.Runtime.InteropServices.Marshal.Copy(
+                    bitmapdata.Scan0 + y * bitmapdata.Stride, buffer, y * bitmap.Width * 3, bitmap.Width * 3);
             
             // The data must be unlocked before the bitmap is disposed.
             bitmap.UnlockBits(bitmapdata);

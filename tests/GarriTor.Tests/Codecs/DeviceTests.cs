@@ -21,13 +21,16 @@ namespace GarriTor.Tests.Codecs
             var second = provider.AddClient(new CaptureDeviceMulticastProviderClient { Width = 64, Height = 48 });
 
             MediaBuffer<byte> a = first.GetFrame();
+            Thread.Sleep(600);
+            MediaBuffer<byte> c = first.GetFrame();
+            Assert.NotEqual(a.Buffer.ExtractArray(), c.Buffer.ExtractArray());
+
+            // The second viewer gets the same frame, timed by its own clock; the first's times stay.
             MediaBuffer<byte> b = second.GetFrame();
-            Assert.Same(a, b);
+            Assert.Equal(c.Buffer.ExtractArray(), b.Buffer.ExtractArray());
             Assert.Equal(1, second.FramesReceived);
             Assert.Equal(TimeSpan.FromMilliseconds(500), b.Duration);
-
-            Thread.Sleep(600);
-            Assert.NotSame(a, first.GetFrame());
+            Assert.True(b.StartTime < TimeSpan.FromMilliseconds(500) && c.StartTime >= TimeSpan.FromMilliseconds(500));
 
             provider.RemoveClient(second);
             Assert.Throws<ArgumentNullException>(() => second.GetFrame());

@@ -71,7 +71,9 @@ namespace GarriTor.Devices
             if (original == null)
                 return null;
 
-            MediaBuffer<byte> output = original;
+            // Without a transform each viewer gets its own copy, so the times it stamps below stay
+            // its own.
+            MediaBuffer<byte> output = this.Parent.TransformFunction == null ? original.DeepCopy() : original;
 
             // The transform receives the requested Width and Height; a frame that is not a
             // PictureMediaBuffer reaches it as null.
