@@ -449,6 +449,16 @@ namespace GarriTor.Rtp
             buffer[ offset++ ] = (byte)( ( this.Ssrc >> 8 ) & 0xFF );
             buffer[ offset++ ] = (byte)( ( this.Ssrc ) & 0xFF );
 
+            //  copy cSrc
+            if( this.cSrc.Count > 0 )
+                foreach( var cSrcValue in this.cSrc )
+                {
+                    buffer[ offset++ ] = (byte)( ( cSrcValue >> 24 ) & 0xFF );
+                    buffer[ offset++ ] = (byte)( ( cSrcValue >> 16 ) & 0xFF );
+                    buffer[ offset++ ] = (byte)( ( cSrcValue >> 8 ) & 0xFF );
+                    buffer[ offset++ ] = (byte)( ( cSrcValue ) & 0xFF );
+                }
+
             //  place RTP headers extension
             if( this.HeaderExtension != null )
             {
@@ -469,16 +479,6 @@ namespace GarriTor.Rtp
                 for( var i = 0 ; i < this.HeaderExtension.Extensions.Length ; i++ )
                     this.SetUInt( buffer, ref offset, this.HeaderExtension.Extensions[ i ] );
             }
-
-            //  copy cSrc
-            if( this.cSrc.Count > 0 )
-                foreach( var cSrcValue in this.cSrc )
-                {
-                    buffer[ offset++ ] = (byte)( ( cSrcValue >> 24 ) & 0xFF );
-                    buffer[ offset++ ] = (byte)( ( cSrcValue >> 16 ) & 0xFF );
-                    buffer[ offset++ ] = (byte)( ( cSrcValue >> 8 ) & 0xFF );
-                    buffer[ offset++ ] = (byte)( ( cSrcValue ) & 0xFF );
-                }
 
             //  copy data
             if( this.DataPointer != null )
@@ -543,6 +543,14 @@ namespace GarriTor.Rtp
                 this.timestamp = this.DataPointer.ReadInt32();
                 this.Ssrc = this.DataPointer.ReadInt32();
 
+                // cSrc
+                this.cSrc.Clear();
+                for( var i = 0 ; i < contributingScrCount ; i++ )
+                {
+                    var value = this.DataPointer.ReadInt32();
+                    this.cSrc.Add( (uint)value );
+                }
+
                 // header extension
                 if( extension == true )
                 {
@@ -556,14 +564,6 @@ namespace GarriTor.Rtp
                     // words as zero instead of throwing.
                     for( var i = 0 ; i < length && this.DataPointer.Count >= 4 ; i++ )
                         this.HeaderExtension.Extensions[ i ] = (uint)this.DataPointer.ReadInt32();
-                }
-
-                // cSrc
-                this.cSrc.Clear();
-                for( var i = 0 ; i < contributingScrCount ; i++ )
-                {
-                    var value = this.DataPointer.ReadInt32();
-                    this.cSrc.Add( (uint)value );
                 }
             }
             catch( Exception )

@@ -160,14 +160,15 @@ namespace GarriTor.Rtp
 
         public override void ToByteArray( byte[] buffer, ref uint offset )
         {
+            var start = offset;
             base.ToByteArray( buffer, ref offset );
             // Must use the base size, not this class's HeaderSize, which already includes the 4
-            // event bytes.
-            var fixHeaderOffset = base.HeaderSize;
+            // event bytes; it is counted from where this packet starts in the buffer.
+            var fixHeaderOffset = start + base.HeaderSize;
 
             // Moves everything written after the base header 4 bytes later to open a gap for the
             // event block; Array.Copy handles the overlapping ranges.
-            Array.Copy( buffer, (int)fixHeaderOffset, buffer, (int)base.HeaderSize + 4, (int)( offset - fixHeaderOffset ) );
+            Array.Copy( buffer, (int)fixHeaderOffset, buffer, (int)fixHeaderOffset + 4, (int)( offset - fixHeaderOffset ) );
 
             buffer[ fixHeaderOffset++ ] = (byte)this.Event;
             // End flag in the top bit, volume in the low 6 bits; for example end with volume 10
