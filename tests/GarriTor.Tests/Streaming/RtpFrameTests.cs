@@ -31,7 +31,7 @@ namespace GarriTor.Tests.Streaming
         }
 
         // Sends the frame's packets through their wire form, as a receiver would get them.
-        private static byte[] Reassemble(RtpFrame sent, RtpFrame receiver)
+        internal static byte[] Reassemble(RtpFrame sent, RtpFrame receiver)
         {
             RtpPacket packet;
             while ((packet = sent.GetNextPacket()) != null)

@@ -76,21 +76,20 @@ namespace GarriTor.Rtp
         {
             RtpFrame frm = new RtpFrame();
             int pos = inputData.Buffer.Offset;
+            int end = inputData.Buffer.Offset + inputData.Buffer.Count;
             uint chunkSize = (uint)Mtu;
             while (true)
             {
-                // The loop compares pos with Count, which treats Count as an end index, not a
-                // length from Offset.
-                if (pos >= inputData.Buffer.Count)
+                if (pos >= end)
                 {
                     break;
                 }
                 RtpPacket packet = new RtpPacket();
-                // Only a chunk shorter than the MTU sets the marker, so a buffer that is an exact
-                // multiple of Mtu ends with no marked packet.
-                if (inputData.Buffer.Count - pos < Mtu)
+                // The chunk that reaches the end of the buffer sets the marker, also when it is a
+                // full Mtu.
+                if (end - pos <= Mtu)
                 {
-                    chunkSize = (uint)(inputData.Buffer.Count - pos);
+                    chunkSize = (uint)(end - pos);
                     packet.Marker = true;
                 }
                 else

@@ -76,7 +76,9 @@ namespace GarriTor.Rtp
                 var header = item.Buffer.Array[index];
 
                 var length = (uint)item.Buffer.Count;
-                if (item.Buffer.Count < Mtu)
+                // An FU-A carries up to Mtu bytes after the NAL header, so a NAL of up to Mtu + 1
+                // bytes goes whole; a single FU-A would have E set and no S (RFC 6184 5.8).
+                if (item.Buffer.Count <= Mtu + 1)
                 {
                     packet = new RtpPacket
                     {
@@ -167,9 +169,9 @@ namespace GarriTor.Rtp
         public RtpFrame CreateFrameFromAccessUnit(MediaBuffer<byte> inputData)
         {
             var data = inputData.Buffer.Array;
-            var offset = 0;
+            var offset = inputData.Buffer.Offset;
             var nals = new List<MediaBuffer<byte>>();
-            while (offset < inputData.Buffer.Count)
+            while (offset < inputData.Buffer.Offset + inputData.Buffer.Count)
             {
                 var length = GetLength(data, offset);
                 if (length > inputData.Buffer.Count)

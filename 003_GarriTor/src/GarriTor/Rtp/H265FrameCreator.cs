@@ -32,7 +32,7 @@ namespace GarriTor.Rtp
             {
 	            H265Helper.GetNalType(item.Buffer[0]);
 
-                if (item.Buffer.Count < Mtu)
+                if (item.Buffer.Count <= Mtu)
                 {
                     var packet = new RtpPacket
                     {
