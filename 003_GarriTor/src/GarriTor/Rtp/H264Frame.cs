@@ -78,7 +78,7 @@ namespace GarriTor.Rtp
                     return;
                 }
 
-                p.DataPointer = new OffsetBuffer<byte>(newData);
+                p.DataPointer = new OffsetBuffer<byte>(newData, 0, (int)parsedIndex);
                 base.AddPacket(p);
                 parsed = true;
             }

@@ -42,7 +42,7 @@ namespace GarriTor.Rtp
                 uint nalUnits = 0;
                 uint parsedIndex = 0;
                 var end = p.DataPointer.Offset + p.DataSize;
-                while (offset + 3 < p.DataSize + p.HeaderSize)
+                while (offset + 3 < end)
                 {
                     var nalSize = (ushort) (data[offset++] << 8);
                     nalSize |= data[offset++];

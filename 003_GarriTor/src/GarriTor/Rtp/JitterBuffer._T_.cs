@@ -169,8 +169,7 @@ namespace GarriTor.Rtp
 		{
 			lock (Jitter)
 			{
-				// Returns true when no frame with this timestamp is present.
-				return Jitter.Find(f => f.Timestamp == timestamp) == null;
+				return Jitter.Find(f => f.Timestamp == timestamp) != null;
 			}
 		}
 
@@ -192,7 +191,9 @@ namespace GarriTor.Rtp
 			{
 				RtpFrame returnFrame = null;
 
-				foreach (var kvp in Jitter)
+				// Frames are taken in RTP time order, not arrival order; the difference to the
+				// first frame keeps that order across a timestamp wrap.
+				foreach (var kvp in Jitter.OrderBy(f => unchecked(f.Timestamp - Jitter[0].Timestamp)))
 				{
 					if (kvp.IsFrameComplete || !CheckFrameComplete)
 					{

@@ -218,22 +218,26 @@ namespace GarriTor.Rtp
 			// The headers are built from the first packet, so a frame with no packets fails here.
 			var jpegHeader = (Peek(0) as RtpPacketJpeg).MainJpegHeader;
 			var jpegHeaders = new OffsetBuffer<byte>(20000);
+			// Types 64 to 127 are types 0 to 63 with restart markers, which need a DRI segment.
+			var restart = jpegHeader.Type >= 64 && jpegHeader.Type <= 127;
 			// The width and height are shifted back to units of eight pixels for the header
 			// builder. A width of 640 becomes 80.
-			var headerSize = creator.MakeHeaders(jpegHeaders, jpegHeader.Type, jpegHeader.Width>>3,
+			var headerSize = creator.MakeHeaders(jpegHeaders, restart ? jpegHeader.Type - 64 : jpegHeader.Type, jpegHeader.Width>>3,
 				jpegHeader.Height>>3,
 				lumaQuantTable,
-				chromaQuantTable, 0);
+				chromaQuantTable, restart ? restartHeader.RestartInterval : 0);
 
 			var dataSize = 0;
 			foreach (var p in Packets) dataSize += p.Value.DataPointer.Count;
 
-			var result = new OffsetBuffer<byte>(dataSize + headerSize);
+			var result = new OffsetBuffer<byte>(dataSize + headerSize + 2);
 			// After MakeHeaders, the header buffer's Offset marks the end of the written headers,
 			// so only that many bytes are copied.
 			result.WriteBuffer(jpegHeaders.Array,0,jpegHeaders.Offset);
 
 			foreach (var p in Packets) result.WriteBuffer(p.Value.DataPointer);
+			// The scan data comes without EOI, so the image is closed here.
+			result.WriteBuffer(new byte[] { 0xFF, 0xD9 }, 0, 2);
 
 			// Offset is rewound so that readers start from the generated headers.
 			result.Offset = 0;

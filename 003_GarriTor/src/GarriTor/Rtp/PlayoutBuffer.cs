@@ -240,12 +240,12 @@ namespace GarriTor.Rtp
             var epochSec = epochSpan.TotalSeconds;
 
             // On the first frame after new RTP-Info, this records the gap between the play
-            // position and wall time. Later frames reuse that gap.
+            // position and wall time times Scale. Later frames reuse that gap.
             if (rtpInfoIsNew)
             {
                 var offset = (frame.Timestamp - rtpInfoTimeStamp)/clockResolution*Scale;
                 var value = PlayoutStartTime + offset;
-                nptPtsOffset = value - epochSec;
+                nptPtsOffset = value - epochSec*Scale;
                 rtpInfoIsNew = false;
                 return value.SecondsToTimeSpanAccurate();
             }

@@ -421,9 +421,13 @@ namespace GarriTor.Rtp {
                 {
                     this.highestSequenceNumber = packet.SequenceNumber;
                 }
+                // A duplicate sequence number replaces the stored packet, so the size of the one
+                // it replaces is taken off first.
+                if (this.Packets.TryGetValue(packet.SequenceNumber, out RtpPacket replaced))
+                {
+                    this.pushedBytes -= replaced.DataSize;
+                }
                 this.pushedBytes += packet.DataSize;
-                // A duplicate sequence number replaces the stored packet, but its size is still
-                // added to pushedBytes again, so the byte total counts it twice.
                 this.Packets[packet.SequenceNumber] = packet;
                 // Each added packet restarts the update-age clock, so UpdateAge measures the time
                 // since the last packet arrived.
