@@ -12,7 +12,7 @@ namespace GarriTor.Tests.Streaming
         {
             var receiver = new ParticipantReceiverInformation();
             receiver.Update(new RtpPacket { Ssrc = 77, SequenceNumber = 1234, DataPointer = new OffsetBuffer<byte>(new byte[10]) });
-            var compound = receiver.GenerateReceiverReport();
+            var compound = receiver.GenerateReceiverReport(5);
             ((RtcpReceiverReport)compound.Find(RtcpType.ReceiverReport)).ReportBlocks[0].CumulativePacketLost = -3;
             compound.AddPacket(new RtcpBye { Sources = { 77 }, Reason = "done" });
 

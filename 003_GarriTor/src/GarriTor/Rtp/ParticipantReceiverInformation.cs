@@ -44,9 +44,8 @@ namespace GarriTor.Rtp
             // estimate.
             InterArrivalJitter.Calculate(packet);
             Ssrc = packet.Ssrc;
-            // This stores the raw sequence number each time, so it reflects the latest packet, not
-            // the highest one seen.
-            ExtendedSequence = packet.SequenceNumber;
+            // The highest (extended) sequence number seen, so a late packet does not lower it.
+            ExtendedSequence = Math.Max(ExtendedSequence, packet.SequenceNumber);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -60,13 +59,17 @@ namespace GarriTor.Rtp
             }
         }
 
+        /// <summary>
+        /// Builds a receiver report about the source <see cref="Ssrc" />, sent by
+        /// <paramref name="ssrc" />, the receiving participant's own SSRC.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public RtcpCompoundPacket GenerateReceiverReport()
+        public RtcpCompoundPacket GenerateReceiverReport(int ssrc)
         {
             var compound = new RtcpCompoundPacket();
             var receiverReport = new RtcpReceiverReport
             {
-                Ssrc = (uint) Ssrc
+                Ssrc = (uint) ssrc
             };
 
             var block = new RtcpReportBlock
@@ -81,7 +84,8 @@ namespace GarriTor.Rtp
 
             if (RecentSenderReport != null)
             {
-                block.LastSrTimestamp = RecentSenderReport.RtpTimestamp;
+                // LSR is the middle 32 bits of the sender report's NTP timestamp.
+                block.LastSrTimestamp = (int) RecentSenderReport.NtpTime.AsMiddle32;
                 var delay = DateTime.UtcNow.Subtract(RecentSenderReport.CreationTime);
                 // DLSR is measured in units of 1/65536 second. For example, a 0.5 s delay gives
                 // 32768.

@@ -37,7 +37,7 @@ namespace GarriTor.Rtp
             compound.AddPacket(senderReport);
             var sdes = new RtcpSourceDescription();
             // A sender report is followed by an SDES packet, so the compound packet carries both.
-            sdes.AddChunk();
+            sdes.AddChunk().Ssrc = (uint) Ssrc;
             compound.AddPacket(sdes);
 
             return compound;

@@ -179,11 +179,12 @@ namespace GarriTor.Rtp
                             // The first byte of a PRIV value is the prefix length. The prefix text
                             // follows it, and the rest is the private value.
                             uint prefLength = buffer[offset++];
-                            if (prefLength <= length && (ulong)offset + length <= (ulong)buffer.Length)
+                            if (prefLength < length && (ulong)offset + length <= (ulong)buffer.Length)
                             {
                                 PrivPrefix = Encoding.UTF8.GetString(buffer, (int)offset, (int)prefLength);
                                 offset += prefLength;
-                                uint privLength = length - prefLength;
+                                // The item length counts the prefix-length octet too.
+                                uint privLength = length - prefLength - 1;
                                 Priv = Encoding.UTF8.GetString(buffer, (int)offset, (int)privLength);
                             }
                         }
@@ -256,15 +257,23 @@ namespace GarriTor.Rtp
                 Array.Copy(ToolBytes, 0, buffer, (int)offset, ToolBytes.Length);
                 offset += (uint)ToolBytes.Length;
             }
+            if (!string.IsNullOrEmpty(Note))
+            {
+                byte[] NoteBytes = Encoding.UTF8.GetBytes(Note);
+                buffer[offset++] = (byte)ChunkType.SdesNote;
+                buffer[offset++] = (byte)NoteBytes.Length;
+                Array.Copy(NoteBytes, 0, buffer, (int)offset, NoteBytes.Length);
+                offset += (uint)NoteBytes.Length;
+            }
             // A PRIV item is written only when both the prefix and the value are non-empty.
             if (!string.IsNullOrEmpty(Priv) && !string.IsNullOrEmpty(PrivPrefix))
             {
                 byte[] PrivBytes = Encoding.UTF8.GetBytes(Priv);
                 byte[] PrivPrefixBytes = Encoding.UTF8.GetBytes(PrivPrefix);
                 buffer[offset++] = (byte)ChunkType.SdesPriv;
-                // This length byte is the sum of the prefix and value byte counts. The
-                // prefix-length byte comes next.
-                buffer[offset++] = (byte)(PrivBytes.Length + PrivPrefixBytes.Length);
+                // This length byte counts the prefix-length byte that comes next, the prefix and
+                // the value (RFC 3550 6.5.8).
+                buffer[offset++] = (byte)(1 + PrivPrefixBytes.Length + PrivBytes.Length);
                 buffer[offset++] = (byte)PrivPrefixBytes.Length;
                 Array.Copy(PrivPrefixBytes, 0, buffer, (int)offset, PrivPrefixBytes.Length);
                 offset += (uint)PrivPrefixBytes.Length;

@@ -14,10 +14,15 @@ namespace GarriTor.Rtp.Jitter
                 return jitter;
             }
         }
+        /// <summary>
+        /// The RTP clock rate of the stream in Hz; arrival times are counted in its units (RFC 3550, A.8).
+        /// </summary>
+        public double ClockRate = 90000;
+        readonly DateTime origin = DateTime.UtcNow;
         Int32 previousTransit;
         public double Calculate(RtpPacket packet)
         {
-            Int32 transit = (Int32)(packet.CreationTime.ToFileTimeUtc() - packet.Timestamp);
+            Int32 transit = unchecked((Int32)(long)((packet.CreationTime - origin).TotalSeconds * ClockRate) - packet.Timestamp);
 
             if (previousTransit == 0)
             {
