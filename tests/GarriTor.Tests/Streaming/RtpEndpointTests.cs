@@ -9,7 +9,7 @@ namespace GarriTor.Tests.Streaming
 {
     public class RtpEndpointTests
     {
-        private static int FreePortPair()
+        internal static int FreePortPair()
         {
             for (int port = 41000 + new System.Random().Next(8000) * 2; ; port += 2)
             {

@@ -381,7 +381,8 @@ namespace GarriTor.Rtp {
             if (srtpSession != null && srtpSession.UnProtect(ref data, false) != 0)
                 return;
 
-            var packet = new RtpPacket(data);
+            // Parsed through its own view of the bytes, so data stays the whole datagram.
+            var packet = new RtpPacket(new OffsetBuffer<byte>(data.Array, data.Offset, data.Count));
             if (!packet.IsValidPacket)
                 return;
 

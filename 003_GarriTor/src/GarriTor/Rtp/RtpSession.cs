@@ -63,8 +63,8 @@ namespace GarriTor.Rtp
 
             lock (this)
             {
-                // Unlike RtpReceiver.Remove, Remove here does not detach these handlers, so a
-                // removed receiver can still raise packets through this session.
+                // Remove detaches these handlers again, so a removed receiver no longer raises
+                // packets through this session.
                 receiver.RtpPacketReceived += Receiver_RtpPacketReceived;
                 receiver.RtcpPacketReceived += Receiver_RtcpPacketReceived;
                 receivers.Add(receiver);
@@ -107,6 +107,8 @@ namespace GarriTor.Rtp
                 {
                     if (streamSender.UId == receiver.UId)
                     {
+                        streamSender.RtpPacketReceived -= Receiver_RtpPacketReceived;
+                        streamSender.RtcpPacketReceived -= Receiver_RtcpPacketReceived;
                         receivers.Remove(streamSender);
                         return true;
                     }
