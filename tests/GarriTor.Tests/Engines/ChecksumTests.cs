@@ -5,12 +5,12 @@ using Xunit;
 
 namespace GarriTor.Tests.Engines
 {
-    // The engine classes are internal to GarriTor: the tests reach them by name.
+    // The engine classes are internal to GarriTor.Engines: the tests reach them by name.
     public class ChecksumTests
     {
         const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static object Create(string name) => Activator.CreateInstance(typeof(TrackInfo).Assembly.GetType(name, true), true);
+        static object Create(string name) => Activator.CreateInstance(Assembly.Load("GarriTor.Engines").GetType(name, true), true);
 
         static void Set(object target, string field, object value) => target.GetType().GetField(field, Members).SetValue(target, value);
 

@@ -9,7 +9,7 @@ namespace GarriTor.Tests.Engines
     public class EbmlReaderTests
     {
         static object Reader(params byte[] bytes) =>
-            Activator.CreateInstance(typeof(TrackInfo).Assembly.GetType("Codec.BitStreamReader", true),
+            Activator.CreateInstance(Assembly.Load("GarriTor.Engines").GetType("Codec.BitStreamReader", true),
                 BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null,
                 new object[] { new BinaryReader(new MemoryStream(bytes)) }, null);
 
