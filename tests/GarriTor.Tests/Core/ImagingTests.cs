@@ -19,23 +19,27 @@ namespace GarriTor.Tests.Core
         [Fact]
         public void BlobCounterFindsSeparateAreas()
         {
+            // A one-pixel blob and a 2x2 blob in the last column; rectangles end one past the last pixel.
             var picture = Picture(
                 "........",
+                ".###...#",
                 ".###....",
                 ".###..#.",
-                ".###..#.",
-                "........",
+                "......#.",
                 "........",
                 "......##",
                 "......##");
             var blobs = new BlobCounter { Threshold = 100 }.Process(picture);
 
-            Assert.Equal(3, blobs.Count);
-            var square = blobs.Single(b => b.GetPointList().Count == 9);
-            Assert.Equal(1, square.Rectangle.Top.X);
-            Assert.Equal(1, square.Rectangle.Top.Y);
-            Assert.Equal(3, square.Rectangle.Bottom.X);
-            Assert.Equal(3, square.Rectangle.Bottom.Y);
+            var found = blobs.Select(b => $"{b.Rectangle.X},{b.Rectangle.Y} {b.Rectangle.Width}x{b.Rectangle.Height}: "
+                + string.Join(" ", b.GetPointList().Select(p => p.X + "," + p.Y))).OrderBy(s => s);
+            Assert.Equal(new[]
+            {
+                "1,1 3x3: 1,1 2,1 3,1 1,2 2,2 3,2 1,3 2,3 3,3",
+                "6,3 1x2: 6,3 6,4",
+                "6,6 2x2: 6,6 7,6 6,7 7,7",
+                "7,1 1x1: 7,1",
+            }, found);
             Assert.Equal(0, picture.Buffer.Offset);
         }
 

@@ -134,6 +134,27 @@ namespace Acme.Imaging
                     posLabel += 1;
                 }
                 //End
+                // The last column has no above-right neighbour, so only the left, above-left and above
+                // pixels are checked.
+                if (picture[0] > this.Threshold)
+                {
+                    if (picture[-1] > this.Threshold)
+                    {
+                        labels[posLabel] = labels[posLabel - 1];
+                    }
+                    else if (picture[-1 - data.Stride] > this.Threshold)
+                    {
+                        labels[posLabel] = labels[(posLabel - 1) - data.Width];
+                    }
+                    else if (picture[-data.Stride] > this.Threshold)
+                    {
+                        labels[posLabel] = labels[posLabel - data.Width];
+                    }
+                    else
+                    {
+                        labels[posLabel] = this.mapManager.CreateNewLabel();
+                    }
+                }
                 picture.Offset += 1;
                 posLabel += 1;
             }

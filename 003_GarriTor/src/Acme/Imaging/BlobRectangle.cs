@@ -40,10 +40,9 @@ namespace Acme.Imaging
         {
             this.Top = Math.Min(y, this.Top);
             this.Left = Math.Min(x, this.Left);
-            this.Bottom = Math.Max(y, this.Bottom);
-            // Max with x itself, not x + 1: once a blob widens, Right is its last column rather
-            // than one past it.
-            this.Right = Math.Max(x, this.Right);
+            // Right and Bottom stay one past the blob's last column and row.
+            this.Bottom = Math.Max(y + 1, this.Bottom);
+            this.Right = Math.Max(x + 1, this.Right);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
