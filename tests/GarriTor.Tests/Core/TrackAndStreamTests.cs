@@ -67,10 +67,13 @@ namespace GarriTor.Tests.Core
 
             Assert.Equal("EN", LanguageCodes.FindByCode3("ENG").Code2);
             Assert.Equal(GarriTor.Helpers.Language.Language.German, LanguageCodes.FindByCode3("GER").Language);
-            Assert.Null(LanguageCodes.FindByCode3("eng"));
             Assert.Equal("FI", LanguageCodes.Find(GarriTor.Helpers.Language.Language.Finnish).Code2);
-            // German has two rows (DEU and GER), so a lookup by language is ambiguous.
-            Assert.Throws<InvalidOperationException>(() => LanguageCodes.Find(GarriTor.Helpers.Language.Language.German));
+            // Matroska stores lower-case codes; MP4's mdhd packs "eng" as 5575 (ISO/IEC 14496-12).
+            Assert.Equal("EN", LanguageCodes.FindByCode3("eng").Code2);
+            Assert.Equal("EN", LanguageCodes.FindByCode15Bit(5575).Code2);
+            // A language with two rows (FRE, FRA) and a code with several rows (CHI) give a row.
+            Assert.Equal("FR", LanguageCodes.Find(GarriTor.Helpers.Language.Language.French).Code2);
+            Assert.Equal("ZH", LanguageCodes.FindByCode3("CHI").Code2);
         }
     }
 

@@ -9,10 +9,8 @@ namespace GarriTor.Helpers
         /// <summary>
         /// Each row holds a short code, a three-letter code, a numeric code given as text, and the
         /// language it maps to. Some languages have more than one row, with alternate three-letter
-        /// codes, and some codes are shared by several languages. Each lookup below scans the whole
-        /// list and uses Single, so row order never changes which row is returned. A new row that
-        /// repeats a language, a three-letter code or a numeric code already present makes the
-        /// matching lookup throw rather than pick one.
+        /// codes, and some codes are shared by several languages. Each lookup below returns the
+        /// first matching row.
         /// </summary>
         private static readonly List<LanguageCode> Codes = new List<LanguageCode>
         {
@@ -176,30 +174,25 @@ namespace GarriTor.Helpers
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static LanguageCode Find(Language.Language language)
         {
-            // Precondition: exactly one row has this language. Single throws
-            // InvalidOperationException both when no row matches and when two or more rows match,
-            // so this never returns null.
-            return Codes.Single(c => c.Language == language);
+            // First throws InvalidOperationException when no row has this language, so this never
+            // returns null.
+            return Codes.First(c => c.Language == language);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static LanguageCode FindByCode3(string code)
         {
-            // Any is checked first so that a code with no row gives null instead of an exception.
-            // Single then still throws if two or more rows share the code, so null means only "no
-            // row", never "ambiguous". The match uses string ==, which is ordinal and
-            // case-sensitive: "eng" does not find the "ENG" row. A null code finds nothing unless
-            // some row's Code3 is null. The list is scanned twice when there is a match.
-            return Codes.Any(c => c.Code3 == code) ? Codes.Single(c => c.Code3 == code) : null;
+            // Null when no row has the code. The match ignores case, so the lower-case codes that
+            // Matroska stores ("eng") find the "ENG" row.
+            return Codes.FirstOrDefault(c => string.Equals(c.Code3, code, System.StringComparison.OrdinalIgnoreCase));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static LanguageCode FindByCode15Bit(ushort code)
         {
-            // Same pattern as FindByCode3: null when no row has this numeric code, and an
-            // exception from Single when two or more rows share it. The parameter is a ushort, so
-            // callers can only pass values from 0 to 65535.
-            return Codes.Any(c => c.Code15Bit == code) ? Codes.Single(c => c.Code15Bit == code) : null;
+            // Same pattern as FindByCode3: null when no row has this numeric code. The parameter is
+            // a ushort, so callers can only pass values from 0 to 65535.
+            return Codes.FirstOrDefault(c => c.Code15Bit == code);
         }
     }
 }

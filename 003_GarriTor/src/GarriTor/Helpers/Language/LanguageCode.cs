@@ -15,12 +15,13 @@ namespace GarriTor.Helpers.Language
         /// </summary>
         public LanguageCode(string code2, string code3, string englishName, Language language)
         {
-            byte bval1 = (byte)code3[0];
-            byte bval2 = (byte)code3[1];
-            byte bval3 = (byte)code3[2];
+            byte bval1 = (byte)char.ToLowerInvariant(code3[0]);
+            byte bval2 = (byte)char.ToLowerInvariant(code3[1]);
+            byte bval3 = (byte)char.ToLowerInvariant(code3[2]);
 
-            // Each letter minus 0x60 gives 5 bits, so lowercase a to z map to 1 to 26, e.g. "eng"
-            // gives (5<<10)|(14<<5)|7 = 5575. Other characters can spill outside their 5 bits.
+            // The MP4 mdhd packing (ISO/IEC 14496-12): each lower-case letter minus 0x60 gives 5 bits,
+            // so a to z map to 1 to 26, e.g. "ENG" gives (5<<10)|(14<<5)|7 = 5575. Other characters
+            // can spill outside their 5 bits.
             int val = ((bval1 - 0x60) << 10) |
                       ((bval2 - 0x60) << 5) |
                       ((bval3 - 0x60));
