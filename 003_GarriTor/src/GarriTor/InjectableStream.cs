@@ -47,8 +47,23 @@ namespace GarriTor
                 return true;
             }
         }
+        /// <summary>Hands on the partly filled block, so the bytes after the last full block reach the reader.</summary>
         public override void Flush()
         {
+            int filled = this.state.cpn.Buffer.Offset;
+            if (filled == 0)
+                return;
+
+            this.state.cpn.Buffer.Offset = 0;
+            this.state.cpn.Buffer.Count = filled;
+
+            lock (this.state.Ⴃ)
+            {
+                this.state.Ⴃ.Enqueue(this.state.cpn);
+            }
+
+            this.available.Release();
+            this.state.cpn = new MediaBuffer<byte>(BufferSize);
         }
         public override Int64 Length
         {

@@ -48,13 +48,13 @@ namespace GarriTor.Tests.Streaming
                 fetch.Start();
                 fetch.Add(new List<Uri> { new Uri("http://127.0.0.1:" + port + "/seg1"), new Uri("http://127.0.0.1:" + port + "/seg2") });
 
-                // The stream hands data on in 10000-byte blocks.
-                var buffer = new byte[10000];
-                var reader = new Thread(() => stream.Read(buffer, 0, buffer.Length));
+                // 12000 bytes: the tail after the stream's first 10000-byte block arrives too.
+                var buffer = new byte[12000];
+                var reader = new Thread(() => stream.Read(buffer, 0, buffer.Length)) { IsBackground = true };
                 reader.Start();
                 Assert.True(reader.Join(10000));
                 Assert.Equal(Body("/seg1"), new ArraySegment<byte>(buffer, 0, 6000));
-                Assert.Equal(new ArraySegment<byte>(Body("/seg2"), 0, 4000), new ArraySegment<byte>(buffer, 6000, 4000));
+                Assert.Equal(Body("/seg2"), new ArraySegment<byte>(buffer, 6000, 6000));
                 fetch.Close();
             }
             finally

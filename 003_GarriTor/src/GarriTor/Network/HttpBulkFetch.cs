@@ -105,6 +105,7 @@ namespace GarriTor.Network
                         this.injectable.Write(buffer, 0, count);
                     }
                 }
+                this.injectable.Flush();
             }
         }
         private void RunQueries()
