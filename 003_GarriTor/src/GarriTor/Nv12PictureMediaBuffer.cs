@@ -12,7 +12,7 @@ namespace GarriTor
 			int height,
 			OffsetBuffer<byte> inputBuffer,
 			IDictionary<PlanarName, PlanarInformation> planarInfo)
-			: base(PictureFormat.Yv12, width, height, inputBuffer, planarInfo)
+			: base(PictureFormat.Nv12, width, height, inputBuffer, planarInfo)
 		{
 			// NV12 has a full Y plane followed by one interleaved UV plane, which is why exactly
 			// two plane entries are required.

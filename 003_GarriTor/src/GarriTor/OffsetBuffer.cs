@@ -113,16 +113,15 @@ namespace GarriTor
                 // one Unpin.
                 if (IncPinRef() > 1)
                 {
-                    // IntPtr.Add adds bytes, so Offset is an exact byte offset only when T is
-                    // byte.
-                    return IntPtr.Add(pinnedPtr.AddrOfPinnedObject(), Offset);
+                    // IntPtr.Add adds bytes, so Offset is scaled by the element size.
+                    return IntPtr.Add(pinnedPtr.AddrOfPinnedObject(), Offset * Marshal.SizeOf(default(T)));
                 }
                 else
                 {
                     pinnedPtr = GCHandle.Alloc(Array, GCHandleType.Pinned);
                     IsPinned = true;
 
-                    return IntPtr.Add(pinnedPtr.AddrOfPinnedObject(), Offset);
+                    return IntPtr.Add(pinnedPtr.AddrOfPinnedObject(), Offset * Marshal.SizeOf(default(T)));
                 }
             }
         }
@@ -332,7 +331,7 @@ namespace GarriTor
                 if (!IsPinned)
                     ptr = Pin();
                 else
-                    ptr = IntPtr.Add(pinnedPtr.AddrOfPinnedObject(), Offset);
+                    ptr = IntPtr.Add(pinnedPtr.AddrOfPinnedObject(), Offset * Marshal.SizeOf(default(T)));
                 // Count elements of Marshal.SizeOf(T) bytes each, read from the pointer at Offset.
                 var raw = new byte[Count * Marshal.SizeOf(default(T))];
                 Marshal.Copy(ptr, raw, 0, raw.Length);
@@ -375,7 +374,7 @@ namespace GarriTor
                 if (!IsPinned)
                     ptr = Pin();
                 else
-                    ptr = IntPtr.Add(pinnedPtr.AddrOfPinnedObject(), Offset);
+                    ptr = IntPtr.Add(pinnedPtr.AddrOfPinnedObject(), Offset * Marshal.SizeOf(default(T)));
                 // Same raw byte layout as SaveToFile, so appended chunks line up with saved ones.
                 var raw = new byte[Count * Marshal.SizeOf(default(T))];
                 Marshal.Copy(ptr, raw, 0, raw.Length);

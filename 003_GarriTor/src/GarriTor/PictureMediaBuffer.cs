@@ -187,9 +187,9 @@ namespace GarriTor
             Precondition.Evaluate(Width != 0 && Height != 0, "Dimensions of the picture are 0.");
             Precondition.Evaluate(Stride >= Width, "Stride is lower than width.");
             Precondition.Evaluate(Buffer != null, "Picture buffer is null.");
-            // The integer value of Format is used as bytes per pixel: 640x480 at 3 needs Count >=
-            // 921600. Stride padding is not counted.
-            Precondition.Evaluate(Buffer.Count >= Width * Height * (int)Format, "Picture buffer is too small for image dimensions and format.");
+            // Packed formats take their integer value in bytes per pixel (Rgb24: 640x480 needs Count >=
+            // 921600), the planar 4:2:0 ones 12 bits (NV12: 460800). Stride padding is not counted.
+            Precondition.Evaluate(Buffer.Count >= (Format >= PictureFormat.Yv12 ? Width * Height * 3 / 2 : Width * Height * (int)Format), "Picture buffer is too small for image dimensions and format.");
         }
     }
 }

@@ -11,7 +11,7 @@ namespace GarriTor
     {
         public Yuv420PictureMediaBuffer(Int32 width, Int32 height, OffsetBuffer<Byte> inputBuffer,
                                         IDictionary<PlanarName, PlanarInformation> planarInfo)
-            : base(PictureFormat.Yv12, width, height, inputBuffer, planarInfo)
+            : base(PictureFormat.Yuv420, width, height, inputBuffer, planarInfo)
         {
             // Exactly three planes must be described, one luma and two chroma.
             Precondition.Evaluate(planarInfo.Count == 3);

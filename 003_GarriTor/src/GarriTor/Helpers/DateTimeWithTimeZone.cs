@@ -142,13 +142,12 @@ namespace GarriTor.Helpers
             }
             catch (FormatException)
             {
-                // The fallback runs only when the text contains "+0". The search is ordinal and
-                // finds the last occurrence.
-                var zoneStart = StrDate.LastIndexOf("+0", StringComparison.Ordinal);
+                // The zone name is the last word of the text, after its last space.
+                var zoneStart = StrDate.LastIndexOf(" ", StringComparison.Ordinal);
 
                 if (zoneStart != -1)
                 {
-                    // The key is everything after the plus sign up to the end of the string. It
+                    // The key is everything after the space up to the end of the string. It
                     // must match a table key exactly, including case, because Hashtable uses the
                     // default string comparison.
                     var zoneKey = StrDate.Substring(zoneStart + 1);
@@ -175,7 +174,7 @@ namespace GarriTor.Helpers
                     }
                 }
                 // This rethrows the first parse's FormatException with its stack trace kept. It
-                // covers text with no "+0" and keys not in the table.
+                // covers text with no space and keys not in the table.
                 throw;
             }
         }
