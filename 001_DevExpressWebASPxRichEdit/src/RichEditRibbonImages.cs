@@ -106,7 +106,12 @@ namespace DevExpress.Web.ASPxRichEdit {
 				ImageName = item.ImageName;
 				BeginGroup = item.BeginGroup;
 				CheckedGroupName = item.CheckedGroupName;
-				Items.Capacity = item.Items.Capacity;
+				Items.Clear();
+				foreach(RichEditPopupMenuItem child in item.Items) {
+					RichEditPopupMenuItem copy = new RichEditPopupMenuItem();
+					copy.Assign(child);
+					Items.Add(copy);
+				}
 			}
 		}
 		public override String ToString() {

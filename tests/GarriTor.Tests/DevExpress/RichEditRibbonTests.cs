@@ -127,6 +127,9 @@ namespace GarriTor.Tests.DevExpress
             Assert.Equal("edit", copy.CommandName);
             Assert.Equal("EditImage", copy.ImageName);
             Assert.Equal("Edit", copy.ToString());
+            var copiedChild = Assert.Single(copy.Items);
+            Assert.Equal("cut", copiedChild.CommandName);
+            Assert.NotSame(edit.Items[0], copiedChild);
         }
 
         class HomeTab : RERTab
