@@ -1,6 +1,6 @@
 // Stand-in for the outside web-control library that the rich-edit ribbon commands build on (namespaces
 // DevExpress.Web, DevExpress.Web.Internal, DevExpress.Utils). No such package is served. Written from the
-// callers in 001_DevExpressWebASPxRichEdit only: the types and members they use, as a plain item model
+// callers in 001_DevExpressWebASPxRichEdit and its example only: the types and members they use, as a plain item model
 // (named properties kept in a property bag, ribbon tabs, groups and items) with no page host or rendering.
 using System.Collections.Generic;
 using System.Drawing;
@@ -82,6 +82,8 @@ namespace DevExpress.Web {
 	}
 
 	public class RibbonTab : CollectionItem {
+		readonly List<RibbonGroup> groups = new List<RibbonGroup>();
+		public List<RibbonGroup> Groups { get { return groups; } }
 		public string Text { get; set; }
 		public string Name { get; set; }
 		public string AccessKey { get; set; }
@@ -92,6 +94,8 @@ namespace DevExpress.Web {
 
 	public class RibbonGroup : CollectionItem {
 		readonly ItemImagePropertiesBase image = new ItemImagePropertiesBase();
+		readonly List<RibbonItemBase> items = new List<RibbonItemBase>();
+		public List<RibbonItemBase> Items { get { return items; } }
 		/// <summary>The ribbon that holds this group; null while the group is in no ribbon.</summary>
 		public RibbonControl Ribbon { get; set; }
 		public string Text { get; set; }
