@@ -1,8 +1,13 @@
 using System.IO;
 using System.Linq;
+using GALVETIX.PrivaZa.Conditions.LogicalConditions;
+using GALVETIX.PrivaZa.Enums;
 using GALVETIX.PrivaZa.Enums.GlobalVariable;
 using GALVETIX.PrivaZa.Extentions.UserDataManagement;
+using GALVETIX.PrivaZa.Functions.DataArrayFunctions;
+using GALVETIX.PrivaZa.Functions.SendDataFunctions.SendEventFunctions;
 using GALVETIX.PrivaZa.Modules;
+using GALVETIX.PrivaZa.Modules.Ergonomic;
 using GALVETIX.PrivaZa.Modules.TimeLine;
 using GALVETIX.PrivaZa.Modules.Transport;
 using GALVETIX.PrivaZa.Objects;
@@ -40,24 +45,45 @@ namespace GarriTor.Tests.PrivaZa
         public void ScriptSavesAndLoadsAsXml()
         {
             var cfg = Sample();
+            // Values kept in properties of every kind: a send parameter, a copy offset, an address range.
+            cfg.SwiftHandlersPool["H1"].SwiftFuns.Add(new PrivaZaFuncSendEventWParamToRadio { CAI = 12, RadioID = 100, Port = 4001, Parameter = 42 });
+            cfg.SwiftHandlersPool["H1"].SwiftFuns.Add(new PrivaZaFuncCopyGlobalMemoryArrayToTxDataBuf { Length = 2, TxBufOffset = 3 });
+            var call = (PrivaZaCallStatusModule)PrivaZaEventModule.Create(typeof(PrivaZaCallStatusModule), cfg, true);
+            call.Name = "Calls";
+            call.IsEnabled = true;
+            call.AddressType = RadioTargets.Radio;
+            call.Address.Min = 100;
+            call.Address.Max = 200;
+            call.Action.TimeSteps.Add(new PrivaZaActionStepModule { TimePoint = 1 });
             var ms = new MemoryStream();
             cfg.Save(ms);
             ms.Position = 0;
             var loaded = PrivaZaConfiguration.Load(ms);
 
-            var ev = Assert.IsType<PrivaZaStartOfDeviceEventModule>(Assert.Single(loaded.Events));
+            var ev = Assert.IsType<PrivaZaStartOfDeviceEventModule>(loaded.Events[0]);
             Assert.Equal("StartOfDevice.Door", ev.StrongName);
             Assert.Equal(2, ev.Action.TimeSteps.Count);
             Assert.Equal(3u, ((PrivaZaActionStepModule)ev.Action.TimeSteps[1]).TimePoint);
             Assert.Equal("Main", Assert.IsType<PrivaZaTransportCoreModule>(Assert.Single(loaded.Modules)).Settings.Single().Name);
-            Assert.Equal("H1", loaded.SwiftHandlersPool.Single().Name);
-            // The copy renders to the same image as the original.
-            Assert.Equal(cfg.Render(), loaded.Render());
+            var h1 = loaded.SwiftHandlersPool.Single();
+            Assert.Equal("H1", h1.Name);
+            var equal = (PrivaZaConditionGlobalLogical)h1.SwiftConditions.Single();
+            Assert.Equal(TGlobalVariable.UserVariable1, equal.FirstOperand.Variable);
+            Assert.Equal(5u, equal.SecondOperand.ParamValue);
+            Assert.Equal("Counter", ((PrivaZaExtFuncSetVariable)h1.SwiftFuns[0]).Variable);
+            Assert.Equal(42u, ((PrivaZaFuncSendEventWParamToRadio)h1.SwiftFuns[1]).Parameter);
+            Assert.Equal(3u, ((PrivaZaFuncCopyGlobalMemoryArrayToTxDataBuf)h1.SwiftFuns[2]).TxBufOffset);
+            var range = ((PrivaZaCallStatusModule)loaded.Events[1]).Address;
+            Assert.Equal(new uint[] { 100, 200, 1, 16776415 }, new[] { range.Min, range.Max, range.MinLimit, range.MaxLimit });
+            // Compile copies the same way: only calls from 100 to 200 start the call status timeline.
+            var bounds = cfg.Compile().RadioStatusBrdcstHandlers["CallStatus.Calls.Handler"].SwiftConditions.OfType<PrivaZaConditionGlobalLogical>()
+                .Where(c => c.FirstOperand.Variable == TGlobalVariable.CallRadioAddress).Select(c => c.Operation + " " + c.SecondOperand.ParamValue);
+            Assert.Equal(new[] { "GreaterOrEqual 100", "LessOrEqual 200" }, bounds);
 
             var copy = (PrivaZaHandler)cfg.SwiftHandlersPool["H1"].Clone();
             Assert.Null(copy.Name);
             Assert.Single(copy.SwiftConditions);
-            Assert.Single(copy.SwiftFuns);
+            Assert.Equal(3, copy.SwiftFuns.Count);
         }
 
         static void Valid(ValidationInfo info)

@@ -651,7 +651,7 @@ namespace GALVETIX.PrivaZa.Functions.DataArrayFunctions
 
         [XmlAttribute] public uint GlobalMemoryOffset { get; set; }
         [XmlAttribute] public uint Length { get; set; }
-        [XmlIgnore] public uint? TxBufOffset { get; set; }
+        public uint? TxBufOffset { get; set; }
 
         public override void RenderParameters(Stream stream)
         {

@@ -83,7 +83,6 @@ namespace GALVETIX.PrivaZa.Functions.SendDataFunctions.SendEventFunctions
             set { Params[4].ParamValue = (uint)value; OnPropertyChanged(); }
         }
 
-        [XmlIgnore]
         public uint? Parameter
         {
             get { return Params[5].ParamValue; }

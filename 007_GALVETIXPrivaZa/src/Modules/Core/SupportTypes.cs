@@ -114,8 +114,8 @@ namespace GALVETIX.PrivaZa.Objects
 
         [XmlAttribute] public T Min { get; set; }
         [XmlAttribute] public T Max { get; set; }
-        [XmlIgnore] public T MinLimit { get; private set; }
-        [XmlIgnore] public T MaxLimit { get; private set; }
+        [XmlAttribute] public T MinLimit { get; set; }
+        [XmlAttribute] public T MaxLimit { get; set; }
 
         /// <summary>True when the range is the whole of the limits, so nothing needs testing.</summary>
         public bool IsAny
