@@ -190,7 +190,7 @@ namespace GALVETIX.PrivaZa.Conditions
         }
 
         [XmlAttribute]
-        public HandlerState Result { get; set; }
+        public HandlerState Result { get; set; } = HandlerState.HandlerHasStarted;
 
         public override void RenderParameters(Stream stream, bool isLast)
         {

@@ -263,7 +263,8 @@ namespace GALVETIX.PrivaZa.Objects
             var offset = (int)image.Position;
             list.Offset = offset;
             SwiftFormatter.PackU32var(image, (uint)list.Count);
-            foreach (var h in list)
+            // A handler may add to its own list on first use; the next pass renders the addition.
+            foreach (var h in list.ToList())
                 h.Render(image);
             return offset;
         }

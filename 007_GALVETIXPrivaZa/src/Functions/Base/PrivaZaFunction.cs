@@ -334,6 +334,14 @@ namespace GALVETIX.PrivaZa.Modules.Functions
     public abstract class PrivaZaModuleFunction : PrivaZaFunction
     {
         internal abstract PrivaZaFunction ElFunExecute(PrivaZaConfiguration cfg);
+
+        /// <summary>Placed in a handler, it renders as the function it stands for.</summary>
+        public override void RenderParameters(Stream stream)
+        {
+            var fun = ElFunExecute(this.GetConfiguration());
+            fun.SetParent(GetParent());
+            fun.RenderParameters(stream);
+        }
     }
 
     /// <summary>Placeholder for "save this event in the report"; an event module that traces replaces it.</summary>
