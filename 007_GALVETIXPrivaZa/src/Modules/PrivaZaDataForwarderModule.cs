@@ -238,9 +238,9 @@ namespace GALVETIX.PrivaZa.Modules
         /// </summary>
         private Objects.PrivaZaConfiguration TrbonetForward(Objects.PrivaZaConfiguration configuration, Conditions.LogicalConditions.DataTransport transport)
         {
-            // The header is packed in this order: 19, the length placeholder, CAI and radio id as
-            // one big-endian 32-bit value, then the port as big-endian 16-bit. The payload is
-            // copied at offset 10, which must match the total width of those header fields. For
+            // The header is packed in this order: 19 and the length placeholder (one uintvar byte
+            // each), CAI and radio id as one big-endian 32-bit value, then the port as big-endian
+            // 16-bit. The payload is copied at offset 8, the total width of those fields. For
             // CAI 13 and radio id 1 the packed word is (13 << 24) | 1 = 0x0D000001. A radio id
             // above 0xFFFFFF would overlap the CAI byte. The buffer is then resized to the
             // TxBufOffset variable. The server is always addressed with CAI 13, whatever
@@ -270,7 +270,7 @@ namespace GALVETIX.PrivaZa.Modules
                         Variable = m_destinationPort,
                         Algorithm = Enums.TPackAlgorithm.BeUInt16
                     },
-                    new GALVETIX.PrivaZa.Functions.SendDataFunctions.PrivaZaFuncCopyAllRxDataToTxBuf { TxBufOffset = 10u },
+                    new GALVETIX.PrivaZa.Functions.SendDataFunctions.PrivaZaFuncCopyAllRxDataToTxBuf { TxBufOffset = 8u },
                     new GALVETIX.PrivaZa.Functions.DataArrayFunctions.PrivaZaFuncResizeDataBuf{ NewDataLenght = Enums.GlobalVariable.TGlobalVariable.TxBufOffset },
                     new GALVETIX.PrivaZa.Functions.SendDataFunctions.PrivaZaFuncSendTxBufToRadio(){ CAI = 13, RadioID = m_serverRadioId, Port = m_serverPort }
                 }

@@ -218,10 +218,9 @@ namespace GALVETIX.PrivaZa.Modules
         }
 
         /// <summary>
-        /// Replaces every save and send placeholder in the timeline with the same function
-        /// instance. A save sets AddToReport, and a later send upgrades that to
-        /// AddToReportAndTransmit. Because the instance is shared, the last Control value applies
-        /// to every replaced slot.
+        /// Replaces every save and send placeholder in the timeline with a copy of the function
+        /// of its own. A save sets AddToReport; a send keeps the function's Control, or
+        /// AddToReportAndTransmit when that Control does not transmit.
         /// </summary>
         protected void TraceEvent(GALVETIX.PrivaZa.Functions.TreceEventFunctions.PrivaZaFuncTraceEventBase function)
         {
@@ -231,17 +230,11 @@ namespace GALVETIX.PrivaZa.Modules
                 {
                     if (action.Functions[e] is Modules.Functions.PrivaZaFunSaveModuleEvent)
                     {
-                        function.Control = Enums.TControl.AddToReport;
-                        action.Functions[e] = function;
+                        action.Functions[e] = function.Copy(Enums.TControl.AddToReport);
                     }
                     else if (action.Functions[e] is Modules.Functions.PrivaZaFunSendModuleEvent)
                     {
-                        if (function.Control == Enums.TControl.AddToReport)
-                        {
-                            function.Control = Enums.TControl.AddToReportAndTransmit;
-                        }
-
-                        action.Functions[e] = function;
+                        action.Functions[e] = function.Copy(function.Control < Enums.TControl.AddToReportAndTransmit ? Enums.TControl.AddToReportAndTransmit : function.Control);
                     }
                 }
             }

@@ -291,6 +291,14 @@ namespace GALVETIX.PrivaZa.Functions.TreceEventFunctions
         [XmlAttribute]
         public TControl Control { get; set; }
 
+        /// <summary>A copy with its own Control, for one more place in a timeline.</summary>
+        internal PrivaZaFuncTraceEventBase Copy(TControl control)
+        {
+            var copy = (PrivaZaFuncTraceEventBase)MemberwiseClone();
+            copy.Control = control;
+            return copy;
+        }
+
         /// <summary>The event byte: 0 for none, else the kind in the top two bits (0 plain, 1 extended, 2 with a constant, 3 with a variable) and the code plus one.</summary>
         protected virtual byte Kind { get { return 0; } }
         protected virtual byte EventCode { get { return 0xFF; } }

@@ -94,8 +94,8 @@ namespace GALVETIX.PrivaZa.Modules.Ergonomic
 
     internal override PrivaZaConfiguration IncludeInternal(PrivaZaConfiguration cfg)
     {
-      // Per-instance 32-bit variable given to the trace event and set from register 6 at the end
-      // of the handler.
+      // Per-instance 32-bit variable given to the trace event and set from UserVariable3 at the
+      // end of the handler.
       var count = cfg.GlobalVariables.Add(CresteStrongName("CallId"), TPackAlgorithm.BeUInt32);
       TraceEvent(new PrivaZaFuncTraceExtendedEvent
       {
@@ -159,19 +159,19 @@ namespace GALVETIX.PrivaZa.Modules.Ergonomic
           throw new System.ArgumentOutOfRangeException("m_addressType", m_addressType, null);
       }
 
-      // Packs a status word: address shifted left by 8 bits, then OR'ed with register 7 and the
-      // call state. Example: address 5, state 2 gives 0x500 | 2 = 0x502 before the register 7
-      // bits.
+      // Packs a status word: address shifted left by 8 bits, then OR'ed with UserVariable4 (the
+      // call type shifted left by 4) and the call state. Example: address 5, state 2 gives
+      // 0x500 | 2 = 0x502 before the call type bits.
       handler.SwiftFuns.Add(TGlobalRWVariable.UserVariable3.ElFunMult(0x100));
 
       handler.SwiftFuns.Add(TGlobalRWVariable.UserVariable4.ElFunSet(TGlobalVariable.CallType));
       handler.SwiftFuns.Add(TGlobalRWVariable.UserVariable4.ElFunMult(0x10)); // CallType << 4
 
-      handler.SwiftFuns.Add(TGlobalRWVariable.UserVariable3.ElFunOr((TGlobalRWVariable)7));
+      handler.SwiftFuns.Add(TGlobalRWVariable.UserVariable3.ElFunOr(TGlobalRWVariable.UserVariable4));
       handler.SwiftFuns.Add(TGlobalRWVariable.UserVariable3.ElFunOr(TGlobalVariable.CallState));
 
 
-      handler.SwiftFuns.Add(count.ElFunSet((TGlobalRWVariable)6));
+      handler.SwiftFuns.Add(count.ElFunSet(TGlobalRWVariable.UserVariable3));
 
       cfg.RadioStatusBrdcstHandlers.Add(handler);
       Action.Start(handler);

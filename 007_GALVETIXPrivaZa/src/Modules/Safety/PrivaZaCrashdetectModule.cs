@@ -170,10 +170,9 @@ namespace GALVETIX.PrivaZa.Modules.Safety
             });
 
             // This empty first step marks the confirmed crash; with debug output enabled it only
-            // prints the debug text.
-            var temporaryStep = new PrivaZaActionStepModule();
+            // prints the debug text. Its time is the control time, in which the crash can be cancelled.
+            var temporaryStep = new PrivaZaActionStepModule { TimePoint = m_controlTime };
             Action.TimeSteps.Insert(0, temporaryStep);
-            ((PrivaZaActionStepModule)Action.TimeSteps[1]).TimePoint = m_controlTime;
 
             if (m_enableDebugOutput)
             {

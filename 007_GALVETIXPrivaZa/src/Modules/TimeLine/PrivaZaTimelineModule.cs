@@ -304,19 +304,18 @@ namespace GALVETIX.PrivaZa.Modules.TimeLine
             /// <summary>
             /// Renumbers every step by position. Action steps take the index, and other steps are
             /// named Step1, Step2 and so on from their one-based position. Move triggers MoveItem,
-            /// which calls back into this method. The byte counter makes this loop endless at 256
-            /// or more steps.
+            /// which calls back into this method.
             /// </summary>
             internal void process_steps()
             {
                 Finalized = false;
 
-                for(byte i = 0; i < Count; i++)
+                for(int i = 0; i < Count; i++)
                 {
                     PrivaZaActionStepModule action = this[i] as PrivaZaActionStepModule;
 
                     if(action != null)
-                        action.Number = i;
+                        action.Number = (byte)i;
                     else
                         this[i].Name = $"{m_owner.StrongName}.Step{i + 1}";
 

@@ -63,20 +63,20 @@ namespace GALVETIX.PrivaZa.Objects.Geo
             {
                 throw new InvalidPropertyRenderException(this, "GeoPoints", Resources.Validation_Region_MustHave3Point);
             }
-            var lon1 = RegionLon(GeoPoints[0].Longitude);
-            var lat1 = RegionLat(GeoPoints[0].Latitude);
+            var lon1 = RegionLon(GeoPoints[0].Longitude) >> 8;
+            var lat1 = RegionLat(GeoPoints[0].Latitude) >> 8;
             // The first point is written absolute and shifted right by 8. For example, a longitude
             // of 1.0 gives 11930464 >> 8 = 46603.
-            SwiftFormatter.PackS32var(stream, lon1 >> 8);
-            SwiftFormatter.PackS32var(stream, lat1 >> 8);
+            SwiftFormatter.PackS32var(stream, lon1);
+            SwiftFormatter.PackS32var(stream, lat1);
             for (var i = 1; i < GeoPoints.Count; i++)
             {
-                var pointLon = RegionLon(GeoPoints[i].Longitude);
-                var pointLat = RegionLat(GeoPoints[i].Latitude);
-                // Each later point is written as the difference from the previous scaled point,
-                // then shifted. The arithmetic shift keeps the sign of negative steps.
-                SwiftFormatter.PackS32var(stream, (pointLon - lon1) >> 8);
-                SwiftFormatter.PackS32var(stream, (pointLat - lat1) >> 8);
+                var pointLon = RegionLon(GeoPoints[i].Longitude) >> 8;
+                var pointLat = RegionLat(GeoPoints[i].Latitude) >> 8;
+                // Each later point is shifted, then written as the difference from the previous
+                // shifted point, so the running sum lands on every point.
+                SwiftFormatter.PackS32var(stream, pointLon - lon1);
+                SwiftFormatter.PackS32var(stream, pointLat - lat1);
                 lon1 = pointLon;
                 lat1 = pointLat;
             }

@@ -271,12 +271,10 @@ namespace GALVETIX.PrivaZa.Modules.Ergonomic.Menu
                     id++;
                 }
 
-                // Each step ORs into the item's current Id, so bits already set on the incoming
-                // item are kept. Each assignment also runs the child's Id setter, which passes the
-                // new Id down to the child's own collection.
-                item.Id = (ushort)((level << 11) | item.Id);
-                item.Id = (ushort)((topId << 6) | item.Id);
-                item.Id |= id;
+                // The Id is built afresh, whatever the incoming item held (a loaded copy holds its
+                // old one). The assignment also runs the child's Id setter, which passes the new
+                // Id down to the child's own collection.
+                item.Id = (ushort)((level << 11) | (topId << 6) | id);
             }
         }
     }
