@@ -116,7 +116,17 @@ namespace GALVETIX.PrivaZa.Objects
 
         #region XML
 
-        static readonly XmlSerializer s_serializer = new XmlSerializer(typeof(PrivaZaConfiguration));
+        static XmlSerializer s_serializer = new XmlSerializer(typeof(PrivaZaConfiguration));
+
+        /// <summary>
+        /// Names the caller's own classes that a script holds, such as the value classes of a CAN
+        /// logger, to the XML of every configuration: Save, Load and the copy Compile makes.
+        /// Each call replaces the classes named before.
+        /// </summary>
+        public static void SetXmlTypes(params System.Type[] types)
+        {
+            s_serializer = new XmlSerializer(typeof(PrivaZaConfiguration), types);
+        }
 
         public void Save(Stream stream)
         {

@@ -135,17 +135,17 @@ namespace GarriTor.Tests.PrivaZa
                 Assert.True(check(CompileValid(cfg)), name);
             }
 
-            // The CAN logger's value kinds come from its caller, so it is included in place.
+            // The CAN logger's value kinds come from its caller, who names them to the script's XML.
             var log = WithRegions();
             var can = new GALVETIX.PrivaZa.Modules.CanLogModule.Pv1.CanLogP1Module { Debug = true };
             can.UsedValues.Add(new GearValue());
             can.UsedValues.Add(new GearValue { Trigger = GALVETIX.PrivaZa.Modules.CanLogModule.Pv1.SendTrigger.ByMainTimer });
             log.Modules.Add(can);
-            log.IncludeModules();
-            Assert.Equal(4, log.SwiftHandlersPool["CanLog.Parser"].SwiftFuns.Count);
-            Assert.NotNull(log.SwiftHandlersPool["CanLog.Timer"]);
-            Assert.Equal(2 * 4, log.GlobalVariables["CanLogValues"].GetValueSize());
-            Assert.NotEmpty(log.RenderCompiled());
+            PrivaZaConfiguration.SetXmlTypes(typeof(GearValue));
+            var compiledLog = CompileValid(log);
+            Assert.Equal(4, compiledLog.SwiftHandlersPool["CanLog.Parser"].SwiftFuns.Count);
+            Assert.NotNull(compiledLog.SwiftHandlersPool["CanLog.Timer"]);
+            Assert.Equal(2 * 4, compiledLog.GlobalVariables["CanLogValues"].GetValueSize());
         }
 
         [Fact]
