@@ -170,7 +170,8 @@ namespace GALVETIX.PrivaZa.Modules.Safety
             });
 
             // This empty first step marks the confirmed crash; with debug output enabled it only
-            // prints the debug text. Its time is the control time, in which the crash can be cancelled.
+            // prints the debug text. Its time is the control time, in which the crash can be
+            // cancelled.
             var temporaryStep = new PrivaZaActionStepModule { TimePoint = m_controlTime };
             Action.TimeSteps.Insert(0, temporaryStep);
 
