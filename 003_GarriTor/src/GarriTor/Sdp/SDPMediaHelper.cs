@@ -18,7 +18,7 @@ namespace GarriTor.Sdp
 		[MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetVideoDecoderConfigurationString(AVideoEncoderBase encoder)
         {
-			// For MPEG-4 video this returns the dashed hex configuration. For H.264 it returns
+			// For MPEG-4 video this returns the plain hex configuration. For H.264 it returns
 			// "spsBase64,ppsBase64". Any other codec gives an empty string.
 			Codec videoCodec = encoder.Codec;
             switch (videoCodec) {
@@ -29,10 +29,8 @@ namespace GarriTor.Sdp
                     if (decoderConfig == null) {
                         throw new Exception("Undefined");
                     }
-                    var decodestr = BitConverter.ToString(decoderConfig.Buffer.Array, decoderConfig.Buffer.Offset, decoderConfig.Buffer.Count);
-                    // This strips every start-code prefix from the dashed hex text. For example
-                    // "00-00-01-B0-F5-00-00-01-B5" becomes "B0-F5-B5".
-                    decodestr = decodestr.Replace("00-00-01-", "");
+                    // RFC 3016 5.2: plain hex of the whole configuration, start codes included.
+                    var decodestr = BitConverter.ToString(decoderConfig.Buffer.Array, decoderConfig.Buffer.Offset, decoderConfig.Buffer.Count).Replace("-", "");
                     return decodestr;
                 case Codec.H264:
                     var decoder = new H264Transform();
@@ -57,8 +55,7 @@ namespace GarriTor.Sdp
                     if (decoderConfig == null) {
                         throw new Exception("Undefined");
                     }
-                    var decodestr = BitConverter.ToString(decoderConfig.Buffer.Array, decoderConfig.Buffer.Offset, decoderConfig.Buffer.Count);
-                    decodestr = decodestr.Replace("00-00-01-", "");
+                    var decodestr = BitConverter.ToString(decoderConfig.Buffer.Array, decoderConfig.Buffer.Offset, decoderConfig.Buffer.Count).Replace("-", "");
                     // FindStartCode returns the index of the 0xB0 code byte itself, so the byte
                     // after it is the profile/level value. If no such start code is found, 0xF5 is
                     // kept.

@@ -86,9 +86,10 @@ namespace GarriTor.Sdp
                 {
                     endToken = ParserHelper.CarriageReturn;
                 }
-                // With exactly one '=', the rest of the line is read as the value, so no pairs are
-                // parsed. For "key:a=b", "a=b" is the whole value.
-                if (text.Contains("=") && text.IndexOf('=') == text.LastIndexOf('='))
+                // With exactly one '=' and no space before it, the rest of the line is read as the
+                // value, so no pairs are parsed. For "key:a=b", "a=b" is the whole value; for
+                // "fmtp:96 a=b" the value is "96" and "a=b" is a pair.
+                if (text.Contains("=") && text.IndexOf('=') == text.LastIndexOf('=') && text.LastIndexOf(' ', text.IndexOf('=')) < num)
                 {
                     endToken = ParserHelper.CarriageReturn;
                 }

@@ -77,11 +77,9 @@ namespace GarriTor.Sdp
 
             message.Fields.Add(v);
 
-            // The address is an IPv6 loopback text while the type says IPv4, so ToString writes it
-            // out as "IP4 ::1".
             SdpOrigin o = new SdpOrigin()
             {
-                Address = "::1",
+                Address = "127.0.0.1",
                 AddressType = AddressFamily.InterNetwork,
                 NetworkType = "IN",
                 SessionID = r.Next().ToString(),
