@@ -23,9 +23,8 @@ namespace GarriTor.Rtsp
 
         public override string ToString()
         {            
-            // Formats with DateTime's default current-culture format, not a fixed HTTP-date
-            // layout, so the output changes with machine settings.
-            return string.Format("Date: {0}{1}", this.HttpTime, ParserHelper.CarriageReturnLineFeed);
+            // RFC 2326 3.7: the HTTP date (RFC 1123), in GMT.
+            return string.Format("Date: {0:r}{1}", this.HttpTime.ToUniversalTime(), ParserHelper.CarriageReturnLineFeed);
         }
 
         public override bool Parse(string line)

@@ -24,9 +24,8 @@ namespace GarriTor.Rtsp
 
         public override string ToString()
         {            
-            // Formatted with the current culture, like Date, rather than a fixed HTTP-date
-            // pattern.
-            return string.Format("Expires: {0}{1}", this.HttpTime, ParserHelper.CarriageReturnLineFeed);
+            // The HTTP date, like Date.
+            return string.Format("Expires: {0:r}{1}", this.HttpTime.ToUniversalTime(), ParserHelper.CarriageReturnLineFeed);
         }
 
         public override bool Parse(string line)

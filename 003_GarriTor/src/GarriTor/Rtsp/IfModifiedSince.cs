@@ -35,9 +35,8 @@ namespace GarriTor.Rtsp
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            // Only the time is written, with no header name, and DateTime's default formatting
-            // follows the current culture.
-            return String.Format("{0}{1}", HttpTime, ParserHelper.CarriageReturnLineFeed);
+            // The HTTP date, like Date.
+            return String.Format("If-Modified-Since: {0:r}{1}", HttpTime.ToUniversalTime(), ParserHelper.CarriageReturnLineFeed);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Parse(string line)

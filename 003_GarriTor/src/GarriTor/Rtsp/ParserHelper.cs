@@ -100,7 +100,7 @@ namespace GarriTor.Rtsp
                 return result;
             }
             var result2 = stringToSearch.Substring(offset, num - offset);
-            offset = num + 1;
+            offset = num + token.Length;
             return result2;
         }
 

@@ -145,15 +145,17 @@ namespace GarriTor.Rtsp
 
 
             // Each key missing from the line is set to whatever FindKeyValue gives for a missing
-            // key, and the previous value is replaced rather than kept.
-            ClientPort = ParserHelper.FindKeyValue(nextString, StringTable.Get(31146));
-            ServerPort = ParserHelper.FindKeyValue(nextString, StringTable.Get(31172));
-            Mode = ParserHelper.FindKeyValue(nextString, StringTable.Get(31198));
-            Source = ParserHelper.FindKeyValue(nextString, "source");
-            Ssrc = ParserHelper.FindKeyValue(nextString, "ssrc");
-            Port = ParserHelper.FindKeyValue(nextString, "port");
-            Destination = ParserHelper.FindKeyValue(nextString, "destination");
-            Interleaved = ParserHelper.FindKeyValue(nextString, "interleaved");
+            // key, and the previous value is replaced rather than kept. A key counts only after a
+            // ';' (so "port" is not found inside "client_port") and its value ends at the next ';'.
+            string Value(string key) { int at = 0; return ParserHelper.FindKeyValue(nextString, ref at, ParserHelper.SemiColon + key, ParserHelper.SemiColon); }
+            ClientPort = Value(StringTable.Get(31146));
+            ServerPort = Value(StringTable.Get(31172));
+            Mode = Value(StringTable.Get(31198));
+            Source = Value("source");
+            Ssrc = Value("ssrc");
+            Port = Value("port");
+            Destination = Value("destination");
+            Interleaved = Value("interleaved");
 
             // Always reports success, even when no key was found.
             return true;

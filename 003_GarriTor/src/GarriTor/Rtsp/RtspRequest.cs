@@ -43,12 +43,12 @@ namespace GarriTor.Rtsp
             {
                 sdp = value;
                 // Content-Length is only added when none exists yet, so replacing one body with
-                // another keeps the old length header; the length is the character count of the
+                // another keeps the old length header; the length is the UTF-8 byte count of the
                 // body text.
                 if (FindHeader(HeaderType.ContentLength) == null && sdp != null)
                 {
                     string messageContent = sdp.ToString();
-                    ContentLength lengthHeader = new ContentLength() { Length = messageContent.Length };
+                    ContentLength lengthHeader = new ContentLength() { Length = System.Text.Encoding.UTF8.GetByteCount(messageContent) };
                     this.Headers.Add(lengthHeader);
 
                     // Content-Type defaults to application/sdp only when a length header was just

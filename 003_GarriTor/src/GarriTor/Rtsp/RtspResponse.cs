@@ -40,7 +40,7 @@ namespace GarriTor.Rtsp
                 if (FindHeader(HeaderType.ContentLength) == null && sdp != null)
                 {
                     string messageContent = sdp.ToString();
-                    ContentLength lengthHeader = new ContentLength() { Length = messageContent.Length };
+                    ContentLength lengthHeader = new ContentLength() { Length = System.Text.Encoding.UTF8.GetByteCount(messageContent) };
                     this.Headers.Add(lengthHeader);
 
                     if (FindHeader(HeaderType.ContentType) == null)

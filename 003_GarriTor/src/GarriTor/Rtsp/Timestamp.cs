@@ -22,22 +22,23 @@ namespace GarriTor.Rtsp
 
         public override string ToString( )
         {
-            // The F format uses the current culture, so the decimal separator may differ from the
-            // invariant one that Parse expects.
-            return string.Format("Timestamp: {0:F};{1:F}{2}", Time, Delay, ParserHelper.CarriageReturnLineFeed);
+            // RFC 2326 12.38: the time, then the delay after a space, with the invariant decimal
+            // point that Parse expects.
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "Timestamp: {0:F} {1:F}{2}", Time, Delay, ParserHelper.CarriageReturnLineFeed);
         }
 
         public override bool Parse(string line)
         {
             int pos = 0;
-            // The time is the text before the "Timestamp: " token, and the delay is whatever
-            // follows, up to the carriage return.
-            string retVal = ParserHelper.NextStringByToken(line, ref pos, "Timestamp: ");
-            if (string.IsNullOrEmpty(retVal))
+            double value;
+            // The time is the text before the first space, and the delay is whatever follows, up
+            // to the carriage return.
+            string retVal = ParserHelper.NextStringByToken(line, ref pos, " ");
+            if (string.IsNullOrEmpty(retVal) || !double.TryParse(retVal, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
             {
                 return false;
             }
-            Time = double.Parse(retVal, System.Globalization.CultureInfo.InvariantCulture);
+            Time = value;
 
             retVal = ParserHelper.NextStringByToken(line, ref pos, ParserHelper.CarriageReturn);
             if (string.IsNullOrEmpty(retVal))
@@ -45,8 +46,12 @@ namespace GarriTor.Rtsp
                 // A missing delay is still a success, and Delay keeps its earlier value.
                 return true;
             }
-            // Malformed numbers throw here instead of making Parse return false.
-            Delay = double.Parse(retVal, System.Globalization.CultureInfo.InvariantCulture);
+            // A malformed number makes Parse return false.
+            if (!double.TryParse(retVal, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
+            {
+                return false;
+            }
+            Delay = value;
             return true;
         }
     }
