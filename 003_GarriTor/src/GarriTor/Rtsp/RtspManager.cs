@@ -777,9 +777,11 @@ namespace GarriTor.Rtsp
                 return null;
             }
 
-            // The Session header is added even when the request had none, in which case a null
-            // entry goes into the headers.
-            message.Headers.Add(sessionHeader);
+            // The Session header is echoed only when the request had one.
+            if (sessionHeader != null)
+            {
+                message.Headers.Add(sessionHeader);
+            }
             message.Headers.Add(cseqHeader);
 
             if (sdp != null)
