@@ -313,8 +313,9 @@ namespace GarriTor.Network
             //Send het datagram
             if (!socket.SendToAsync(e))
             {
-                // The send completed synchronously, so Completed does not fire and DataSent is not
-                // raised for this call. Only IoPending results later reach OperationCompleted.
+                // The send completed synchronously, so Completed does not fire; its result is
+                // handled here.
+                OperationCompleted(this, e);
                 return AsyncResultType.IoReturned;
             }
             return AsyncResultType.IoPending;
