@@ -1,5 +1,8 @@
-// Stand-in for a UPnP Internet gateway device (WANIPConnection:1 control URL) on this machine: an
-// HttpListener on 127.0.0.1 that answers the SOAP actions AddPortMapping, DeletePortMapping and
+// Stand-in for a UPnP Internet gateway device (WANIPConnection:1) on this machine. A UDP socket on
+// 127.0.0.1 answers an SSDP M-SEARCH (MAN "ssdp:discover") whose ST is ssdp:all, upnp:rootdevice or
+// its device type with a LOCATION of its device description. An HttpListener on 127.0.0.1 serves
+// that description (root device, WANDevice, WANConnectionDevice with the WANIPConnection service and
+// its control URL) and answers the SOAP actions AddPortMapping, DeletePortMapping and
 // GetExternalIPAddress. It keeps a real mapping table and answers UPnP errors as SOAP faults
 // (HTTP 500): 718 for a port already mapped to another client, 714 for deleting a missing entry.
 // Its external address is the address it listens on.
@@ -17,8 +20,11 @@ namespace GarriTor.Stubs.UPnP
     public sealed class UPnpGateway : IDisposable
     {
         private const string ServiceType = "urn:schemas-upnp-org:service:WANIPConnection:1";
+        private const string DeviceType = "urn:schemas-upnp-org:device:InternetGatewayDevice:1";
+        private const string Udn = "uuid:5e7a6f4c-0d1b-4c5e-9a3f-17c0ffee0001";
         private readonly HttpListener listener = new HttpListener();
-        private readonly Thread thread;
+        private readonly Socket ssdp = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+        private readonly Thread thread, ssdpThread;
 
         public UPnpGateway()
         {
@@ -28,16 +34,62 @@ namespace GarriTor.Stubs.UPnP
             port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             ControlUri = new Uri("http://127.0.0.1:" + port + "/ctl/IPConn");
+            DescriptionUri = new Uri("http://127.0.0.1:" + port + "/rootDesc.xml");
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             thread = new Thread(Serve) { IsBackground = true };
             thread.Start();
+            ssdp.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+            ssdpThread = new Thread(AnswerSearches) { IsBackground = true };
+            ssdpThread.Start();
         }
 
         public Uri ControlUri { get; }
 
+        public Uri DescriptionUri { get; }
+
+        /// <summary>Where the SSDP searches go: this machine's stand-in for 239.255.255.250:1900.</summary>
+        public IPEndPoint SsdpEndPoint => (IPEndPoint)ssdp.LocalEndPoint;
+
         /// <summary>Mappings by "PROTOCOL:external port": internal client, internal port, description.</summary>
         public Dictionary<string, string[]> Mappings { get; } = new Dictionary<string, string[]>();
+
+        // UPnP Device Architecture 1.0, 1.2.3: a search response per matching ST, sent back to the searcher.
+        private void AnswerSearches()
+        {
+            var buffer = new byte[4096];
+            while (true)
+            {
+                EndPoint searcher = new IPEndPoint(IPAddress.Any, 0);
+                int count;
+                try
+                {
+                    count = ssdp.ReceiveFrom(buffer, ref searcher);
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                var lines = Encoding.ASCII.GetString(buffer, 0, count).Split(new[] { "\r\n" }, StringSplitOptions.None);
+                Func<string, string> header = name => Array.Find(lines, l => l.StartsWith(name + ":", StringComparison.OrdinalIgnoreCase))?.Substring(name.Length + 1).Trim();
+                string st = header("ST");
+                if (!lines[0].StartsWith("M-SEARCH * ", StringComparison.Ordinal) || header("MAN") != "\"ssdp:discover\"" ||
+                    (st != "ssdp:all" && st != "upnp:rootdevice" && st != DeviceType))
+                    continue;
+                if (st == "ssdp:all") st = "upnp:rootdevice";
+                string reply = "HTTP/1.1 200 OK\r\nCACHE-CONTROL: max-age=1800\r\nEXT:\r\nLOCATION: " + DescriptionUri +
+                    "\r\nSERVER: Linux/1.0 UPnP/1.0 gateway-stand-in/1.0\r\nST: " + st + "\r\nUSN: " + Udn + "::" + st + "\r\n\r\n";
+                ssdp.SendTo(Encoding.ASCII.GetBytes(reply), searcher);
+            }
+        }
+
+        private const string Description = "<?xml version=\"1.0\"?><root xmlns=\"urn:schemas-upnp-org:device-1-0\"><specVersion><major>1</major><minor>0</minor></specVersion>" +
+            "<device><deviceType>" + DeviceType + "</deviceType><friendlyName>Gateway stand-in</friendlyName><manufacturer>stubs</manufacturer><modelName>UPnpGateway</modelName><UDN>" + Udn + "</UDN>" +
+            "<deviceList><device><deviceType>urn:schemas-upnp-org:device:WANDevice:1</deviceType><friendlyName>WAN</friendlyName><manufacturer>stubs</manufacturer><modelName>UPnpGateway</modelName><UDN>" + Udn + "-1</UDN>" +
+            "<deviceList><device><deviceType>urn:schemas-upnp-org:device:WANConnectionDevice:1</deviceType><friendlyName>WAN connection</friendlyName><manufacturer>stubs</manufacturer><modelName>UPnpGateway</modelName><UDN>" + Udn + "-2</UDN>" +
+            "<serviceList><service><serviceType>" + ServiceType + "</serviceType><serviceId>urn:upnp-org:serviceId:WANIPConn1</serviceId>" +
+            "<SCPDURL>/WANIPCn.xml</SCPDURL><controlURL>/ctl/IPConn</controlURL><eventSubURL>/evt/IPConn</eventSubURL></service></serviceList>" +
+            "</device></deviceList></device></deviceList></device></root>";
 
         private void Serve()
         {
@@ -51,6 +103,16 @@ namespace GarriTor.Stubs.UPnP
                 catch (Exception)
                 {
                     return;
+                }
+                if (context.Request.HttpMethod == "GET")
+                {
+                    bool found = context.Request.Url.AbsolutePath == DescriptionUri.AbsolutePath;
+                    var description = Encoding.UTF8.GetBytes(found ? Description : "");
+                    context.Response.StatusCode = found ? 200 : 404;
+                    context.Response.ContentType = "text/xml; charset=\"utf-8\"";
+                    context.Response.OutputStream.Write(description, 0, description.Length);
+                    context.Response.Close();
+                    continue;
                 }
                 string action = (context.Request.Headers["SOAPACTION"] ?? "").Trim('"');
                 action = action.Substring(action.IndexOf('#') + 1);
@@ -96,7 +158,9 @@ namespace GarriTor.Stubs.UPnP
         public void Dispose()
         {
             listener.Close();
+            ssdp.Close();
             thread.Join(2000);
+            ssdpThread.Join(2000);
         }
     }
 }

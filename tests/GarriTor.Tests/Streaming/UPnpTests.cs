@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using GarriTor.Network;
@@ -9,12 +10,17 @@ namespace GarriTor.Tests.Streaming
     public class UPnpTests
     {
         [Fact]
-        public void MapsAndUnmapsAPortOnTheGateway()
+        public void DiscoversTheGatewayThenMapsAndUnmapsAPort()
         {
             using (var gateway = new UPnpGateway())
             {
-                var portMap = new UPnpPortMap();
-                var endpoint = new UPnpServiceEndpoint { Uri = gateway.ControlUri };
+                var portMap = new UPnpPortMap { DiscoveryEndPoint = gateway.SsdpEndPoint };
+                // The gateway stand-in runs on this machine, which the default list leaves out.
+                portMap.ServiceHostExclusionList.Clear();
+
+                Assert.Equal(gateway.DescriptionUri, portMap.GetServiceLocations().Single().Location);
+                var endpoint = portMap.GetServiceEndpoints().Single();
+                Assert.Equal(gateway.ControlUri, endpoint.Uri);
                 var op = new UPnpMappingOperation { ServiceEndpoint = endpoint, ExternalPort = 45000, InternalAddress = IPAddress.Parse("192.0.2.10"), InternalPort = 5000, Protocol = ProtocolType.Tcp };
 
                 Assert.Equal("127.0.0.1", portMap.GetExternalAddress(endpoint));

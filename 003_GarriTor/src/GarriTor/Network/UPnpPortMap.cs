@@ -40,6 +40,12 @@ namespace GarriTor.Network
 		public string DiscoveryMessage { get; set; }
 
 		/// <summary>
+		/// Gets or sets the endpoint the discovery message is sent to.
+		/// </summary>
+		/// <value>The discovery endpoint; the broadcast address, port 1900, by default.</value>
+		public IPEndPoint DiscoveryEndPoint { get; set; }
+
+		/// <summary>
 		/// Gets or sets the discovery device filter.
 		/// </summary>
 		/// <value>The discovery device filter.</value>
@@ -56,6 +62,7 @@ namespace GarriTor.Network
 			// initialize the default settings
 			DiscoveryMessage = "M-SEARCH * HTTP/1.1\r\nHOST: 239.255.255.250:1900\r\nST:upnp:rootdevice\r\nMAN:\"ssdp:discover\"\r\nMX:3\r\n\r\n";
 			DiscoveryDeviceFilter = "upnp:rootdevice";
+			DiscoveryEndPoint = new IPEndPoint(IPAddress.Broadcast, 1900);
 
 			// automatically add the current computer IP address to the exclusion list
 			foreach (IPAddress ip in Dns.GetHostAddresses(Dns.GetHostName()))
@@ -123,7 +130,7 @@ namespace GarriTor.Network
 			{
 				// send a ssdp broadcast
 				udpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-				udpSocket.SendTo(Encoding.ASCII.GetBytes(DiscoveryMessage), new IPEndPoint(IPAddress.Broadcast, 1900));
+				udpSocket.SendTo(Encoding.ASCII.GetBytes(DiscoveryMessage), DiscoveryEndPoint);
 
 				int readBytes;
 				byte[] buffer = new byte[4132];
@@ -157,7 +164,7 @@ namespace GarriTor.Network
 					// response.
 					if (response.ToLowerInvariant().Contains(DiscoveryDeviceFilter) || string.IsNullOrEmpty(DiscoveryDeviceFilter))
 					{
-						Match m = Regex.Match(response, @"^Location:[ ]+(?<Location>.*)[\r]{0,1}$", RegexOptions.IgnoreCase);
+						Match m = Regex.Match(response, @"^Location:[ ]+(?<Host>[a-z]+://[^/\r]+)(?<Location>[^\r]*)[\r]{0,1}$", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 						string el = m.Success ? ParseServiceEndpointResponse(m.Groups["Host"].Value, m.Groups["Location"].Value) : null;
 						// Keyed by the control URL, so a router that answers the broadcast several
 						// times is listed once.
@@ -196,7 +203,7 @@ namespace GarriTor.Network
 			{
 				// send a ssdp broadcast
 				udpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, 1);
-				udpSocket.SendTo(Encoding.ASCII.GetBytes(DiscoveryMessage), new IPEndPoint(IPAddress.Broadcast, 1900));
+				udpSocket.SendTo(Encoding.ASCII.GetBytes(DiscoveryMessage), DiscoveryEndPoint);
 
 				int readBytes;
 				byte[] buffer = new byte[4132];
@@ -223,10 +230,10 @@ namespace GarriTor.Network
 				{
 					if (response.ToLowerInvariant().Contains(DiscoveryDeviceFilter) || string.IsNullOrEmpty(DiscoveryDeviceFilter))
 					{
-						Match m = Regex.Match(response, @"^Location:[ ]+(?<Location>.*)[\r]{0,1}$", RegexOptions.IgnoreCase);
+						Match m = Regex.Match(response, @"^Location:[ ]+(?<Host>[a-z]+://[^/\r]+)(?<Location>[^\r]*)[\r]{0,1}$", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 						if (m.Success)
 						{
-							retval.Add(new UPnpServiceLocation(response, new Uri(m.ToString())));
+							retval.Add(new UPnpServiceLocation(response, new Uri(m.Groups["Host"].Value + m.Groups["Location"].Value)));
 						}
 					}
 				}
@@ -351,7 +358,7 @@ namespace GarriTor.Network
 				xdd.Load(response.GetResponseStream());
 
 				XmlNamespaceManager nsMgr = new XmlNamespaceManager(xdd.NameTable);
-				nsMgr.AddNamespace("tns", "urn:schemas-upnp-org:service:WANIPConnection:1");
+				nsMgr.AddNamespace("tns", "urn:schemas-upnp-org:device-1-0");
 
 				// make sure that this device is actually the service it claims to be
 				if (!xdd.SelectSingleNode("//tns:serviceType/text()", nsMgr).Value.Contains("WANIPConnection"))
