@@ -217,9 +217,9 @@ namespace GarriTor.Container
             }
             else
             {
-                // In fragmented mode, all tracks read from the fragment pair that rootBox
-                // currently holds. A null pair returns null without changing the track status.
-                var fragment = rootBox.GetCurrentFragmentPair();
+                // In fragmented mode, each track reads from the oldest fragment pair that still holds
+                // samples of it. A null pair returns null without changing the track status.
+                var fragment = rootBox.GetCurrentFragmentPair(track);
                 if (null == fragment)
                 {
                     return null;

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace GarriTor.Container.MP4
 {
     /// <summary>
@@ -6,9 +8,9 @@ namespace GarriTor.Container.MP4
     public class FragmentConfig
     {
         /// <summary>
-        /// CurrentFragment is the moof/mdat pair still being filled.
+        /// Fragments holds the loaded moof/mdat pairs, oldest first, while a track has samples left in them.
         /// </summary>
-        public FragmentPair CurrentFragment;
+        public readonly List<FragmentPair> Fragments = new List<FragmentPair>();
         public MovieFragmentBox InitialFragmentBox;
     }
 

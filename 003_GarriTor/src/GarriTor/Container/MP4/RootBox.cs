@@ -87,18 +87,21 @@ namespace GarriTor.Container.MP4
                     // lazily rather than parsed whole.
                     mdatBoxHeader.BoxType = BoxType.fmda;
                     var box2 = Utility.CreateBox(BoxHeaderUtility.GetBoxObjectType(mdatBoxHeader), mdatBoxHeader);
-                    fragmentConfig.CurrentFragment = new FragmentPair {Moof = box as MovieFragmentBox, Mdat = box2 as FragmentedMediaDataBox};
+                    fragmentConfig.Fragments.Add(new FragmentPair {Moof = box as MovieFragmentBox, Mdat = box2 as FragmentedMediaDataBox});
                     return true;
                 }
                 Children.Add(box);
                 box.Parse();
             }
+            // The last box can also end the stream by being skipped, so the tracks are built here too.
+            RetrieveTrackBoxes();
             return true;
         }
 
         /// <summary>
-        /// Builds one track per track box, keyed by the id from its track header. It does nothing
-        /// if there is no movie box.
+        /// Builds one track per track box at any depth of the movie box (a compressed movie holds
+        /// them inside cmov/cmvd), keyed by the id from its track header. It does nothing if there
+        /// is no movie box.
         /// </summary>
         private void RetrieveTrackBoxes()
         {
@@ -108,7 +111,7 @@ namespace GarriTor.Container.MP4
             moov.FindChildrenFullSubClassed<SampleEntry>();
             if (moov == null)
                 return;
-            var tracksBoxes = moov.FindChildren<TrackBox>();
+            var tracksBoxes = moov.FindChildrenFull<TrackBox>();
             var i = 0;
 
             foreach (var t in tracksBoxes)
@@ -149,77 +152,67 @@ namespace GarriTor.Container.MP4
         }
 
         /// <summary>
-        /// Returns the current fragment while any of its runs has unread samples. Otherwise it
-        /// reads the next fragment, skipping segment type and index boxes in front of it. It
-        /// returns a pair marked Eos at end of stream, and null both when a new fragment has been
-        /// loaded and when the media data is missing; callers must call again to get a loaded
-        /// fragment.
+        /// Returns the oldest loaded fragment in which the track's run has unread samples. While
+        /// none has, it reads the next fragment, skipping segment type and index boxes in front of
+        /// it. Fragments stay loaded until no track has samples left in them. It returns a pair
+        /// marked Eos at end of stream, and null when the media data is missing.
         /// </summary>
-        public FragmentPair GetCurrentFragmentPair()
+        public FragmentPair GetCurrentFragmentPair(int track)
         {
-            if (fragmentConfig.CurrentFragment != null)
+            fragmentConfig.Fragments.RemoveAll(f => !HasUnreadSamples(f, null));
+            FragmentPair pair;
+            while ((pair = fragmentConfig.Fragments.Find(f => HasUnreadSamples(f, track))) == null)
             {
-                var trafs = fragmentConfig.CurrentFragment.Moof.FindChildren<TrackFragmentBox>();
-                var foundSomething = false;
-                foreach (var traf in trafs)
+                Box boxHeader = new Box(streamReader);
+
+                // Segment type and index boxes can come in any order and repeat, so the loop runs
+                // until some other box appears.
+                while (boxHeader.BoxType == BoxType.styp || boxHeader.BoxType == BoxType.sidx)
                 {
-                    var trun = traf.FindChild<TrackFragmentRunBox>();
-                    if (trun.CurrentSample < trun.SampleCount)
+                    if (boxHeader.BoxType == BoxType.styp)
                     {
-                        foundSomething = true;
-                        break;
+                        var box = Utility.CreateBox(BoxHeaderUtility.GetBoxObjectType(boxHeader), boxHeader);
+                        box.Parse();
+                        boxHeader = new Box(streamReader);
+                    }
+                    if (boxHeader.BoxType == BoxType.sidx)
+                    {
+                        var box = Utility.CreateBox(BoxHeaderUtility.GetBoxObjectType(boxHeader), boxHeader);
+                        box.Parse();
+                        boxHeader = new Box(streamReader);
                     }
                 }
-                if (foundSomething)
-                {
-                    return fragmentConfig.CurrentFragment;
-                }
-            }
-            Box boxHeader = new Box(streamReader);
 
-            // Segment type and index boxes can come in any order and repeat, so the loop runs
-            // until some other box appears.
-            while (boxHeader.BoxType == BoxType.styp || boxHeader.BoxType == BoxType.sidx)
-            {
-                if (boxHeader.BoxType == BoxType.styp)
-                {
-                    var box = Utility.CreateBox(BoxHeaderUtility.GetBoxObjectType(boxHeader), boxHeader);
-                    box.Parse();
-                    boxHeader = new Box(streamReader);
-                }
-                if (boxHeader.BoxType == BoxType.sidx)
-                {
-                    var box = Utility.CreateBox(BoxHeaderUtility.GetBoxObjectType(boxHeader), boxHeader);
-                    box.Parse();
-                    boxHeader = new Box(streamReader);
-                }
-            }
+                boxHeader.Parent = this;
 
-            boxHeader.Parent = this;
+                if (streamReader.EOS)
+                {
+                    return new FragmentPair {Eos = true};
+                }
+                var mbox = Utility.CreateBox(BoxHeaderUtility.GetBoxObjectType(boxHeader), boxHeader);
+                mbox.Parse();
+                var mdatBoxHeader = new Box(streamReader);
+                if (mdatBoxHeader.BoxType != BoxType.mdat)
+                {
+                    Trace.WriteLine("Whoa, something went wrong, wrong mdat");
+                    return null;
+                }
+                mdatBoxHeader.BoxType = BoxType.fmda;
+                var box2 = Utility.CreateBox(BoxHeaderUtility.GetBoxObjectType(mdatBoxHeader), mdatBoxHeader);
+                fragmentConfig.Fragments.Add(new FragmentPair
+                {
+                    Moof = mbox as MovieFragmentBox,
+                    Mdat = box2 as FragmentedMediaDataBox
+                });
+            }
+            return pair;
+        }
 
-            if (streamReader.EOS)
-            {
-                return new FragmentPair {Eos = true};
-            }
-            var mbox = Utility.CreateBox(BoxHeaderUtility.GetBoxObjectType(boxHeader), boxHeader);
-            mbox.Parse();
-            var mdatBoxHeader = new Box(streamReader);
-            if (mdatBoxHeader.BoxType != BoxType.mdat)
-            {
-                Trace.WriteLine("Whoa, something went wrong, wrong mdat");
-                // Clearing the current fragment makes the next call read a fresh header instead of
-                // reusing a broken pair.
-                fragmentConfig.CurrentFragment = null;
-                return null;
-            }
-            mdatBoxHeader.BoxType = BoxType.fmda;
-            var box2 = Utility.CreateBox(BoxHeaderUtility.GetBoxObjectType(mdatBoxHeader), mdatBoxHeader);
-            fragmentConfig.CurrentFragment = new FragmentPair
-            {
-                Moof = mbox as MovieFragmentBox,
-                Mdat = box2 as FragmentedMediaDataBox
-            };
-            return null;
+        /// <summary>True when a run of the track (of any track when null) has unread samples.</summary>
+        private static bool HasUnreadSamples(FragmentPair pair, int? track)
+        {
+            return pair.Moof.FindChildren<TrackFragmentBox>().Any(traf => (track == null || traf.FindChild<TrackFragmentHeaderBox>()?.TrackID == track)
+                && traf.FindChild<TrackFragmentRunBox>()?.CurrentSample < traf.FindChild<TrackFragmentRunBox>()?.SampleCount);
         }
 
         /// <summary>
@@ -331,9 +324,8 @@ namespace GarriTor.Container.MP4
                     if (track.TrackInfo.MediaContentType == MediaContentType.Video)
                     {
                         var vt = track.TrackInfo.Media.As<VideoTrackDescriptor>();
-                        // This simplifies to 1000 for any non-zero frame rate, so every video
-                        // track gets a default duration of 1000.
-                        trex.DefaultSampleDuration = (uint) (1.0/vt.Framerate*(vt.Framerate*1000));
+                        // One frame at the track's media time scale.
+                        trex.DefaultSampleDuration = (uint) (track.Track.FindChildFull<MediaHeaderBox>().TimeScale/vt.Framerate);
                     }
                     //supporting AAC-LC only: AudioSpecificConfig inside "esds"
                     if (track.TrackInfo.MediaContentType == MediaContentType.Audio && track.TrackInfo.Codec == Codec.Aac)
