@@ -34,6 +34,10 @@ namespace GarriTor.Container.MP4
             // Defaults of 2 channels and 16-bit samples, overwritten by the reads that follow.
             this.ChannelCount = 2;
             this.SampleSize = 0x10;
+            if (this.Parent is DecompressionParamBox)
+            {
+                return;
+            }
             this.QtVersion = this.streamReader.ReadUShort();
             this.QtRevision = this.streamReader.ReadUShort();
             uint num = this.streamReader.ReadUnsignedInt32();

@@ -1,8 +1,8 @@
 namespace GarriTor.Container.MP4
 {
     /// <summary>
-    /// Reads a colour parameter box; the three indices are filled only when the type is "nclc", and
-    /// otherwise stay zero.
+    /// Reads a colour parameter box; the three indices are filled when the type is "nclc" or
+    /// "nclx", and otherwise stay zero.
     /// </summary>
     public class ColorParameterBox : Box
     {
@@ -16,7 +16,7 @@ namespace GarriTor.Container.MP4
         {
             ColorParameterType = "NONE";
             ColorParameterType = streamReader.ReadZeroTerminatedUTF8Safe(4);
-            if (ColorParameterType == "nclc")
+            if (ColorParameterType == "nclc" || ColorParameterType == "nclx")
             {
                 // Field order on disk is primaries, transfer function, matrix, which differs from
                 // the declaration order above.
@@ -24,6 +24,8 @@ namespace GarriTor.Container.MP4
                 TransferFunctionIndex = streamReader.ReadUShort();
                 MatrixIndex = streamReader.ReadUShort();
             }
+            // The rest (the full-range byte of nclx, or an ICC profile) is passed over.
+            Skip();
         }
     }
 }

@@ -23,6 +23,13 @@ namespace GarriTor.Container.MP4
         {
             DataReferenceIndex = 1;
             reserved = new byte[6];
+            // Inside a QuickTime 'wave' box the format atom (such as a 12-byte 'mp4a') is no
+            // sample entry; its body is passed over.
+            if (Parent is DecompressionParamBox)
+            {
+                Skip();
+                return;
+            }
             // The read replaces the default array; its length only sets how many bytes are taken.
             reserved = streamReader.ReadByteBuffer(reserved.Length);
             DataReferenceIndex = streamReader.ReadUShort();

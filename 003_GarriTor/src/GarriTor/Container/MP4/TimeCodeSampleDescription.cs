@@ -18,14 +18,17 @@ namespace GarriTor.Container.MP4
         public TimeCodeSampleDescription(Box box)
             : base(box)
         {
-            // Layout after the header: two reserved ints, time scale, frame duration, one
-            // frames-per-second byte, then three bytes that are read and skipped.
+            // Layout after the header (26 bytes): six reserved bytes and the data reference index,
+            // a reserved int, flags, time scale, frame duration, one number-of-frames byte, then
+            // one reserved byte.
             streamReader.ReadInt32();// reserved
+            streamReader.ReadInt32();// reserved, data reference index
             streamReader.ReadInt32();// reserved
+            streamReader.ReadInt32();// flags
             TimeScale = streamReader.ReadInt32();
             FrameDuration = streamReader.ReadInt32();
             FramesPerSecond = streamReader.ReadByte();
-            streamReader.ReadUnsignedInt24();
+            streamReader.ReadByte();// reserved
         }
 
         /// <summary>
