@@ -106,9 +106,9 @@ namespace GarriTor.Container.MP4 {
 					result.SamplesPerChunk = 1;
 					result.SampleDescriptionIndex = SampleToChunkEntries[0].SampleDescriptionIndex;
 				} else {
-					result.Chunk = 0;
-					result.SampleOffset = (uint)SampleNumber;
-					result.SamplesPerChunk = 1;
+					result.Chunk = SampleNumber / SampleToChunkEntries[0].SamplesPerChunk;
+					result.SampleOffset = (uint)(SampleNumber % SampleToChunkEntries[0].SamplesPerChunk);
+					result.SamplesPerChunk = SampleToChunkEntries[0].SamplesPerChunk;
 					result.SampleDescriptionIndex = SampleToChunkEntries[0].SampleDescriptionIndex;
 				}
 				return result;
