@@ -13,7 +13,7 @@ namespace GarriTor.Container.MP4
 
         public override bool Parse()
         {
-            // Consumes the rest of the 16-byte entry; these bytes are appended as payload.
+            // Consumes the rest of the 16-byte entry; a no-op adds nothing to the payload.
             Pad = reader.ReadByteBuffer(15);
             return true;
         }
@@ -22,7 +22,7 @@ namespace GarriTor.Container.MP4
 
         public override OffsetBuffer<byte> ConstructPayload(Mp4Track referenceTrack, OffsetBuffer<byte> payloadBuffer)
         {
-            return payloadBuffer.Append(Pad);
+            return payloadBuffer;
         }
 
     }
