@@ -183,8 +183,10 @@ namespace GarriTor.Container.MP4
                    .Include(TrackRunFlag.SampleCompositionTimeOffsetPresent);
             }
 
+            // Version 1 carries signed composition offsets (ISO/IEC 14496-12 8.8.8).
             var trun = new TrackFragmentRunBox(trunFlags)
             {
+                Version = 1,
                 DataOffsetPresent = true,
                 DataOffset = dataOffset
             };
@@ -207,9 +209,9 @@ namespace GarriTor.Container.MP4
                     startTime = sampleStartTime;
                 }
 
-                // Difference between this sample's start and the running decode time, taken as a
-                // magnitude so the uint cast never sees a negative value.
-                var compositionTimeOffset = Math.Abs(sampleStartTime - writerConfiguration.runningConfiguration.RunningDuration);
+                // Difference between this sample's start and the running decode time; negative for
+                // a frame shown before a later-decoded one, stored as its two's complement.
+                var compositionTimeOffset = sampleStartTime - writerConfiguration.runningConfiguration.RunningDuration;
 
                 ds.SampleCompositionTimeOffset = (uint)compositionTimeOffset;
 
