@@ -41,7 +41,7 @@ namespace GarriTor.Container.MP4
         /// Initializes a new instance of the <see cref="AV1ConfigurationBox"/> class.
         /// </summary>
         public AV1ConfigurationBox()
-            : base(BoxType.avcC)
+            : base(BoxType.av1C)
         {
             AV1ConfigurationRecord = new AV1DecoderConfigurationRecord();
         }
@@ -53,8 +53,8 @@ namespace GarriTor.Container.MP4
         {
             get
             {
-                // Reports 4 bytes of content whatever the record holds.
-                long size = 4;
+                // The 4 fixed bytes of the record, then its configuration OBUs.
+                long size = 4 + (AV1ConfigurationRecord.ConfigObUs?.Count ?? 0);
                 return size;
             }
         }
@@ -73,11 +73,19 @@ namespace GarriTor.Container.MP4
         }
 
         /// <summary>
-        /// Writes the header of this box using the configured stream writer.
+        /// Writes the header of this box and the record using the configured stream writer.
         /// </summary>
         protected override void WriteBox()
         {
             base.WriteBox();
+            var r = AV1ConfigurationRecord;
+            streamWriter.WriteByte((byte)((r.Marker ? 0x80 : 0) | r.Version));
+            streamWriter.WriteByte((byte)(r.SeqProfile << 5 | r.SeqLevelIdx0));
+            streamWriter.WriteByte((byte)((r.SeqTier0 ? 0x80 : 0) | (r.HighBitdepth ? 0x40 : 0) | (r.TwelveBit ? 0x20 : 0) | (r.Monochrome ? 0x10 : 0)
+                | (r.ChromaSubsamplingX ? 8 : 0) | (r.ChromaSubsamplingY ? 4 : 0) | r.ChromaSamplePosition));
+            streamWriter.WriteByte((byte)((r.InitialPresentationDelayPresent ? 0x10 : 0) | r.InitialPresentationDelayMinusOne));
+            if (r.ConfigObUs != null)
+                streamWriter.WriteByteBuffer(r.ConfigObUs);
         } 
     }
 }

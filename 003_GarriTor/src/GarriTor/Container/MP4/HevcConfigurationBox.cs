@@ -18,7 +18,7 @@ namespace GarriTor.Container.MP4
         }
 
 
-        public HevcConfigurationBox() : base(BoxType.avcC)
+        public HevcConfigurationBox() : base(BoxType.hvcC)
         {
             HevcConfig = new GarriTor.Decoder.HevcDecoderConfigurationRecord();
         }
