@@ -160,9 +160,9 @@ namespace GarriTor.Adaptive.SmoothStreaming
         /// </summary>
         public bool CommitAdaptiveSamples(TimeSpan originalDuration, List<AdaptiveSample> inputSamples)
         {
-            // Converts to time-scale ticks with truncation, e.g. 2.0 s at a time scale of
-            // 10,000,000 adds 20,000,000; fractional ticks are dropped on each call.
-            this.CurrentFragmentDuration += (ulong) (originalDuration.TotalSeconds*Configuration.TimeScale);
+            // Converts to time-scale ticks rounded to the nearest, e.g. 2.0 s at a time scale of
+            // 10,000,000 adds 20,000,000.
+            this.CurrentFragmentDuration += (ulong) (originalDuration.TotalSeconds*Configuration.TimeScale + 0.5);
             foreach (AdaptiveSample sample in inputSamples)
             {
                 // Samples are routed by track id to the adaptation created in Set; a sample whose

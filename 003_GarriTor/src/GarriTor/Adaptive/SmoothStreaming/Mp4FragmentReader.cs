@@ -86,8 +86,9 @@ namespace GarriTor.Adaptive.SmoothStreaming
                     baseTimeOffset + ( endTime / scale ).SecondsToTimeSpanAccurate() );
                 // A depends-on value of 2 marks a sample that needs no other sample, so it is
                 // flagged as a key frame. The dependency box must have at least as many entries as
-                // the run.
-                if(( dependencyBox != null ) && ( dependencyBox.SampleDependencyEntries[ sampleIndex ].SampleDependsOn == 2 ))
+                // the run; without one, the run's sample flags tell non-difference samples.
+                if(( dependencyBox != null ) ? ( dependencyBox.SampleDependencyEntries[ sampleIndex ].SampleDependsOn == 2 )
+                    : ( entry.SampleFlags != null ) && !entry.SampleFlags.SampleIsDifferenceSample)
                 {
                     item.IsKeyFrame = true;
                 }
