@@ -329,9 +329,8 @@ namespace GarriTor.Container.MP4
                 var framerate = ((VideoTrackDescriptor)TrackInfo.Media).Framerate;
                 if (framerate != 0)
                 {
-                    mediaHeader.TimeScale = (uint)framerate == framerate ? (uint)framerate : (uint)(framerate * 100);
-                    if (mediaHeader.TimeScale < 100)
-                        mediaHeader.TimeScale *= 100;
+                    // The frame rate times 1000, as the DASH media segments and MPD use.
+                    mediaHeader.TimeScale = (uint)(framerate * 1000);
                 }
                 else
                 {

@@ -33,6 +33,14 @@ namespace GarriTor.Protocols.Adaptive.Dash
         [EditorBrowsable(EditorBrowsableState.Never)]
         private readonly DashIsoWriterConfigurationBase configuration;
 
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        private string manifestName;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        private TimeSpan writtenDuration;
+
         /// <summary>
         /// Initializes a new instance of the <see cref="DashIsoWriter"/> class for a static presentation.
         /// </summary>
@@ -71,6 +79,17 @@ namespace GarriTor.Protocols.Adaptive.Dash
             foreach (var oneTrack in this.tracks)
             {
                 oneTrack.FinalizePresentation();
+            }
+
+            // Init wrote a static MPD before any sample, so it is written again with the length
+            // of what was written, unless the configuration names one.
+            if (this.configuration is DashStaticWriterConfiguration && this.manifestName != null)
+            {
+                if (this.configuration.PresentationDuration == TimeSpan.Zero)
+                {
+                    this.configuration.PresentationDuration = this.writtenDuration;
+                }
+                this.presentationWriter.WriteTo(this.manifestName);
             }
         }
 
@@ -141,7 +160,8 @@ namespace GarriTor.Protocols.Adaptive.Dash
         public bool Init(string filename)
         {
             // The stream is opened with FileMode.Create, so an existing file of that name is
-            // truncated. Init(Stream) closes it.
+            // truncated. Init(Stream) closes it; Dispose writes a static MPD again under the name.
+            this.manifestName = filename;
             var stream = new FileStream(Path.Combine(this.Configuration.BasePath, filename), FileMode.Create, FileAccess.ReadWrite, FileShare.Read);
             
             return this.Init(stream);
@@ -234,6 +254,8 @@ namespace GarriTor.Protocols.Adaptive.Dash
         /// <param name="e">The <see cref="DashSegmentAfterFlushEventArgs"/> instance containing the event data.</param>
         private void OnAfterFlush(object s, DashSegmentAfterFlushEventArgs e)
         {
+            var end = e.SegmentInformation.StartTime + e.SegmentInformation.Duration;
+            this.writtenDuration = end > this.writtenDuration ? end : this.writtenDuration;
             this.AfterSegmentFlush?.Invoke(this, e);
         }
         #endregion
