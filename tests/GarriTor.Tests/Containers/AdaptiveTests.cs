@@ -75,6 +75,8 @@ namespace GarriTor.Tests.Containers
 
             var fragments = Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Where(f => f.Contains("Fragments")).OrderBy(f => f.Length).ThenBy(f => f).ToList();
             Assert.Equal(2, fragments.Count);
+            // The second chunk starts after five whole 100 ms samples.
+            Assert.EndsWith("=5000000)", fragments[1]);
             using (var file = File.OpenRead(fragments[0]))
             {
                 var reader = new Mp4FragmentReader();
@@ -139,6 +141,16 @@ namespace GarriTor.Tests.Containers
             Assert.Equal("Segment1_$Number$.mp4", (string)template.Attribute("media"));
             Assert.Equal("1.mp4", (string)template.Attribute("initialization"));
             Assert.Equal(dynamic ? "PT2S" : null, (string)mpd.Root.Attribute("minimumUpdatePeriod"));
+            if (!dynamic)
+                Assert.Equal("PT1S", (string)mpd.Root.Attribute("mediaPresentationDuration"));
+
+            // The init segment's default sample duration is one frame at its time scale.
+            using (var stream = File.OpenRead(Path.Combine(folder, "1.mp4")))
+            {
+                var init = new Container.MP4.RootBox(stream);
+                init.Parse();
+                Assert.Equal(init.FindChildFull<Container.MP4.MediaHeaderBox>().TimeScale / 10, init.FindChildFull<Container.MP4.TrackExtendsBox>().DefaultSampleDuration);
+            }
 
             // The init segment followed by the media segments is one fragmented MP4 file.
             var whole = new MemoryStream();
@@ -152,7 +164,9 @@ namespace GarriTor.Tests.Containers
             {
                 Assert.True(reader.Init(whole));
                 Assert.True(reader.IsFragmented);
-                Assert.Equal(units.Count, Media.ReadAll(reader, reader.Tracks.Single()).Count);
+                var frames = Media.ReadAll(reader, reader.Tracks.Single());
+                Assert.Equal(units.Count, frames.Count);
+                Assert.Equal(TimeSpan.FromMilliseconds(900), frames[9].StartTime);
             }
         }
     }
