@@ -599,6 +599,11 @@ namespace GarriTor.Container
 
         private TrackStatus GetTrackStatus(int track)
         {
+            // Tags already queued for the track are still to be read, wherever the stream is.
+            if (trackList[track].Count != 0)
+            {
+                return TrackStatus.Ok;
+            }
             // A non-seekable web stream has no Length. Its status is the one set when a tag header
             // read came up short.
             if (!inputFileStream.CanSeek)

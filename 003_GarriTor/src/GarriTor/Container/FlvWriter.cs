@@ -136,8 +136,8 @@ namespace GarriTor.Container
                     // either is missing, the method returns false and nothing is written for this
                     // packet.
                     if (avcPacketType == 0) {
-                        byte[] sps = FindH264NalUnit(mediaPack.Buffer.Array, 0, 7);
-                        byte[] pps = FindH264NalUnit(mediaPack.Buffer.Array, 0, 8);
+                        byte[] sps = FindH264NalUnit(mediaPack.Buffer.Array, 0, 7, out _);
+                        byte[] pps = FindH264NalUnit(mediaPack.Buffer.Array, 0, 8, out _);
 
                         if (sps != null && pps != null) {
                             WriteAvcDecoderConfigurationData(tagBuffer, ref tagIndex, sps, pps);
@@ -150,11 +150,11 @@ namespace GarriTor.Container
                         while (offset < mediaPack.Buffer.Count) {
                             // Unit type 0 matches any NAL unit with a nonzero type. Each unit is
                             // written with a length prefix instead of its start code.
-                            byte[] nal = FindH264NalUnit(mediaPack.Buffer.Array, offset, 0);
+                            // The search goes on from the end of the unit just found.
+                            byte[] nal = FindH264NalUnit(mediaPack.Buffer.Array, offset, 0, out offset);
                             if (nal == null) break;
                             FlvHelper.Write(tagBuffer, ref tagIndex, nal.Length);
                             FlvHelper.Write(tagBuffer, ref tagIndex, nal);
-                            offset += nal.Length;
                         }
                     }
                     // Back-patches the data size at offset 1 (tagOffset0) with the body length,
@@ -197,7 +197,7 @@ namespace GarriTor.Container
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private byte[] FindH264NalUnit(byte[] buffer, int index, byte unitType) {
+        private byte[] FindH264NalUnit(byte[] buffer, int index, byte unitType, out int end) {
             for (int i = index; i < buffer.Length - 3; i++) {
                 if (buffer[i] == 0 &&
                     buffer[i + 1] == 0 &&
@@ -215,11 +215,13 @@ namespace GarriTor.Container
                             }
                         }
 
+                        end = buffer.Length;
                         if (found) {
-                            // Stops one byte before the next start code, so the zero of a
-                            // four-byte 00 00 00 01 code is dropped. Without a following start
-                            // code, the unit runs to the end of the array.
-                            j--;
+                            // Stops before the next start code, and before the leading zero of a
+                            // four-byte 00 00 00 01 code. Without a following start code, the
+                            // unit runs to the end of the array.
+                            if (buffer[j - 1] == 0) j--;
+                            end = j;
                             var rv = new byte[j - i - 3];
                             Array.Copy(buffer, i + 3, rv, 0, j - i - 3);
                             return (rv);
@@ -232,6 +234,7 @@ namespace GarriTor.Container
                     }
                 }
             }
+            end = buffer.Length;
             return (null);
         }
 
@@ -263,7 +266,7 @@ namespace GarriTor.Container
                     if (mediaPack.PackageType == PackageType.Config) aacPacketType = 0;
                     FlvHelper.Write(tagBuffer, ref tagIndex, aacPacketType);
 
-                    FlvHelper.Write(tagBuffer, ref tagIndex, mediaPack.Buffer.Count);
+                    FlvHelper.Write(tagBuffer, ref tagIndex, mediaPack.Buffer.ExtractArray());
 
                     FlvHelper.Write24(tagBuffer, ref tagOffset0, (int)(tagIndex - tagOffset1));
 
@@ -273,13 +276,13 @@ namespace GarriTor.Container
                     break;
 
                 case Codec.Mp3:
-                    FlvHelper.Write(tagBuffer, ref tagIndex, mediaPack.Buffer.Count);
+                    FlvHelper.Write(tagBuffer, ref tagIndex, mediaPack.Buffer.ExtractArray());
                     FlvHelper.Write24(tagBuffer, ref tagOffset0, (int)(tagIndex - tagOffset1));
                     WriteStream(tagBuffer, 0, tagIndex);
                     break;
 
                 default:
-                    FlvHelper.Write(tagBuffer, ref tagIndex, mediaPack.Buffer.Count);
+                    FlvHelper.Write(tagBuffer, ref tagIndex, mediaPack.Buffer.ExtractArray());
                     FlvHelper.Write24(tagBuffer, ref tagOffset0, (int)(tagIndex - tagOffset1));
                     WriteStream(tagBuffer, 0, tagIndex);
                     break;

@@ -325,6 +325,8 @@ namespace GarriTor.Container.FLV
             this.queue.Enqueue(tag);
         }
 
+        public int Count => this.queue.Count;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FlvTag Dequeue()
         {
