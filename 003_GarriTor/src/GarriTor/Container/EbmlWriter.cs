@@ -347,14 +347,13 @@ namespace GarriTor.Container
 		}
 
 		/// <summary>
-		/// Xiph lacing: each 255 is written as an FF byte and the remainder as a final byte. For
-		/// example, 300 gives FF 2D. Exactly 255 gives a single FF, because the loop only runs
-		/// above 255.
+		/// Xiph lacing: each 255 is written as an FF byte and the remainder as a final byte below
+		/// FF. For example, 300 gives FF 2D, and exactly 255 gives FF 00.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void WriteXiphInt(long data)
 		{
-			while (data > (long)byte.MaxValue)
+			while (data >= (long)byte.MaxValue)
 			{
 				this.WriteByte(byte.MaxValue);
 				data -= (long)byte.MaxValue;

@@ -232,14 +232,13 @@ namespace GarriTor.Container
         }
 
         /// <summary>
-        /// Live streams were already committed in Init, so nothing is written here and the result
-        /// is false.
+        /// Live streams were already committed in Init, so only their open cluster is written here.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal bool Commit(EbmlWriter writer)
         {
             if (this.configuration.LiveStream)
-                return false;
+                return this.currentSegment.WriteOpenCluster(writer);
             return this.currentSegment.Commit(writer);
         }
 

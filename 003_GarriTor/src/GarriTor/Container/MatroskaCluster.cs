@@ -6,8 +6,7 @@ using GarriTor.Container.Elements;
 namespace GarriTor.Container
 {
     /// <summary>
-    /// Collects the blocks of one cluster. Every cluster starts with its Timecode child, so that
-    /// child counts toward IsFull.
+    /// Collects the blocks of one cluster. Every cluster starts with its Timecode child.
     /// </summary>
     internal class MatroskaCluster
     {
@@ -62,12 +61,12 @@ namespace GarriTor.Container
         }
 
         /// <summary>
-        /// Counts all children, including the Timecode element. So a cluster holds one block fewer
-        /// than the configured limit.
+        /// Counts the children other than the Timecode element, so a cluster holds the configured
+        /// number of blocks.
         /// </summary>
         public bool IsFull => !configuration.UseBlockGroups
-            ? ThisClusterElement.Children.Count >= configuration.SimpleBlocksPerCluster
-            : ThisClusterElement.Children.Count >= configuration.BlockGroupsPerCluster;
+            ? ThisClusterElement.Children.Count - 1 >= configuration.SimpleBlocksPerCluster
+            : ThisClusterElement.Children.Count - 1 >= configuration.BlockGroupsPerCluster;
 
         /// <summary>
         /// Returns the open block group, or starts a new one once it holds BlocksPerBlockGroup

@@ -90,7 +90,7 @@ namespace GarriTor.Container
                 previousFrame = previousFrameDict[track.TrackNumber];
                 if (frame == null)
                 {
-                    previousFrameDict.Clear();
+                    previousFrameDict.Remove(track.TrackNumber);
                     return previousFrame;
                 }
                 previousFrame.EndTime = frame.StartTime;

@@ -311,6 +311,15 @@ namespace GarriTor.Container
         }
 
         /// <summary>
+        /// Writes the cluster still open in live mode, where clusters are written as they fill.
+        /// </summary>
+        internal bool WriteOpenCluster(EbmlWriter writer)
+        {
+            currentCluster?.ThisClusterElement.WriteElement(writer);
+            return currentCluster != null;
+        }
+
+        /// <summary>
         /// Finalizes Duration for files, attaches cues, and writes the whole segment tree. In live
         /// mode the clusters were never attached, so only the header and cues are written.
         /// </summary>

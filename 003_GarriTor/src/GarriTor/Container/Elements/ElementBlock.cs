@@ -173,6 +173,10 @@ namespace GarriTor.Container.Elements
 
 			Boolean first = false;
 
+			// A single frame is written without lacing.
+			if (DelacedElementBlocks.Count == 1)
+				return LacingType.NoLacing;
+
 			foreach(var delacedElementBlock in DelacedElementBlocks)
 			{
 				if(!first)
@@ -204,6 +208,9 @@ namespace GarriTor.Container.Elements
 			Flags |= (byte)(((int)LacingType & 3) << 1);
 			Flags |= (byte)(InvisibleFrame ? 8 : 0);
 			writer.WriteFixedInt(Flags, 1);
+
+			if (LacingType == LacingType.NoLacing)
+				writer.WriteBytes(DelacedElementBlocks[0].Data);
 
 			if(LacingType == LacingType.FixedSizeLacing)
 			{

@@ -21,6 +21,9 @@ namespace GarriTor.Container.Elements
 
 			KeyFrame = (Flags & 128) == 128;
 			DiscardableFrame = (Flags & 1) == 1;
+			// The frames of a laced simple block are simple blocks with the block's flags.
+			DelacedElementBlocks = DelacedElementBlocks?.ConvertAll<ElementBlock>(b => new ElementSimpleBlock(Id) { TrackNumber = b.TrackNumber, Timecode = b.Timecode,
+				InvisibleFrame = b.InvisibleFrame, Data = b.Data, KeyFrame = KeyFrame, DiscardableFrame = DiscardableFrame });
 
 			return res;
 		}
