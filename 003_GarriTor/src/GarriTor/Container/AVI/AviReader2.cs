@@ -268,14 +268,14 @@ namespace GarriTor.Container.AVI
                 // 960-byte alignment gives 2 frames, then 2 * DwScale / DwRate seconds.
                 var numFrames = Math.Ceiling((double)indexEntry.DwSize / ((AudioTrackDescriptor)item.TrackInfo.Media).BlockAlignment);
 
-                indexEntry.Duration = TimeSpan.FromSeconds(numFrames * item.RiffStreamList.AviStreamHeader.DwScale / item.RiffStreamList.AviStreamHeader.DwRate);
+                indexEntry.Duration = (numFrames * item.RiffStreamList.AviStreamHeader.DwScale / item.RiffStreamList.AviStreamHeader.DwRate).SecondsToTimeSpanAccurate();
               }
               else
               {
                 // Integer division here drops a partial block, unlike the VBR branch: 1500 / 960
                 // gives 1 block.
-                indexEntry.Duration = TimeSpan.FromSeconds((double)(indexEntry.DwSize / ((AudioTrackDescriptor)item.TrackInfo.Media).BlockAlignment) * item.RiffStreamList.AviStreamHeader.DwScale /
-                                                           item.RiffStreamList.AviStreamHeader.DwRate);
+                indexEntry.Duration = ((double)(indexEntry.DwSize / ((AudioTrackDescriptor)item.TrackInfo.Media).BlockAlignment) * item.RiffStreamList.AviStreamHeader.DwScale /
+                                                           item.RiffStreamList.AviStreamHeader.DwRate).SecondsToTimeSpanAccurate();
               }
             }
             else
@@ -392,12 +392,15 @@ namespace GarriTor.Container.AVI
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void CreateTrackFromStreamList(RiffStreamList streamlist)
     {
+      // Chunk ids number every stream list, so a stream that becomes no track still uses its number.
+      var streamNumber = trackNumberCounter;
       if (streamlist.AviStreamHeader.FccType.Value.ToUpper() == "VIDS")
         CreateVideoTrack(streamlist);
       if (streamlist.AviStreamHeader.FccType.Value.ToUpper() == "AUDS")
         CreateAudioTrack(streamlist);
       if (streamlist.AviStreamHeader.FccType.Value.ToUpper() == "TXTS")
         CreateTextTrack(streamlist);
+      trackNumberCounter = streamNumber + 1;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -419,13 +422,11 @@ namespace GarriTor.Container.AVI
         case (short)WaveFormatChunkTag.tag_aac:
           trackPrefetchInfo.Codec = Codec.Aac;
           break;
-        // Unsupported audio formats create no track and use no track number.
+        // Unsupported audio formats create no track.
         default:
           return;
       }
 
-      // Track numbers are handed out only to streams that become tracks, so they follow creation
-      // order.
       trackPrefetchInfo.TrackNumber = trackNumberCounter++;
 
       var am = (AudioTrackDescriptor)trackPrefetchInfo.Media;

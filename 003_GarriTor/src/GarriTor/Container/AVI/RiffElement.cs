@@ -111,9 +111,8 @@ namespace GarriTor.Container.AVI
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Skip()
         {
-            // Same end calculation as EndOfElement; pad bytes after an odd size are not skipped
-            // here.
-            var num = initialOffset + Size;
+            // Same end calculation as EndOfElement, plus the pad byte that follows an odd size.
+            var num = initialOffset + Size + (Size & 1);
             if (FourCc.Value == "LIST") num -= 4L;
 
             Reader.BaseStream.Position = num;
