@@ -70,9 +70,8 @@ namespace GarriTor.Container
         public void SkipChunk()
         {
             SeekToPayloadStart();
-            // Leaves the stream at the next chunk; a pad byte after an odd-sized chunk is not
-            // skipped.
-            reader.BaseStream.Position += ChunkSize;
+            // Leaves the stream at the next chunk, past the pad byte after an odd-sized chunk.
+            reader.BaseStream.Position += ChunkSize + (ChunkSize & 1);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

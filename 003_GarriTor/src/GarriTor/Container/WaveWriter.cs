@@ -142,8 +142,8 @@ namespace GarriTor.Container
             // The header sizes are patched in place after all the data is written, which requires
             // a seekable stream.
             writer.BaseStream.Position = totalFileSizeOffset;
-            // This field receives the whole stream length, header included.
-            writer.Write((uint) writer.BaseStream.Length);
+            // This field receives the stream length less the 8 bytes of "RIFF" and this size.
+            writer.Write((uint) writer.BaseStream.Length - 8);
             writer.BaseStream.Position = dataChunkSizeOffset;
             writer.Write((uint) totalBytesWritten);
         }
