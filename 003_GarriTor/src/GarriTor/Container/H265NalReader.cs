@@ -252,7 +252,7 @@ namespace GarriTor.Container
             if (settings.VideoParameterSet.TimingInfoPresentFlag)
             {
                 videoDescriptor.Framerate = (double)settings.VideoParameterSet.TimeScale /
-                                                 (2 * settings.VideoParameterSet.NumUnitsInTick);
+                                                 settings.VideoParameterSet.NumUnitsInTick;
             }
             else
             {
