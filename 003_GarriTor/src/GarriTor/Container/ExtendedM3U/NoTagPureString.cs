@@ -16,7 +16,7 @@ namespace GarriTor.Container.ExtendedM3U
         public override void Parse()
         {
             string data = this.Tokenizer.ReadAsStringUntil(UnicodeCategory.Control);
-            this.Uri = new System.Uri(data);
+            this.Uri = new System.Uri(data, System.UriKind.RelativeOrAbsolute);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
