@@ -174,10 +174,10 @@ namespace GarriTor.MotionJpeg
                             if (jpgFrameStart != -1)
                             {
                                 int jpgDataStart = jpgFrameStart + JPEG_EYE_CATCHER.Length;
-                                // The size runs from the marker to the next separator. For
-                                // example, with the marker at 40 and the next separator at 5040,
-                                // the size is 5000.
-                                int mPictureSize = imgStartEnd - jpgFrameStart;
+                                // The size runs from the picture's first byte to the next
+                                // separator. For example, with the marker at 40 and the next
+                                // separator at 5040, the size is 4996.
+                                int mPictureSize = imgStartEnd - jpgDataStart;
                                 // The frame is counted before decoding, so frames that fail to
                                 // decode still add to FramesReceived.
                                 FramesReceived += 1;
