@@ -54,10 +54,15 @@ namespace GarriTor.Container
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MediaBuffer<byte> GetNextFrame(TrackInfo track)
         {
-            // Reads one transport packet per call, which may or may not complete a frame.
-            if (GetTrackStatus(track) == TrackStatus.Ok)
+            // Reads one transport packet per call, which may or may not complete a frame. Once the
+            // input has run out, the PES packet still gathered for the track is complete.
+            if (_inputBitStream.DataLength > 0)
             {
                 ReadNextTransportPacket();
+            }
+            else if ((track as TsTrackInfo).Descriptor.PesPackets.Count > 0)
+            {
+                TransportPacket.CompleteFrame(_tsStruct, (track as TsTrackInfo).Descriptor);
             }
 
             Precondition.Evaluate(track != null, "Track is null");
@@ -65,17 +70,19 @@ namespace GarriTor.Container
 
             var rf = _tsStruct.ReadyFrames[(track as TsTrackInfo).Descriptor];
 
-            // A frame is only handed out once the next one has arrived, because its end time is
-            // taken from the next frame's start time; the last frame of a stream is therefore
-            // never returned.
-            if (rf.Count < 2)
+            // A frame is handed out once the next one has arrived, because its end time is taken
+            // from the next frame's start time; at the end of the input the last frame goes alone.
+            if (rf.Count < 2 && _inputBitStream.DataLength > 0 || rf.Count == 0)
             {
                 return null;
             }
 
             var mb = rf.First();
             rf.RemoveAt(0);
-            mb.EndTime = rf.First().StartTime;
+            if (rf.Count > 0)
+            {
+                mb.EndTime = rf.First().StartTime;
+            }
 
             if (track.Codec == Codec.H264)
             {
@@ -102,8 +109,10 @@ namespace GarriTor.Container
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TrackStatus GetTrackStatus(TrackInfo trackInfo)
         {
-            // Init must run first; _inputBitStream is null until then.
-            if (_inputBitStream.DataLength <= 0)
+            // Init must run first; _inputBitStream is null until then. A track ends once the input
+            // has run out and its frames have all been handed out.
+            var sd = (trackInfo as TsTrackInfo).Descriptor;
+            if (_inputBitStream.DataLength <= 0 && sd.PesPackets.Count == 0 && _tsStruct.ReadyFrames[sd].Count == 0)
             {
                 return TrackStatus.StreamEnd;
             }

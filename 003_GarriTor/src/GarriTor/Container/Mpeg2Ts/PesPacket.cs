@@ -969,12 +969,12 @@ namespace GarriTor.Container.Mpeg2Ts
                     Dts = ReadMarkered_33_bit_Value(LanguageManager.Translate(nameof(PesPacket), 0x11C4));
                 }
                 // The two reserved bits are consumed and discarded so that the 33-bit ESCR_base
-                // read starts aligned. ESCR_extension is not read here, so this block consumes
-                // only the base and its markers.
+                // read starts aligned. The 9-bit ESCR_extension and its marker bit follow the base.
                 if (EscrFlag)
                 {
                     bs.NextBits(2); // reserved
                     EscrBase = ReadMarkered_33_bit_Value(LanguageManager.Translate(nameof(PesPacket), 0x11F0));
+                    bs.NextBits(10); // ESCR_extension, marker_bit
                 }
                 // ES_rate is enclosed by two '1' marker bits. Each is checked separately so that a
                 // failure names which side was wrong.

@@ -138,26 +138,7 @@ namespace GarriTor.Container.Mpeg2Ts
 			if (PayloadUnitStartIndicator) {
 				PesPacket pts = new PesPacket (pid, bs, tsStruct);
 				if (sd.PesPackets.Count > 0) {
-					MediaBuffer<byte> buffer = new MediaBuffer<byte> (sd.PesPackets.First ().GetAssembledFrame ());
-					if (!tsStruct.ReadyFrames.Keys.Contains (sd)) {
-						tsStruct.ReadyFrames [sd] = new List<MediaBuffer<byte>> ();
-					}
-					if (!tsStruct.FirstPtsMap.ContainsKey (pid)) {
-						tsStruct.FirstPtsMap [pid] = pts.Pts;
-						buffer.StartTime = TimeSpan.Zero;
-					} else {
-						// A PTS below the stream's first PTS is clamped to zero.
-						if (tsStruct.FirstPtsMap [pid] > pts.Pts) {
-							buffer.StartTime = TimeSpan.Zero;
-						} else {
-							// The PTS runs on a 90 kHz clock, so a difference of 180000 ticks
-							// gives a start time of 2 seconds.
-							long pr = pts.Pts - tsStruct.FirstPtsMap [pid];
-							buffer.StartTime = (pr / 90000.0).SecondsToTimeSpanAccurate ();
-						}
-					}
-					tsStruct.ReadyFrames [sd].Add(buffer);
-					sd.PesPackets.RemoveAt (0);
+					CompleteFrame (tsStruct, sd);
 				}
 				sd.PesPackets.Add (pts);
 			}
@@ -165,6 +146,36 @@ namespace GarriTor.Container.Mpeg2Ts
 			PesPacket pes = sd.PesPackets.Last ();
 			GetPesPayload (pes);
 			return true;
+		}
+
+		/// <summary>
+		/// Emits the PES packet queued first for the stream as a frame, timed by its own PTS. A new
+		/// payload unit on the PID completes it, and so does the end of the input.
+		/// </summary>
+		internal static void CompleteFrame (Mpeg2TsReaderStruct tsStruct, StreamDescriptor sd)
+		{
+			long pid = sd.ElementaryPid;
+			PesPacket pts = sd.PesPackets.First ();
+			MediaBuffer<byte> buffer = new MediaBuffer<byte> (pts.GetAssembledFrame ());
+			if (!tsStruct.ReadyFrames.Keys.Contains (sd)) {
+				tsStruct.ReadyFrames [sd] = new List<MediaBuffer<byte>> ();
+			}
+			if (!tsStruct.FirstPtsMap.ContainsKey (pid)) {
+				tsStruct.FirstPtsMap [pid] = pts.Pts;
+				buffer.StartTime = TimeSpan.Zero;
+			} else {
+				// A PTS below the stream's first PTS is clamped to zero.
+				if (tsStruct.FirstPtsMap [pid] > pts.Pts) {
+					buffer.StartTime = TimeSpan.Zero;
+				} else {
+					// The PTS runs on a 90 kHz clock, so a difference of 180000 ticks
+					// gives a start time of 2 seconds.
+					long pr = pts.Pts - tsStruct.FirstPtsMap [pid];
+					buffer.StartTime = (pr / 90000.0).SecondsToTimeSpanAccurate ();
+				}
+			}
+			tsStruct.ReadyFrames [sd].Add(buffer);
+			sd.PesPackets.RemoveAt (0);
 		}
 
 		void GetPesPayload (PesPacket pes)
