@@ -1,0 +1,318 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using GarriTor.Container;
+using GarriTor.Container.AVI;
+using GarriTor.Container.ExtendedM3U;
+using GarriTor.MotionJpeg;
+using Xunit;
+
+namespace GarriTor.Tests.Containers
+{
+    /// <summary>Container details held against the format standards, on input made for each test.</summary>
+    public class ContainerStandardTests
+    {
+        private static byte[] BigEndian(int value) => new[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value };
+
+        [Fact]
+        public void FlvKeepsAudioBytesAndWholeNalUnitsAndEachTrackReadsToItsEnd()
+        {
+            // The first access unit of a.264: SPS (23 bytes) and PPS (5 bytes) after 4-byte start codes,
+            // then the IDR slice after a 3-byte one, 1347 bytes in all.
+            var au = File.ReadAllBytes(Media.Path("a.264")).Take(1347).ToArray();
+            var unit = new MediaBuffer<byte>(au) { IsKeyFrame = true };
+            var expected = new[] { (4, 23), (31, 5), (39, au.Length - 39) }
+                .SelectMany(n => BigEndian(n.Item2).Concat(au.Skip(n.Item1).Take(n.Item2))).ToArray();
+
+            var output = new MemoryStream();
+            var writer = new FlvWriter();
+            var video = writer.AddTrack(Media.H264Track());
+            var audio = new TrackInfo(MediaContentType.Audio) { Codec = Codec.Aac };
+            ((AudioTrackDescriptor)audio.Media).SampleFrequency = 8000;
+            audio = writer.AddTrack(audio);
+            Assert.True(writer.Init(output));
+            writer.WriteTrack(video, new MediaBuffer<byte>(au) { PackageType = PackageType.Config });
+            writer.WriteTrack(audio, new MediaBuffer<byte>(new byte[] { 0x15, 0x88 }) { PackageType = PackageType.Config });
+            writer.WriteTrack(video, unit);
+            writer.WriteTrack(audio, new MediaBuffer<byte>(new byte[] { 1, 2, 3, 4 }));
+
+            using (var reader = new FlvReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(output.ToArray())));
+                var pictures = Media.ReadAll(reader, reader.Tracks.Single(t => t.Codec == Codec.H264));
+                Assert.Equal(expected, pictures.Single(f => f.PackageType != PackageType.Config).Buffer.ExtractArray());
+                var sound = Media.ReadAll(reader, reader.Tracks.Single(t => t.Codec == Codec.Aac));
+                Assert.Equal(new[] { new byte[] { 0x15, 0x88 }, new byte[] { 1, 2, 3, 4 } }, sound.Select(f => f.Buffer.ExtractArray()));
+            }
+        }
+
+        [Fact]
+        public void LiveMatroskaKeepsKeyFlagsFullClustersAndTheLastCluster()
+        {
+            var output = new MemoryStream();
+            var writer = new MatroskaWriter();
+            writer.Configuration.LiveStream = true;
+            writer.Configuration.SimpleBlocksPerCluster = 10;
+            var track = new TrackInfo(MediaContentType.Video) { Codec = Codec.Vp8 };
+            ((VideoTrackDescriptor)track.Media).Width = 8;
+            ((VideoTrackDescriptor)track.Media).Height = 8;
+            track = writer.AddTrack(track);
+            Assert.True(writer.Init(output));
+            for (var i = 0; i < 20; i++)
+            {
+                var start = TimeSpan.FromMilliseconds(100 * i);
+                writer.WriteTrack(track, new MediaBuffer<byte>(new byte[] { 0xF0, 0x0D, (byte)i }, start, start + TimeSpan.FromMilliseconds(100)) { IsKeyFrame = i % 10 == 0 });
+            }
+            writer.Close();
+
+            var bytes = output.ToArray();
+            var clusters = Enumerable.Range(0, bytes.Length - 3).Count(i => bytes[i] == 0x1F && bytes[i + 1] == 0x43 && bytes[i + 2] == 0xB6 && bytes[i + 3] == 0x75);
+            Assert.Equal(2, clusters);
+            // A single frame is not laced: the flags byte (key, no lacing) comes right before the frame.
+            Assert.Equal(0x80, bytes[Enumerable.Range(1, bytes.Length - 3).First(i => bytes[i] == 0xF0 && bytes[i + 1] == 0x0D && bytes[i + 2] == 0) - 1]);
+            using (var reader = new MatroskaReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(bytes)));
+                var frames = Media.ReadAll(reader, reader.Tracks.Single());
+                Assert.Equal(Enumerable.Range(0, 20).Select(i => (byte)i), frames.Select(f => f.Buffer.ExtractArray()[2]));
+                Assert.Equal(Enumerable.Range(0, 20).Select(i => i % 10 == 0), frames.Select(f => f.IsKeyFrame));
+            }
+        }
+
+        [Fact]
+        public void MatroskaReaderKeepsTheKeyFlagOfLacedFramesAndTheFramesHeldForOtherTracks()
+        {
+            var file = new byte[]
+            {
+                0x1A, 0x45, 0xDF, 0xA3, 0x87, 0x42, 0x82, 0x84, (byte)'w', (byte)'e', (byte)'b', (byte)'m',
+                0x18, 0x53, 0x80, 0x67, 0xD9,
+                0x16, 0x54, 0xAE, 0x6B, 0xB5,
+                // Track 1: VP8 video, 8x8.
+                0xAE, 0x95, 0xD7, 0x81, 0x01, 0x83, 0x81, 0x01, 0x86, 0x85, (byte)'V', (byte)'_', (byte)'V', (byte)'P', (byte)'8',
+                0xE0, 0x86, 0xB0, 0x81, 0x08, 0xBA, 0x81, 0x08,
+                // Track 2: Vorbis audio at 8000 Hz.
+                0xAE, 0x9C, 0xD7, 0x81, 0x02, 0x83, 0x81, 0x02, 0x86, 0x88, (byte)'A', (byte)'_', (byte)'V', (byte)'O', (byte)'R', (byte)'B', (byte)'I', (byte)'S',
+                0xE1, 0x8A, 0xB5, 0x88, 0x40, 0xBF, 0x40, 0, 0, 0, 0, 0,
+                0x1F, 0x43, 0xB6, 0x75, 0x9A, 0xE7, 0x81, 0x00,
+                // A key SimpleBlock of track 1 holding two frames in a fixed-size lace, then two audio blocks.
+                0xA3, 0x87, 0x81, 0x00, 0x00, 0x84, 0x01, 0xAA, 0xBB,
+                0xA3, 0x85, 0x82, 0x00, 0x0A, 0x80, 0xCC,
+                0xA3, 0x85, 0x82, 0x00, 0x14, 0x80, 0xDD,
+            };
+            using (var reader = new MatroskaReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(file)));
+                var video = reader.Tracks.Single(t => t.MediaContentType == MediaContentType.Video);
+                var audio = reader.Tracks.Single(t => t.MediaContentType == MediaContentType.Audio);
+                var sound = new List<MediaBuffer<byte>> { reader.GetNextFrame(audio) };
+                var pictures = Media.ReadAll(reader, video);
+                sound.AddRange(Media.ReadAll(reader, audio));
+                Assert.Equal(new byte[] { 0xAA, 0xBB }, pictures.Select(f => f.Buffer.ExtractArray().Single()));
+                Assert.All(pictures, f => Assert.True(f.IsKeyFrame));
+                Assert.Equal(new byte[] { 0xCC, 0xDD }, sound.Select(f => f.Buffer.ExtractArray().Single()));
+            }
+        }
+
+        [Fact]
+        public void EbmlWritesAXiphSizeOf255AsFFThen00()
+        {
+            var output = new MemoryStream();
+            var writer = new EbmlWriter(new BinaryWriter(output));
+            writer.WriteXiphInt(255);
+            writer.Flush();
+            Assert.Equal(new byte[] { 0xFF, 0x00 }, output.ToArray());
+        }
+
+        [Fact]
+        public void AviNumbersEveryStreamSkipsPadBytesAndTimesAudioToTheTick()
+        {
+            var avi = File.ReadAllBytes(Media.Path("a.avi")).ToList();
+            // The video stream gets a handler no codec maps, so only the audio stream (01wb) becomes a track.
+            avi.RemoveRange(112, 4);
+            avi.InsertRange(112, Encoding.ASCII.GetBytes("zzzz"));
+            // Audio as MPEG-1 Layer III at 44.1 kHz: 1152 samples a frame, one frame a chunk.
+            foreach (var (offset, value) in new[] { (4456, 1152), (4460, 44100) })
+            {
+                avi.RemoveRange(offset, 4);
+                avi.InsertRange(offset, BitConverter.GetBytes(value));
+            }
+            avi[4512] = 1152 & 0xFF;
+            avi[4513] = 1152 >> 8;
+            // A JUNK chunk of odd size, with its pad byte, before the movi list.
+            avi.InsertRange(9984, new byte[] { (byte)'J', (byte)'U', (byte)'N', (byte)'K', 1, 0, 0, 0, 0, 0 });
+            avi.RemoveRange(4, 4);
+            avi.InsertRange(4, BitConverter.GetBytes(14354 + 10));
+
+            using (var reader = new AviReader2())
+            {
+                Assert.True(reader.Init(new MemoryStream(avi.ToArray())));
+                var audio = reader.Tracks.Single();
+                Assert.Equal(Codec.Mp3, audio.Codec);
+                var frames = Media.ReadAll(reader, audio);
+                Assert.Equal(16, frames.Count);
+                Assert.All(frames, f => Assert.Equal(144, f.Buffer.Count));
+                Assert.Equal(5 * 1152 / 44100.0, frames[5].StartTime.TotalSeconds, 6);
+            }
+        }
+
+        [Fact]
+        public void Mpeg2TsHandsOutTheLastFramesAndEachTrackReadsToItsEnd()
+        {
+            // a.ts holds 10 video PES packets and 3 audio PES packets.
+            using (var reader = new Mpeg2TsReader())
+            {
+                Assert.True(reader.Init(Media.Path("a.ts")));
+                Assert.Equal(10, Media.ReadAll(reader, reader.Tracks.Single(t => t.Codec == Codec.H264)).Count);
+                Assert.Equal(3, Media.ReadAll(reader, reader.Tracks.Single(t => t.Codec == Codec.Aac)).Count);
+            }
+        }
+
+        [Fact]
+        public void Mpeg2TsReadsAPesHeaderWithAnEscr()
+        {
+            byte[] Packet(int pid, bool start, byte[] payload)
+            {
+                var packet = new List<byte> { 0x47, (byte)((start ? 0x40 : 0) | pid >> 8), (byte)pid, 0x30, (byte)(183 - payload.Length), 0x00 };
+                packet.AddRange(Enumerable.Repeat((byte)0xFF, 182 - payload.Length));
+                packet.AddRange(payload);
+                return packet.ToArray();
+            }
+            byte[] Adts(byte last) => new byte[] { 0xFF, 0xF1, 0x6C, 0x40, 0x01, 0x7F, 0xFC, 1, 2, 3, last };
+            byte[] Pes(byte[] header, byte[] frame) => new byte[] { 0, 0, 1, 0xC0, 0, (byte)(1 + header.Length + frame.Length), 0x80 }.Concat(header).Concat(frame).ToArray();
+            var pat = new byte[] { 0x00, 0x00, 0xB0, 0x0D, 0x00, 0x01, 0xC1, 0x00, 0x00, 0x00, 0x01, 0xF0, 0x00, 0x2A, 0xB1, 0x04, 0xB2 };
+            // One program whose only stream is ADTS AAC on PID 0x101.
+            var pmt = new byte[] { 0x00, 0x02, 0xB0, 0x12, 0x00, 0x01, 0xC1, 0x00, 0x00, 0xE1, 0x01, 0xF0, 0x00, 0x0F, 0xE1, 0x01, 0xF0, 0x00, 0, 0, 0, 0 };
+            var ts = new[]
+            {
+                Packet(0, true, pat), Packet(0x1000, true, pmt),
+                Packet(0x101, true, Pes(new byte[] { 0x80, 5, 0x21, 0x00, 0x01, 0x00, 0x01 }, Adts(1))),
+                // PTS and ESCR (base and extension 0).
+                Packet(0x101, true, Pes(new byte[] { 0xA0, 11, 0x21, 0x00, 0x01, 0x07, 0x09, 0xC4, 0x00, 0x04, 0x00, 0x04, 0x01 }, Adts(2))),
+                Packet(0x101, true, Pes(new byte[] { 0x80, 5, 0x21, 0x00, 0x01, 0x0E, 0x11 }, Adts(3))),
+            }.SelectMany(p => p).ToArray();
+
+            using (var reader = new Mpeg2TsReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(ts)));
+                var frames = Media.ReadAll(reader, reader.Tracks.Single());
+                Assert.Equal(new[] { Adts(1), Adts(2), Adts(3) }, frames.Select(f => f.Buffer.ExtractArray()));
+            }
+        }
+
+        [Fact]
+        public void WavRiffSizeLeavesOutItsHeaderAndAnOddChunkKeepsItsPadByte()
+        {
+            var output = new MemoryStream();
+            var writer = new WaveWriter();
+            var track = new TrackInfo(MediaContentType.Audio) { Codec = Codec.Pcm };
+            ((AudioTrackDescriptor)track.Media).SampleFrequency = 8000;
+            ((AudioTrackDescriptor)track.Media).Channels = 1;
+            ((AudioTrackDescriptor)track.Media).BitsPerSample = 16;
+            track = writer.AddTrack(track);
+            Assert.True(writer.Init(output));
+            writer.WriteTrack(track, new MediaBuffer<byte>(new byte[] { 1, 2, 3, 4 }));
+            writer.Dispose();
+            var wav = output.ToArray().ToList();
+            Assert.Equal(wav.Count - 8, BitConverter.ToInt32(wav.ToArray(), 4));
+
+            // A 3-byte chunk and its pad byte between "fmt " and "data".
+            wav.InsertRange(36, new byte[] { (byte)'j', (byte)'u', (byte)'n', (byte)'k', 3, 0, 0, 0, 7, 7, 7, 0 });
+            wav.RemoveRange(4, 4);
+            wav.InsertRange(4, BitConverter.GetBytes(wav.Count - 4));
+            using (var reader = new WaveReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(wav.ToArray())));
+                Assert.Equal(new byte[] { 1, 2, 3, 4 }, Media.ReadAll(reader, reader.Tracks.Single()).SelectMany(f => f.Buffer.ExtractArray()));
+            }
+        }
+
+        [Fact]
+        public void H265FrameRateIsTimeScaleOverUnitsInTick()
+        {
+            // The last byte of a.265's VPS (no timing info, no extension) becomes vps_timing_info_present_flag 1,
+            // num_units_in_tick 1, time_scale 10 (with emulation prevention bytes), no POC flag, no HRD, no extension.
+            var stream = File.ReadAllBytes(Media.Path("a.265")).ToList();
+            stream.RemoveAt(26);
+            stream.InsertRange(26, new byte[] { 0x0C, 0x00, 0x00, 0x03, 0x00, 0x04, 0x00, 0x00, 0x03, 0x00, 0x29, 0x40 });
+            using (var reader = new H265NalReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(stream.ToArray())));
+                Assert.Equal(10, ((VideoTrackDescriptor)reader.Tracks.Single().Media).Framerate);
+            }
+        }
+
+        [Fact]
+        public void HlsPlaylistTakesRelativeUris()
+        {
+            var text = new StringWriter();
+            var listener = new System.Diagnostics.TextWriterTraceListener(text);
+            System.Diagnostics.Trace.Listeners.Add(listener);
+            try
+            {
+                new M3U8Parser(new MemoryStream(Encoding.ASCII.GetBytes("#EXTM3U\n#EXTINF:9.5,\nseg1.ts\n#EXT-X-ENDLIST\n"))).Parse();
+            }
+            finally
+            {
+                System.Diagnostics.Trace.Listeners.Remove(listener);
+            }
+            Assert.Contains("URI: seg1.ts", text.ToString());
+        }
+
+        [Fact]
+        public void MJpegSourceReceivesEveryPart()
+        {
+            byte[] jpeg;
+            using (var bitmap = new Bitmap(8, 8))
+            using (var picture = new MemoryStream())
+            {
+                bitmap.Save(picture, ImageFormat.Jpeg);
+                jpeg = picture.ToArray();
+            }
+            var url = "http://127.0.0.1:" + ContainerReaderTests.FreePort() + "/";
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            var received = 0;
+            var stopped = new ManualResetEventSlim();
+            var server = new Thread(() =>
+            {
+                var response = listener.GetContext().Response;
+                response.ContentType = "multipart/x-mixed-replace; boundary=frame";
+                for (var i = 0; i <= 20; i++)
+                {
+                    // Each part completes the one before it; the closing boundary completes the 20th.
+                    SpinWait.SpinUntil(() => Volatile.Read(ref received) >= i - 1, 1000);
+                    var part = Encoding.ASCII.GetBytes(i < 20 ? "--frame\r\nContent-Type: image/jpeg\r\nContent-Length: " + jpeg.Length + "\r\n\r\n" : "--frame--\r\n");
+                    response.OutputStream.Write(part, 0, part.Length);
+                    if (i < 20)
+                        response.OutputStream.Write(jpeg.Concat(new byte[] { 13, 10 }).ToArray(), 0, jpeg.Length + 2);
+                    response.OutputStream.Flush();
+                }
+                SpinWait.SpinUntil(() => Volatile.Read(ref received) >= 20, 1000);
+                response.Close();
+                listener.Close();
+            });
+            server.Start();
+            var source = new HttpMJpegSource(url);
+            source.NewFrame += (s, e) => Interlocked.Increment(ref received);
+            source.Stopped += (s, e) => stopped.Set();
+            source.Start();
+            try
+            {
+                Assert.True(stopped.Wait(30000));
+            }
+            finally
+            {
+                source.Stop();
+                server.Join();
+            }
+            Assert.Equal(20, received);
+        }
+    }
+}
