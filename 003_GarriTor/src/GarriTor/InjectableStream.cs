@@ -201,20 +201,9 @@ namespace GarriTor
                 if (this.state.cpn.Buffer.Count != 0)
                     continue;
 
-                // The full block is rewound to cover its whole 10000 bytes before it is queued for
-                // reading.
-                this.state.cpn.Buffer.Offset = 0;
-                this.state.cpn.Buffer.Count = BufferSize;
-
-                lock (this.state.Ⴃ)
-                {
-                    this.state.Ⴃ.Enqueue(this.state.cpn);
-                }
-
-                this.available.Release();
-                // A fresh block is made for further writes because the queued one now belongs to
-                // readers.
-                this.state.cpn = new MediaBuffer<byte>(BufferSize);
+                // The full block is rewound to cover its whole 10000 bytes and queued for reading;
+                // a fresh block takes further writes because the queued one now belongs to readers.
+                Flush();
             }
         }
 

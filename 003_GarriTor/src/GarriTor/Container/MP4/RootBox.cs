@@ -211,8 +211,11 @@ namespace GarriTor.Container.MP4
         /// <summary>True when a run of the track (of any track when null) has unread samples.</summary>
         private static bool HasUnreadSamples(FragmentPair pair, int? track)
         {
-            return pair.Moof.FindChildren<TrackFragmentBox>().Any(traf => (track == null || traf.FindChild<TrackFragmentHeaderBox>()?.TrackID == track)
-                && traf.FindChild<TrackFragmentRunBox>()?.CurrentSample < traf.FindChild<TrackFragmentRunBox>()?.SampleCount);
+            return pair.Moof.FindChildren<TrackFragmentBox>().Any(traf =>
+            {
+                var trun = traf.FindChild<TrackFragmentRunBox>();
+                return (track == null || traf.FindChild<TrackFragmentHeaderBox>()?.TrackID == track) && trun != null && trun.CurrentSample < trun.SampleCount;
+            });
         }
 
         /// <summary>
