@@ -53,6 +53,25 @@ namespace GarriTor.Tests.Containers
         }
 
         [Fact]
+        public void MatroskaBlockGroupsHoldTheirBlocksAndMarkNonKeyFramesByAReference()
+        {
+            var output = new MemoryStream();
+            var writer = new MatroskaWriter();
+            writer.Configuration.UseBlockGroups = true;
+            var track = writer.AddTrack(Media.H264Track());
+            Assert.True(writer.Init(output));
+            foreach (var unit in Media.AccessUnits("a.264").Take(8))
+                writer.WriteTrack(track, unit);
+            writer.Close();
+
+            using (var reader = new MatroskaReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(output.ToArray())));
+                Assert.Equal("K.......", string.Concat(Media.ReadAll(reader, reader.Tracks.Single()).Select(f => f.IsKeyFrame ? "K" : ".")));
+            }
+        }
+
+        [Fact]
         public void LiveMatroskaKeepsKeyFlagsFullClustersAndTheLastCluster()
         {
             var output = new MemoryStream();

@@ -28,6 +28,10 @@ namespace GarriTor.Container
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        readonly Dictionary<long, long> lastBlockTimecodes;
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         readonly long segmentTimeCode;
 
         [EditorBrowsable(EditorBrowsableState.Never)]
@@ -39,9 +43,10 @@ namespace GarriTor.Container
         internal ElementMasterElement ThisClusterElement;
 
         public MatroskaCluster(MatroskaWriterConfiguration configuration, ElementBase parentSegment,
-            long segmentTimeCode, long clusterTimeCode)
+            long segmentTimeCode, long clusterTimeCode, Dictionary<long, long> lastBlockTimecodes)
         {
             blockGroups = new List<ElementBase>();
+            this.lastBlockTimecodes = lastBlockTimecodes;
             this.configuration = configuration;
             this.parentSegment = parentSegment;
             this.segmentTimeCode = segmentTimeCode;
@@ -69,9 +74,8 @@ namespace GarriTor.Container
             : ThisClusterElement.Children.Count - 1 >= configuration.BlockGroupsPerCluster;
 
         /// <summary>
-        /// Returns the open block group, or starts a new one once it holds BlocksPerBlockGroup
-        /// children. The new group is kept only in blockGroups and is not attached to the cluster
-        /// element.
+        /// Returns the open block group, or starts a new one in the cluster once it holds
+        /// BlocksPerBlockGroup children.
         /// </summary>
         ElementBase GetBlockGroup()
         {
@@ -82,6 +86,7 @@ namespace GarriTor.Container
                     ElementBase e = ElementIdMap.Find(ElementType.BlockGroup).Instantiate();
                     currentBlockGroup = e;
                     blockGroups.Add(e);
+                    ThisClusterElement.Children.Add(e);
                     return e;
                 }
 
@@ -104,13 +109,23 @@ namespace GarriTor.Container
         {
             if (configuration.UseBlockGroups)
             {
-                // Only advances the block-group bookkeeping. The Block itself goes directly into
-                // the cluster.
-                GetBlockGroup();
+                ElementBase blockGroup = GetBlockGroup();
                 ElementBlock eleBlock = ElementIdMap.Find(ElementType.Block).Instantiate() as ElementBlock;
-                ThisClusterElement.Children.Add(eleBlock);
+                blockGroup.Children.Add(eleBlock);
                 eleBlock.AddSample(configuration, track.TrackNumber, buffer, configuration.DefaultTimecodeScale,
                     segmentTimeCode, clusterTimeCode);
+                // A non-key frame refers to the previous block of its track (or to time 0 before
+                // it), by that block's timecode relative to this one's.
+                long timecode = clusterTimeCode + eleBlock.Timecode;
+                lastBlockTimecodes.TryGetValue(track.TrackNumber, out long previous);
+                if (!buffer.IsKeyFrame)
+                {
+                    ElementInt reference = ElementIdMap.Find(ElementType.ReferenceBlock).Instantiate() as ElementInt;
+                    reference.Value = previous - timecode;
+                    blockGroup.Children.Add(reference);
+                }
+
+                lastBlockTimecodes[track.TrackNumber] = timecode;
                 return eleBlock;
             }
 

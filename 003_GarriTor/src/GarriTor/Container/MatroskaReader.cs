@@ -198,6 +198,9 @@ namespace GarriTor.Container
             result.EndTime = TimeSpan.FromTicks(startTimeSeconds.SecondsToTicks() + desc.DefaultFrameDurationNano / 100);
             if (block.Id.ElementId == ElementType.SimpleBlock)
                 result.IsKeyFrame = (block as ElementSimpleBlock).KeyFrame;
+            // A Block in a BlockGroup is a key frame unless the group refers to another block.
+            else if (block.Parent?.Id.ElementId == ElementType.BlockGroup)
+                result.IsKeyFrame = block.Parent.FindFirstChild(ElementType.ReferenceBlock) == null;
             return result;
         }
 

@@ -49,6 +49,10 @@ namespace GarriTor.Container
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         readonly Guid segmentUid;
 
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        readonly Dictionary<long, long> lastBlockTimecodes = new Dictionary<long, long>();
+
         public MatroskaSegment(MatroskaWriterConfiguration configuration,
             long segmentTimeCode, MatroskaSegment previousSegment = null)
         {
@@ -248,7 +252,7 @@ namespace GarriTor.Container
                 (long) (buffer.StartTime.TotalSeconds *
                         configuration.TimeCodeScaleNanoRatio);
             return new MatroskaCluster(configuration, thisSegment, segmentTimeCode,
-                timeCode);
+                timeCode, lastBlockTimecodes);
         }
 
         public void SetNextSegment(MatroskaSegment segment)
