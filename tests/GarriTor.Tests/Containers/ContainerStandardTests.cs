@@ -53,6 +53,32 @@ namespace GarriTor.Tests.Containers
         }
 
         [Fact]
+        public void FlvMp3FramesCarryTheAudioFlagByteAndThePreviousTagSize()
+        {
+            var output = new MemoryStream();
+            var writer = new FlvWriter();
+            var audio = new TrackInfo(MediaContentType.Audio) { Codec = Codec.Mp3 };
+            ((AudioTrackDescriptor)audio.Media).SampleFrequency = 44100;
+            ((AudioTrackDescriptor)audio.Media).Channels = 2;
+            audio = writer.AddTrack(audio);
+            Assert.True(writer.Init(output));
+            var frames = Enumerable.Range(0, 4).Select(i => new byte[] { 0xFF, 0xFB, 0x90, (byte)i }).ToArray();
+            foreach (var frame in frames)
+                writer.WriteTrack(audio, new MediaBuffer<byte>(frame));
+
+            // MP3 at 44 kHz, 16-bit, stereo (0x2F) before the frame; the tag's size (11 + 5) after it.
+            var bytes = output.ToArray();
+            var at = Enumerable.Range(1, bytes.Length - 4).First(i => bytes[i] == 0xFF && bytes[i + 1] == 0xFB && bytes[i + 3] == 0);
+            Assert.Equal(new byte[] { 0x2F, 0xFF, 0xFB, 0x90, 0, 0, 0, 0, 16 }, bytes.Skip(at - 1).Take(9));
+            using (var reader = new FlvReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(bytes)));
+                Assert.Equal(Codec.Mp3, reader.Tracks.Single().Codec);
+                Assert.Equal(frames, Media.ReadAll(reader, reader.Tracks.Single()).Select(f => f.Buffer.ExtractArray()));
+            }
+        }
+
+        [Fact]
         public void MatroskaBlockGroupsHoldTheirBlocksAndMarkNonKeyFramesByAReference()
         {
             var output = new MemoryStream();

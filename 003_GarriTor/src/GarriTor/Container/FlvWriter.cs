@@ -276,8 +276,14 @@ namespace GarriTor.Container
                     break;
 
                 case Codec.Mp3:
+                    // Sound format 2 (MP3), the rate code of 5.5, 11, 22 or 44 kHz, 16-bit samples,
+                    // and mono or stereo.
+                    var mp3 = track.Media as AudioTrackDescriptor;
+                    int rateCode = mp3.SampleFrequency >= 44100 ? 3 : mp3.SampleFrequency >= 22050 ? 2 : mp3.SampleFrequency >= 11025 ? 1 : 0;
+                    FlvHelper.Write(tagBuffer, ref tagIndex, (byte)(0x22 | rateCode << 2 | (mp3.Channels > 1 ? 1 : 0)));
                     FlvHelper.Write(tagBuffer, ref tagIndex, mediaPack.Buffer.ExtractArray());
                     FlvHelper.Write24(tagBuffer, ref tagOffset0, (int)(tagIndex - tagOffset1));
+                    FlvHelper.Write(tagBuffer, ref tagIndex, (int)tagIndex);
                     WriteStream(tagBuffer, 0, tagIndex);
                     break;
 
