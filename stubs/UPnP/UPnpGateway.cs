@@ -1,8 +1,9 @@
 // Stand-in for a UPnP Internet gateway device (WANIPConnection:1) on this machine. A UDP socket on
 // 127.0.0.1 answers an SSDP M-SEARCH (MAN "ssdp:discover") whose ST is ssdp:all, upnp:rootdevice or
 // its device type with a LOCATION of its device description. An HttpListener on 127.0.0.1 serves
-// that description (root device, WANDevice, WANConnectionDevice with the WANIPConnection service and
-// its control URL) and answers the SOAP actions AddPortMapping, DeletePortMapping and
+// that description, the standard IGD:1 device tree (the root device with Layer3Forwarding, its WANDevice
+// with WANCommonInterfaceConfig, and that one's WANConnectionDevice with WANIPConnection, each service
+// with its own control URL) and answers the SOAP actions AddPortMapping, DeletePortMapping and
 // GetExternalIPAddress. It keeps a real mapping table and answers UPnP errors as SOAP faults
 // (HTTP 500): 718 for a port already mapped to another client, 714 for deleting a missing entry.
 // Its external address is the address it listens on.
@@ -85,7 +86,11 @@ namespace GarriTor.Stubs.UPnP
 
         private const string Description = "<?xml version=\"1.0\"?><root xmlns=\"urn:schemas-upnp-org:device-1-0\"><specVersion><major>1</major><minor>0</minor></specVersion>" +
             "<device><deviceType>" + DeviceType + "</deviceType><friendlyName>Gateway stand-in</friendlyName><manufacturer>stubs</manufacturer><modelName>UPnpGateway</modelName><UDN>" + Udn + "</UDN>" +
+            "<serviceList><service><serviceType>urn:schemas-upnp-org:service:Layer3Forwarding:1</serviceType><serviceId>urn:upnp-org:serviceId:L3Forwarding1</serviceId>" +
+            "<SCPDURL>/L3F.xml</SCPDURL><controlURL>/ctl/L3F</controlURL><eventSubURL>/evt/L3F</eventSubURL></service></serviceList>" +
             "<deviceList><device><deviceType>urn:schemas-upnp-org:device:WANDevice:1</deviceType><friendlyName>WAN</friendlyName><manufacturer>stubs</manufacturer><modelName>UPnpGateway</modelName><UDN>" + Udn + "-1</UDN>" +
+            "<serviceList><service><serviceType>urn:schemas-upnp-org:service:WANCommonInterfaceConfig:1</serviceType><serviceId>urn:upnp-org:serviceId:WANCommonIFC1</serviceId>" +
+            "<SCPDURL>/WANCfg.xml</SCPDURL><controlURL>/ctl/CmnIfCfg</controlURL><eventSubURL>/evt/CmnIfCfg</eventSubURL></service></serviceList>" +
             "<deviceList><device><deviceType>urn:schemas-upnp-org:device:WANConnectionDevice:1</deviceType><friendlyName>WAN connection</friendlyName><manufacturer>stubs</manufacturer><modelName>UPnpGateway</modelName><UDN>" + Udn + "-2</UDN>" +
             "<serviceList><service><serviceType>" + ServiceType + "</serviceType><serviceId>urn:upnp-org:serviceId:WANIPConn1</serviceId>" +
             "<SCPDURL>/WANIPCn.xml</SCPDURL><controlURL>/ctl/IPConn</controlURL><eventSubURL>/evt/IPConn</eventSubURL></service></serviceList>" +

@@ -360,14 +360,8 @@ namespace GarriTor.Network
 				XmlNamespaceManager nsMgr = new XmlNamespaceManager(xdd.NameTable);
 				nsMgr.AddNamespace("tns", "urn:schemas-upnp-org:device-1-0");
 
-				// make sure that this device is actually the service it claims to be
-				if (!xdd.SelectSingleNode("//tns:serviceType/text()", nsMgr).Value.Contains("WANIPConnection"))
-				{
-					return null;
-				}
-
-				// find the control url for this gateway device
-				XmlNode controlUrl = xdd.SelectSingleNode("//tns:controlURL/text()", nsMgr);
+				// find the control url of the WANIPConnection service, wherever it sits in the device tree
+				XmlNode controlUrl = xdd.SelectSingleNode("//tns:service[contains(tns:serviceType, 'WANIPConnection')]/tns:controlURL/text()", nsMgr);
 
 				// return an endpoint for the host/control-url for the port mapping
 				return controlUrl != null ? host + controlUrl.Value : null;
