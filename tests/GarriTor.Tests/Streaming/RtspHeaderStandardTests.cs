@@ -59,6 +59,10 @@ namespace GarriTor.Tests.Streaming
             var unicast = new Transport();
             unicast.Parse("RTP/AVP;unicast;client_port=5000-5001");
             Assert.Equal("", unicast.Port);
+            // RFC 2326 allows linear white space after each ";".
+            var spaced = new Transport();
+            spaced.Parse("RTP/AVP/TCP; unicast; interleaved=0-1; ssrc=1234ABCD");
+            Assert.Equal(new[] { "0-1", "1234ABCD" }, new[] { spaced.Interleaved, spaced.Ssrc });
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace GarriTor.Rtsp
 {
@@ -146,8 +147,10 @@ namespace GarriTor.Rtsp
 
             // Each key missing from the line is set to whatever FindKeyValue gives for a missing
             // key, and the previous value is replaced rather than kept. A key counts only after a
-            // ';' (so "port" is not found inside "client_port") and its value ends at the next ';'.
-            string Value(string key) { int at = 0; return ParserHelper.FindKeyValue(nextString, ref at, ParserHelper.SemiColon + key, ParserHelper.SemiColon); }
+            // ';' and any white space after it (so "port" is not found inside "client_port") and its
+            // value ends at the next ';'.
+            string parameters = Regex.Replace(nextString, @";[ \t]+", ParserHelper.SemiColon);
+            string Value(string key) { int at = 0; return ParserHelper.FindKeyValue(parameters, ref at, ParserHelper.SemiColon + key, ParserHelper.SemiColon); }
             ClientPort = Value(StringTable.Get(31146));
             ServerPort = Value(StringTable.Get(31172));
             Mode = Value(StringTable.Get(31198));
