@@ -38,5 +38,21 @@ namespace GarriTor
             : base(size)
         {
         }
+
+        /// <summary>
+        /// Copies the pixels into a new picture of the same type, with the metadata and Width,
+        /// Height, Stride and Format.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override MediaBuffer<byte> DeepCopy()
+        {
+            var copy = (ChannelPictureMediaBuffer)Activator.CreateInstance(GetType(), Buffer.DeepCopy());
+            copy.CopyMetaDataFrom(this);
+            copy.Width = Width;
+            copy.Height = Height;
+            copy.Stride = Stride;
+            copy.Format = Format;
+            return copy;
+        }
     }
 }

@@ -11,11 +11,14 @@ namespace GarriTor.Tests.Codecs
 {
     public class DeviceTests
     {
-        [Fact]
-        public void MulticastProviderSharesOneFramePerPeriodAmongClients()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void MulticastProviderSharesOneFramePerPeriodAmongClients(bool transformHandsBackItsInput)
         {
             var format = new VideoCaptureDeviceFormat { Width = 64, Height = 48, Framerate = 2, BitCount = 24 };
-            var provider = new CaptureDeviceMulticastProvider(new TestPatternCaptureDevice(format), format, null);
+            TransformDelegate sizeAlreadyMatches = (picture, width, height) => picture;
+            var provider = new CaptureDeviceMulticastProvider(new TestPatternCaptureDevice(format), format, transformHandsBackItsInput ? sizeAlreadyMatches : null);
             Assert.True(provider.Start());
             var first = provider.AddClient(new CaptureDeviceMulticastProviderClient { Width = 64, Height = 48 });
             var second = provider.AddClient(new CaptureDeviceMulticastProviderClient { Width = 64, Height = 48 });
@@ -31,6 +34,9 @@ namespace GarriTor.Tests.Codecs
             Assert.Equal(1, second.FramesReceived);
             Assert.Equal(TimeSpan.FromMilliseconds(500), b.Duration);
             Assert.True(b.StartTime < TimeSpan.FromMilliseconds(500) && c.StartTime >= TimeSpan.FromMilliseconds(500));
+            // Each viewer's copy is still the camera's picture.
+            var viewed = Assert.IsType<Rgb24PictureMediaBuffer>(b);
+            Assert.Equal(new object[] { 64, 48, 192, PictureFormat.Rgb24 }, new object[] { viewed.Width, viewed.Height, viewed.Stride, viewed.Format });
 
             provider.RemoveClient(second);
             Assert.Throws<ArgumentNullException>(() => second.GetFrame());

@@ -71,9 +71,7 @@ namespace GarriTor.Devices
             if (original == null)
                 return null;
 
-            // Without a transform each viewer gets its own copy, so the times it stamps below stay
-            // its own.
-            MediaBuffer<byte> output = this.Parent.TransformFunction == null ? original.DeepCopy() : original;
+            MediaBuffer<byte> output = original;
 
             // The transform receives the requested Width and Height; a frame that is not a
             // PictureMediaBuffer reaches it as null.
@@ -82,6 +80,11 @@ namespace GarriTor.Devices
 
             if (output == null)
                 return null;
+
+            // A viewer never gets the shared frame itself (no transform, or one that hands back its
+            // input), so the times it stamps below stay its own.
+            if (output == original)
+                output = original.DeepCopy();
 
             if (this.TimeRelativeToSelf)
             {
