@@ -489,6 +489,7 @@ namespace GALVETIX.Audio
                                 AudioHelper.ChangeVolume(data, m_volume);
                             }
 
+                            int samples = data.Length / 2;
                             data = m_coder.Encode(data);
                             if (data != null && data.Length > 0)
                             {
@@ -498,9 +499,9 @@ namespace GALVETIX.Audio
                                     m_seqNumber = 0;
                                 m_seqNumber++;
 
-                                // The timestamp advances by the codec's units for the frame
-                                // duration, and the uint wraps on overflow.
-                                m_timestamp += m_codec.GetTimestamp((int)m_codec.GetFrameTime(data).TotalMilliseconds);
+                                // The timestamp advances by the samples the frame carries, at the
+                                // codec's clock (48 kHz for Opus), and the uint wraps on overflow.
+                                m_timestamp += (uint)(samples * m_codec.GetTimestamp(1000) / m_codec.SampleRate);
 
                                 try
                                 {

@@ -21,7 +21,7 @@ namespace GALVETIX.Audio.WaveIn
 
             m_deviceIndex = (uint)device.DeviceId;
             m_sampleRate = sampleRate;
-            m_frameSize = sampleRate / 1000 * 2 * AudioConfig.FrameSizeMs;
+            m_frameSize = sampleRate * 2 * AudioConfig.FrameSizeMs / 1000;
             m_input = new WaveInput();
         }
 

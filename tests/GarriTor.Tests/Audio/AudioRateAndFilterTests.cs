@@ -35,6 +35,36 @@ namespace GarriTor.Tests.Audio
             Assert.InRange(rises * 44100.0 / samples.Length, 980, 1020);
         }
 
+        [Fact]
+        public void Recorder_At44kGivesFramesOf20msSteppedByTheirSamples()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "audio-44k-" + Guid.NewGuid() + ".wav");
+            using (FileStream fs = File.Create(file))
+                AudioSignals.Wav(1, 1, 44100, 16, AudioSignals.Bytes(AudioSignals.Tone(44100, 1000, 1000))).CopyTo(fs);
+            WaveInput.FileName = file;
+            List<AudioDataEventArgs> frames = new List<AudioDataEventArgs>();
+            try
+            {
+                using (AudioRecorder recorder = new AudioRecorder(AudioCodecInfo.PCM44k, string.Empty))
+                {
+                    recorder.Data += (s, e) => { lock (frames) frames.Add(e); };
+                    recorder.Open();
+                    Assert.True(AudioSignals.WaitFor(() => { lock (frames) return frames.Count >= 10; }, 8000));
+                    recorder.Close();
+                }
+            }
+            finally
+            {
+                WaveInput.FileName = null;
+                File.Delete(file);
+            }
+            lock (frames)
+            {
+                Assert.All(frames, f => Assert.Equal(882, f.Data.Length / 2));
+                Assert.All(frames.Skip(1).Select((f, i) => f.Timestamp - frames[i].Timestamp), step => Assert.Equal(882u, step));
+            }
+        }
+
         private class CountingFilter : IAudioFilter
         {
             public int Frames, Rate;
