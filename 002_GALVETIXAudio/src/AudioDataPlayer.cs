@@ -259,7 +259,6 @@ namespace GALVETIX.Audio
 
                 while (!m_close)
                 {
-                    m_offset = 0;
                     while (!m_close)
                     {
                         // proceed pause
@@ -355,11 +354,12 @@ namespace GALVETIX.Audio
                             Utils.ThreadManager.Sleep(10);
                         }
                     }
-                    // Each repeat starts its pacing again from zero; playing again after this also
-                    // needs m_repeat, which only OpenRepeat sets.
+                    // The first pass plays from Position; each repeat starts its pacing and the clip
+                    // again from zero. Playing again needs m_repeat, which only OpenRepeat sets.
                     sw.Reset();
                     sent = 0;
                     if (!m_repeat) break;
+                    m_offset = 0;
                 }
             }
             catch { }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using GALVETIX.Audio;
 using GALVETIX.Audio.Filters;
 using GarriTor.Wave;
@@ -16,19 +15,28 @@ namespace GarriTor.Tests.Audio
         [Fact]
         public void DataPlayer_OfA48kFileSeeksBeforeOpenAndPlaysAtItsLengthPitchAndTimestamps()
         {
-            AudioDataPlayer player = new AudioDataPlayer(AudioSignals.Wav(1, 1, 48000, 16, AudioSignals.Bytes(AudioSignals.Tone(48000, 500, 1000))));
-            Assert.Same(AudioCodecInfo.PCM44k, player.Codec);
-            Assert.InRange(player.LengthTime.TotalMilliseconds, 490, 510);
+            byte[] tone = AudioSignals.Bytes(AudioSignals.Tone(48000, 500, 1000));
+            AudioDataPlayer player = new AudioDataPlayer(AudioSignals.Wav(1, 1, 48000, 16, tone));
             player.Position = 2000;
             Assert.Equal(1764, player.Position);
+            Assert.Same(AudioCodecInfo.PCM44k, player.Codec);
+            Assert.InRange(player.LengthTime.TotalMilliseconds, 490, 510);
+            AudioCodecInfo codec;
+            byte[] pcm = new AudioReader(AudioSignals.Wav(1, 1, 48000, 16, tone)).ReadPcm(out codec);
+            int firstPass = (pcm.Length - 1764) / 1764;
 
             List<AudioDataEventArgs> frames = new List<AudioDataEventArgs>();
-            ManualResetEvent done = new ManualResetEvent(false);
             player.Data += (s, e) => { lock (frames) frames.Add(e); };
-            player.Done += (s, e) => done.Set();
-            player.Open();
-            Assert.True(done.WaitOne(5000));
+            player.OpenRepeat();
+            Assert.True(AudioSignals.WaitFor(() => { lock (frames) return frames.Count > firstPass; }));
+            player.Close();
 
+            // The first pass starts at the position set before Open, the repeat at the start.
+            lock (frames)
+            {
+                Assert.Equal(pcm.Skip(1764).Take(1764), frames[0].Data);
+                Assert.Equal(pcm.Take(1764), frames[firstPass].Data);
+            }
             Assert.All(frames.Skip(1).Select((f, i) => f.Timestamp - frames[i].Timestamp), step => Assert.Equal(882u, step));
             short[] samples = AudioSignals.ToShorts(frames.SelectMany(f => f.Data).ToArray());
             int rises = Enumerable.Range(1, samples.Length - 1).Count(i => samples[i - 1] < 0 && samples[i] >= 0);
