@@ -145,7 +145,9 @@ namespace GarriTor.Tests.PrivaZa
             var compiledLog = CompileValid(log);
             Assert.Equal(4, compiledLog.SwiftHandlersPool["CanLog.Parser"].SwiftFuns.Count);
             Assert.NotNull(compiledLog.SwiftHandlersPool["CanLog.Timer"]);
-            Assert.Equal(2 * 4, compiledLog.GlobalVariables["CanLogValues"].GetValueSize());
+            var values = Assert.IsType<PrivaZaGlobalMemoryArray>(compiledLog.GlobalVariables["CanLogValues"]);
+            Assert.Equal(2, values.Lenth);
+            Assert.Equal(GALVETIX.PrivaZa.Enums.TPackAlgorithm.BeUInt32, values.VariableType);
         }
 
         [Fact]
