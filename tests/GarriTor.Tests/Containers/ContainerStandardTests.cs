@@ -206,6 +206,22 @@ namespace GarriTor.Tests.Containers
         }
 
         [Fact]
+        public void Mpeg2TsEndsEachFrameNoEarlierThanItsStart()
+        {
+            using (var reader = new Mpeg2TsReader())
+            {
+                Assert.True(reader.Init(Media.Path("a.ts")));
+                foreach (var track in reader.Tracks.ToList())
+                {
+                    // Each frame ends where the next starts, and the last no earlier than its start.
+                    var frames = Media.ReadAll(reader, track);
+                    Assert.Equal(frames.Skip(1).Select(f => f.StartTime), frames.Take(frames.Count - 1).Select(f => f.EndTime));
+                    Assert.True(frames.Last().EndTime >= frames.Last().StartTime, frames.Last().StartTime + " ends at " + frames.Last().EndTime);
+                }
+            }
+        }
+
+        [Fact]
         public void WavRiffSizeLeavesOutItsHeaderAndAnOddChunkKeepsItsPadByte()
         {
             var output = new MemoryStream();

@@ -60,7 +60,7 @@ namespace GarriTor.Container
             {
                 ReadNextTransportPacket();
             }
-            else if ((track as TsTrackInfo).Descriptor.PesPackets.Count > 0)
+            if (_inputBitStream.DataLength <= 0 && (track as TsTrackInfo).Descriptor.PesPackets.Count > 0)
             {
                 TransportPacket.CompleteFrame(_tsStruct, (track as TsTrackInfo).Descriptor);
             }
@@ -71,7 +71,8 @@ namespace GarriTor.Container
             var rf = _tsStruct.ReadyFrames[(track as TsTrackInfo).Descriptor];
 
             // A frame is handed out once the next one has arrived, because its end time is taken
-            // from the next frame's start time; at the end of the input the last frame goes alone.
+            // from the next frame's start time; at the end of the input the last frame goes alone
+            // and ends at its own start.
             if (rf.Count < 2 && _inputBitStream.DataLength > 0 || rf.Count == 0)
             {
                 return null;
@@ -79,10 +80,7 @@ namespace GarriTor.Container
 
             var mb = rf.First();
             rf.RemoveAt(0);
-            if (rf.Count > 0)
-            {
-                mb.EndTime = rf.First().StartTime;
-            }
+            mb.EndTime = rf.Count > 0 ? rf.First().StartTime : mb.StartTime;
 
             if (track.Codec == Codec.H264)
             {
