@@ -145,24 +145,34 @@ namespace GarriTor.Tests.Containers
         {
             using (var reader = ReadEdited(moov =>
             {
+                var trak = moov.Find("trak").ToArray();
                 var video = moov.Find("stsd");
                 // colr of type nclx: primaries, transfer, matrix and the full-range byte.
                 video.Find("mp4v").Children.Add(new RawBox("colr", Encoding.ASCII.GetBytes("nclx").Concat(new byte[] { 0, 1, 0, 1, 0, 1, 0x80 }).ToArray()));
                 // A second entry: a 26-byte tmcd with time scale 1000, frame duration 100 and 10 frames.
-                video.Children.Add(new RawBox("tmcd", new byte[] { 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 3, 0xE8, 0, 0, 0, 100, 10, 0 }));
+                var tmcd = new RawBox("tmcd", new byte[] { 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 3, 0xE8, 0, 0, 0, 100, 10, 0 });
+                video.Children.Add(tmcd);
                 video.Content[7] = 2;
                 // The second track becomes a version 1 QuickTime sound description of AAC at 8 kHz, whose
-                // wave box holds the 12-byte mp4a atom.
+                // wave box holds the 12-byte mp4a atom and the esds (AudioSpecificConfig 15 88).
                 var sound = new byte[] { 0, 0, 0, 0, 0, 0, 0, 1, 0, 1, 0, 0, 0, 0, 0, 0, 0, 1, 0, 16, 0xFF, 0xFE, 0, 0, 0x1F, 0x40, 0, 0 }
                     .Concat(Int(1024)).Concat(Int(0)).Concat(Int(2)).Concat(Int(2)).ToArray();
-                var wave = new RawBox("wave", new byte[0], new RawBox("frma", Encoding.ASCII.GetBytes("mp4a")), new RawBox("mp4a", new byte[4]), new RawBox("\0\0\0\0", new byte[0]));
+                var esds = new byte[] { 0, 0, 0, 0, 3, 25, 0, 2, 0, 4, 17, 0x40, 0x15, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 5, 2, 0x15, 0x88, 6, 1, 2 };
+                var wave = new RawBox("wave", new byte[0], new RawBox("frma", Encoding.ASCII.GetBytes("mp4a")), new RawBox("mp4a", new byte[4]), new RawBox("esds", esds), new RawBox("\0\0\0\0", new byte[0]));
                 var audio = moov.Children.Last().Find("stsd");
                 audio.Children[0] = new RawBox("mp4a", sound, wave);
+                // A third track, a timecode track (handler tmcd), gets no TrackInfo.
+                var timecode = RawBox.Parse(trak, 0, trak.Length)[0];
+                timecode.Find("tkhd").Content[15] = 3;
+                Encoding.ASCII.GetBytes("tmcd").CopyTo(timecode.Find("hdlr").Content, 8);
+                timecode.Find("stsd").Children[0] = tmcd;
+                moov.Children.Add(timecode);
                 return moov;
             }))
             {
                 Assert.Equal(new[] { Codec.Mpeg4V, Codec.Aac }, reader.Tracks.Select(t => t.Codec).ToArray());
                 Assert.Equal(8000, reader.Tracks[1].Media.SampleFrequency);
+                Assert.Equal(new byte[] { 0x15, 0x88 }, reader.Tracks[1].Media.DecoderSpecificData?.ToBinaryRepresentation(DecoderSpecificDataOutputType.Storage).ExtractArray());
                 Assert.Equal(Enumerable.Range(0, 10).Select(i => Sample(2, i)), ReadAll(reader, 2));
             }
         }

@@ -140,7 +140,8 @@ namespace GarriTor.Container.MP4
                         {
                             case BoxType.mp4a:
                                 TrackInfo.Codec = Codec.Aac;
-                                var es = entry.FindChild<ESDBox>()?.ES;
+                                // A QuickTime v1 sound description keeps its esds inside the wave box.
+                                var es = entry.FindChildFull<ESDBox>()?.ES;
                                 var info = es?.FindChildAll<DecoderSpecificInfo>();
                                 if (info?.Buffer != null && info.Buffer.Length >= 2)
                                 {

@@ -146,7 +146,9 @@ namespace GarriTor.Container.MP4
             var tracklist = new List<TrackInfo>();
             foreach (var t in Tracks)
             {
-                tracklist.Add(t.TrackInfo);
+                // A track with no sample entry the reader knows (a QuickTime timecode track) has no TrackInfo.
+                if (t.TrackInfo != null)
+                    tracklist.Add(t.TrackInfo);
             }
             return tracklist;
         }
