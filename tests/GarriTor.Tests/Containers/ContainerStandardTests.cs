@@ -311,6 +311,9 @@ namespace GarriTor.Tests.Containers
                     response.OutputStream.Flush();
                 }
                 SpinWait.SpinUntil(() => Volatile.Read(ref received) >= 20, 1000);
+                // The source reconnects once the stream ends, so the listener stops taking requests
+                // first: one that reached it while closing got an empty answer, not a refusal.
+                listener.Stop();
                 response.Close();
                 listener.Close();
             });
