@@ -328,34 +328,45 @@ namespace GarriTor.Tests.Containers
         [Fact]
         public void MJpegSourceReceivesEveryPart()
         {
-            byte[] jpeg;
-            using (var bitmap = new Bitmap(8, 8))
-            using (var picture = new MemoryStream())
+            // 20 pictures of different sizes (16x12 up to 54x31), written in batches of 1, 2, 3, 4
+            // and 10 parts, so that one read can hold several whole parts. The source records each
+            // picture as it raises it: NewFrame runs on the thread pool and skips a frame while the
+            // handlers of an earlier one still run.
+            var parts = Enumerable.Range(0, 20).Select(i =>
             {
-                bitmap.Save(picture, ImageFormat.Jpeg);
-                jpeg = picture.ToArray();
-            }
+                using (var bitmap = new Bitmap(16 + 2 * i, 12 + i))
+                using (var picture = new MemoryStream())
+                {
+                    bitmap.Save(picture, ImageFormat.Jpeg);
+                    var jpeg = picture.ToArray();
+                    var head = Encoding.ASCII.GetBytes("--frame\r\nContent-Type: image/jpeg\r\nContent-Length: " + jpeg.Length + "\r\n\r\n");
+                    return head.Concat(jpeg).Concat(new byte[] { 13, 10 }).ToArray();
+                }
+            }).ToList();
             var url = "http://127.0.0.1:" + ContainerReaderTests.FreePort() + "/";
             var listener = new HttpListener();
             listener.Prefixes.Add(url);
             listener.Start();
-            var received = 0;
+            var sizes = new List<Size>();
             var stopped = new ManualResetEventSlim();
             var server = new Thread(() =>
             {
                 var response = listener.GetContext().Response;
                 response.ContentType = "multipart/x-mixed-replace; boundary=frame";
-                for (var i = 0; i <= 20; i++)
+                var written = 0;
+                foreach (var batch in new[] { 1, 2, 3, 4, 10 })
                 {
                     // Each part completes the one before it; the closing boundary completes the 20th.
-                    SpinWait.SpinUntil(() => Volatile.Read(ref received) >= i - 1, 1000);
-                    var part = Encoding.ASCII.GetBytes(i < 20 ? "--frame\r\nContent-Type: image/jpeg\r\nContent-Length: " + jpeg.Length + "\r\n\r\n" : "--frame--\r\n");
-                    response.OutputStream.Write(part, 0, part.Length);
-                    if (i < 20)
-                        response.OutputStream.Write(jpeg.Concat(new byte[] { 13, 10 }).ToArray(), 0, jpeg.Length + 2);
+                    SpinWait.SpinUntil(() => { lock (sizes) return sizes.Count >= written - 1; }, 1000);
+                    var bytes = parts.Skip(written).Take(batch).SelectMany(p => p).ToArray();
+                    response.OutputStream.Write(bytes, 0, bytes.Length);
                     response.OutputStream.Flush();
+                    written += batch;
                 }
-                SpinWait.SpinUntil(() => Volatile.Read(ref received) >= 20, 1000);
+                var end = Encoding.ASCII.GetBytes("--frame--\r\n");
+                response.OutputStream.Write(end, 0, end.Length);
+                response.OutputStream.Flush();
+                SpinWait.SpinUntil(() => { lock (sizes) return sizes.Count >= 20; }, 1000);
                 // The source reconnects once the stream ends, so the listener stops taking requests
                 // first: one that reached it while closing got an empty answer, not a refusal.
                 listener.Stop();
@@ -363,8 +374,7 @@ namespace GarriTor.Tests.Containers
                 listener.Close();
             });
             server.Start();
-            var source = new HttpMJpegSource(url);
-            source.NewFrame += (s, e) => Interlocked.Increment(ref received);
+            var source = new RecordingMJpegSource(url, sizes);
             source.Stopped += (s, e) => stopped.Set();
             source.Start();
             try
@@ -376,7 +386,24 @@ namespace GarriTor.Tests.Containers
                 source.Stop();
                 server.Join();
             }
-            Assert.Equal(20, received);
+            Assert.Equal(Enumerable.Range(0, 20).Select(i => new Size(16 + 2 * i, 12 + i)), sizes);
+        }
+
+        private class RecordingMJpegSource : HttpMJpegSource
+        {
+            private readonly List<Size> sizes;
+
+            public RecordingMJpegSource(string url, List<Size> sizes) : base(url)
+            {
+                this.sizes = sizes;
+            }
+
+            protected override void OnNewFrame(MJpegSourceNewFrameEventArgs e)
+            {
+                lock (sizes)
+                    sizes.Add(e.Bitmap.Size);
+                base.OnNewFrame(e);
+            }
         }
     }
 }

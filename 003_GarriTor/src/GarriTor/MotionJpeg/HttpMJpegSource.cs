@@ -154,8 +154,9 @@ namespace GarriTor.MotionJpeg
                         break;
                     }
                     BytesReceived = BytesReceived + count;
-                    // mStream gathers bytes across reads until one whole frame, from one separator
-                    // to the next, has arrived.
+                    // mStream gathers bytes across reads. After each read every whole frame it
+                    // holds, from one separator to the next, is raised in order, and the bytes of
+                    // the part that is not yet whole stay for the next read.
                     mStream.Write(buffer, 0, count);
                     position = 0;
                     // GetBuffer returns the backing array, which can be longer than the data
@@ -163,7 +164,7 @@ namespace GarriTor.MotionJpeg
                     byte[] mBuffer = mStream.GetBuffer();
                     int mCount = (int)mStream.Position;
                     int imgStart = FindPattern(mBuffer, 0, mCount, FRAME_SEPARATOR);
-                    if (imgStart != -1)
+                    while (imgStart != -1)
                     {
                         // A frame is complete only once the next separator has arrived, so the
                         // search starts after the first separator.
@@ -201,8 +202,13 @@ namespace GarriTor.MotionJpeg
                                 nBuffer.Write(mBuffer, jpgDataStart + mPictureSize,
                                     mCount - jpgDataStart - mPictureSize);
                                 mStream = nBuffer;
+                                mBuffer = mStream.GetBuffer();
+                                mCount = (int)mStream.Position;
+                                imgStart = FindPattern(mBuffer, 0, mCount, FRAME_SEPARATOR);
+                                continue;
                             }
                         }
+                        break;
                     }
                 }
                 // The per-connection buffers are released before the outer loop reconnects.
