@@ -348,9 +348,9 @@ namespace GALVETIX.Audio
         /// <returns>Audio player</returns>
         internal static WaveOut.IWaveOut CreatePlayer()
         {
-            // Chooses the implementation by the RecordDirectSound setting, not
-            // PlaybackDirectSound, which is the setting used to enumerate players.
-            if (AudioConfig.RecordDirectSound)
+            // Chooses the implementation by the PlaybackDirectSound setting, which is the
+            // setting used to enumerate players.
+            if (AudioConfig.PlaybackDirectSound)
                 return createDirectSoundPlayer();
             else
                 return createGarriTorPlayer();
