@@ -103,6 +103,10 @@ namespace GALVETIX.Audio
         /// </summary>
         TimeSpan m_lastDuration = TimeSpan.Zero;
         /// <summary>
+        /// Frame processing lock
+        /// </summary>
+        readonly object m_processLock = new object();
+        /// <summary>
         /// Create a new instance of the AudioMixerProcessor class
         /// </summary>
         public AudioMixerProcessor()
@@ -344,6 +348,7 @@ namespace GALVETIX.Audio
         /// </summary>
         private void processData(TimeSpan duration)
         {
+            lock (m_processLock)
             try
             {
                 if (!m_open || m_disposed) return;
