@@ -57,7 +57,8 @@ namespace GALVETIX.Audio
                 {
                     foreach (ChannelInfo info in m_channels.Values)
                     {
-                        info.Dispose();
+                        lock (info)
+                            info.Dispose();
                     }
 
                     m_channels.Clear();
@@ -109,7 +110,8 @@ namespace GALVETIX.Audio
                 if (m_channels.TryGetValue(ssrc, out info))
                 {
                     m_channels.Remove(ssrc);
-                    info.Dispose();
+                    lock (info)
+                        info.Dispose();
                 }
             }
         }
@@ -164,6 +166,7 @@ namespace GALVETIX.Audio
                 {
                     pair.Value.Stream.Clear();
 
+                    lock (pair.Value)
                     if (pair.Value.Decoder != null)
                     {
                         // Decoders are released on Stop. WriteChannel creates a new one when the
@@ -196,9 +199,11 @@ namespace GALVETIX.Audio
                 }
             }
 
-            // Decoding and resampling run outside the channel lock, so a slow codec does not block
-            // the mixing loop.
+            // Decoding and resampling hold only this channel's lock, not the table's, so a slow
+            // codec does not block the mixing loop, and Stop or CloseChannel cannot release the
+            // decoder in use.
             if (codec.Id != AudioCodecInfo.PCM8k.Id)
+            lock (info)
             {
                 /* Перекодирование если надо */
 
