@@ -65,9 +65,9 @@ namespace GALVETIX.Audio
 
                 if (m_playerTask != null)
                 {
-                    // The wait is short. The play loop may still be running for a moment after
-                    // Dispose returns.
-                    m_playerTask.Wait(20);
+                    // The play loop checks m_disposed on each pass, so waiting for it lets the
+                    // current packet finish before decoders, filters and device are released.
+                    m_playerTask.Wait();
                     m_playerTask = null;
                 }
 
