@@ -57,16 +57,17 @@ namespace GALVETIX.Audio
                 {
                     try
                     {
-                        m_recorderTask.Wait(20);
+                        if (m_recorderTask.Wait(20))
+                            m_recorderTask = null;
                     }
                     catch
-                    {
-                    }
-                    finally
                     {
                         m_recorderTask = null;
                     }
                 }
+                // A recorder task still running releases its own resources when its loop ends.
+                if (m_recorderTask != null)
+                    return;
                 if (m_coder != null)
                 {
                     try
@@ -81,7 +82,7 @@ namespace GALVETIX.Audio
                         m_coder = null;
                     }
                 }
-                if (m_dtmfDetector != null)
+                if (m_dtmfDetector != null && (m_dtmfTask == null || m_dtmfTask.IsCompleted))
                 {
                     try { m_dtmfDetector.Dispose(); }
                     catch { }
@@ -103,6 +104,30 @@ namespace GALVETIX.Audio
                 uninitializeRecorder();
             }
             catch { }
+        }
+
+        private void releaseRecording()
+        {
+            if (m_coder != null)
+            {
+                try { m_coder.Release(); }
+                catch { }
+                m_coder = null;
+            }
+            if (m_agc != null)
+            {
+                try { m_agc.Dispose(); }
+                catch { }
+                m_agc = null;
+            }
+            if (m_nrd != null)
+            {
+                try { m_nrd.Dispose(); }
+                catch { }
+                m_nrd = null;
+            }
+
+            uninitializeRecorder();
         }
 
         #endregion
@@ -530,6 +555,8 @@ namespace GALVETIX.Audio
                     AudioLogger.WriteLog(e, "Recorder '" + m_deviceName + "' exit by error");
                 }
             }
+
+            releaseRecording();
         }
 
         private void processDtmf()
@@ -547,6 +574,15 @@ namespace GALVETIX.Audio
             catch (Exception e)
             {
                 AudioLogger.WriteLog(e, "Recorder '" + m_deviceName + "' DTMF detection error");
+            }
+            finally
+            {
+                if (m_dtmfDetector != null)
+                {
+                    try { m_dtmfDetector.Dispose(); }
+                    catch { }
+                    m_dtmfDetector = null;
+                }
             }
         }
 
