@@ -160,7 +160,7 @@ namespace GALVETIX.Audio
             m_queueTime += ts;
 
             string d = Decode(data);
-            if (!String.IsNullOrWhiteSpace(d))
+            if (!String.IsNullOrWhiteSpace(d) || m_dtmfDetected)
             {
                 m_decodeMode = true;
                 m_emptyTime = TimeSpan.Zero;
