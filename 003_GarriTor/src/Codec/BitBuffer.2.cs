@@ -323,7 +323,7 @@ namespace Codec {
             }
             catch (IndexOutOfRangeException)
             { }
-            this.bytePosition = 0;
+            this.bytePosition = offset + 8;
             this.bitsUsed = 0;
         }
 
