@@ -168,7 +168,7 @@ namespace Codec
 			{
 				if (pos - bitsDone <= 8)
 				{
-					WriteBits(buf[index], pos - bitsDone);
+					WriteBits(buf[index] >> (8 - (pos - bitsDone)), pos - bitsDone);
 				}
 				else
 				{
@@ -260,7 +260,7 @@ namespace Codec
 			catch (IndexOutOfRangeException)
 			{
 			}
-			position = 0;
+			position = start + 8;
 			state.Ⴅ = 0;
 		}
 
