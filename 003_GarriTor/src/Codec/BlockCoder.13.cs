@@ -637,7 +637,7 @@ namespace Codec
 						break;
 					case 4:
 						state.cau.qc = saved.Ⴐ;
-						ArrayCopier.Ⴜ(state.cau.qv.ry, saved.cab);
+						ArrayCopier.Ⴜ(saved.cab, state.cau.qv.ry);
 						step = 0;
 						break;
 					case 0:
@@ -670,7 +670,7 @@ namespace Codec
 						step = 1;
 						break;
 					case 1:
-						Array.Copy(state.cdk, saved.Ⴓ, saved.Ⴓ.Length);
+						Array.Copy(saved.Ⴓ, state.cdk, state.cdk.Length);
 						step = indexTable[285] - 7560;
 						break;
 					case 7:
