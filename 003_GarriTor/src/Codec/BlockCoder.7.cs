@@ -15,7 +15,10 @@ namespace Codec
 			state.ႨႰ = 7;
 			state.ႨႨ = 1;
 			state.ႨႼ = 1;
-			info.ႣႼ = settings.Ⴓ;
+			if (settings != null)
+			{
+				info.ႣႼ = settings.Ⴓ;
+			}
 			ArrayHelpers.ႥႰ(info);
 			if (settings != null)
 			{
@@ -109,9 +112,12 @@ namespace Codec
 			{
 				state.ႼႳ = 1;
 			}
-			state.cax.ႤႥ = CodeMap[settings.ႤႥ];
-			state.cax.ႤႼ = CodeMap[settings.ႤႼ];
-			if (settings.ႤႷ >= 0)
+			if (settings != null)
+			{
+				state.cax.ႤႥ = CodeMap[settings.ႤႥ];
+				state.cax.ႤႼ = CodeMap[settings.ႤႼ];
+			}
+			if (settings != null && settings.ႤႷ >= 0)
 			{
 				if (settings.ႤႥ < 0)
 				{
