@@ -107,9 +107,10 @@ namespace Codec
             // CodeMap[0].
             if (b.ႤႷ >= 0)
             {
+                // b.ႤႥ was mapped above (c.cax is b), so it is taken as it is, not mapped twice.
                 if (b.ႤႥ >= 0)
                 {
-                    c.cax.ႤႷ = CodeMap[b.ႤႥ];
+                    c.cax.ႤႷ = b.ႤႥ;
                 }
                 else
                 {
