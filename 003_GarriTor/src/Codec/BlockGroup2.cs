@@ -36,10 +36,10 @@ namespace Codec
 			this.Position = reader.ReadExpandableLength();
 			this.TrackNumber = (short)reader.ReadBitCount(2);
 			this.flags = (byte)reader.ReadUnsignedBits(1);
-			// Bits 1–2 of the flags byte give the lacing mode, and the bit with value 8 marks a
+			// Bits 1–2 of the flags byte give the lacing mode, and the bit with value 0x80 marks a
 			// key frame.
 			this.Lacing = (LacingKind)((this.flags >> 1) & 3);
-			this.IsKeyFrame = ((this.flags & 8) == 8);
+			this.IsKeyFrame = ((this.flags & 0x80) == 0x80);
 			if (this.Lacing != LacingKind.None)
 			{
 				if (this.Lacing == LacingKind.Fixed)
