@@ -95,9 +95,9 @@ namespace Codec
 			{
 				result = ResultCode.Invalid;
 			}
-			// Sizes are 16-bit little-endian, e.g. bytes 0x80, 0x02 give 640.
-			timing.Milliseconds = (ushort)(reader.ႠႨ(3) + (reader.ႠႨ(4) << 8));
-			timing.Ticks = (ushort)(reader.ႠႨ(5) + (reader.ႠႨ(6) << 8));
+			// Sizes are the low 14 bits of 16-bit little-endian fields, e.g. bytes 0x80, 0x02 give 640.
+			timing.Milliseconds = (ushort)((reader.ႠႨ(3) + (reader.ႠႨ(4) << 8)) & 0x3FFF);
+			timing.Ticks = (ushort)((reader.ႠႨ(5) + (reader.ႠႨ(6) << 8)) & 0x3FFF);
 			// Fails only when both values are zero; one zero value passes.
 			if ((timing.Ticks | timing.Milliseconds) == 0u)
 			{
