@@ -291,7 +291,7 @@ namespace Codec
             this.flags = (byte)reader.ReadFixedWidthBits(1);
             byte lacing = (byte)(this.flags >> 1 & 3);
             this.Kind = (LacingType)lacing;
-            this.IsKeyFrame = (this.flags & 8) == 8;
+            this.IsKeyFrame = (this.flags & 128) == 128;
             if (this.Kind != LacingType.None)
             {
                 if (this.Kind == LacingType.FixedSize)
