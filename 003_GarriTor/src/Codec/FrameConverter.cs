@@ -89,6 +89,10 @@ namespace Codec
 				}
 			}
 			// If no frame was found, output is still null here.
+			if (output == null)
+			{
+				return null;
+			}
 			if (this.ColorFormat == ColorFormat.RGB)
 			{
 				// Minutes holds the width and Hours the row count of the last frame.
