@@ -152,7 +152,7 @@ namespace Codec
             {
                 for (int pos = 0; pos < size; pos += partition)
                 {
-                    DispatchDecode(sorted[channel], 0, values[channel], pos, partition);
+                    DispatchDecode(sorted[channel], 0, values[channel], pos, Math.Min(partition, size - pos));
                 }
             }
             return sorted;
@@ -288,7 +288,7 @@ namespace Codec
             int sign = NodeQueue.Magnitude(magnitude, '\u0018', 'L') > NodeQueue.Magnitude(angle, 'Ȟ', 'Ɋ') ? 1 : 0;
             sign -= NodeQueue.Magnitude(magnitude, 'ȼ', 'ɨ') < NodeQueue.Magnitude(angle, '̿', 'ͫ') ? 1 : 0;
             // A tie falls back to comparing left and right, which always gives +1 or -1.
-            if (sign <= 0)
+            if (sign == 0)
             {
                 sign = ((NodeQueue.Magnitude(left, 'θ', 'Ϭ') > NodeQueue.Magnitude(right, 'ț', 'ɏ') ? 1 : 0) << 1) - 1;
             }
