@@ -149,9 +149,9 @@ namespace Codec
         {
             int order = GarriTor.Network.UdpTransportCompletionParameters.Ⴗ(first, 738, 668) > GarriTor.Network.UdpTransportCompletionParameters.Ⴗ(second, 883, 781) ? 1 : 0;
             order -= GarriTor.Network.UdpTransportCompletionParameters.Ⴗ(first, 718, 688) < GarriTor.Network.UdpTransportCompletionParameters.Ⴗ(second, 854, 808) ? 1 : 0;
-            // A tie or a negative result is settled by the previous pair: larger 1 gives order 1
+            // A tie is settled by the previous pair: larger 1 gives order 1
             // and larger 0 gives -1.
-            if (order <= 0)
+            if (order == 0)
             {
                 int larger = GarriTor.Network.UdpTransportCompletionParameters.Ⴗ(previousFirst, 987, 933) > GarriTor.Network.UdpTransportCompletionParameters.Ⴗ(previousSecond, 949, 971) ? 1 : 0;
                 order = (larger << 1) - 1;
