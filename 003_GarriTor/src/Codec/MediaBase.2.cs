@@ -197,6 +197,7 @@ namespace Codec
 		public MediaFrame(MediaFrame other)
 		{
 			Header = other.Header;
+			Payload = new byte[other.Payload.Length];
 			GarriTor.Dash.Representation.Ⴐ<Array, Array>(other.Payload, Payload, other.Payload.Length, 284, 'Ĭ');
 			Sequence = other.Sequence;
 			Ticks = other.Ticks;
