@@ -107,7 +107,7 @@ namespace Codec
 
 		public static ResultCode ValidateRecord(Session session, RecordHeader record)
 		{
-			return ResultCode.Ok;
+			return ResultCode.Error;
 		}
 
 		public static ResultCode ProcessPacket(Session session, byte[] data, int offset, uint size, DecoderState userState, int deadline)
