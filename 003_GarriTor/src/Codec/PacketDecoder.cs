@@ -203,7 +203,7 @@ namespace Codec
                 // Each row keeps the sorted indices at the same positions as the block they rank.
                 for (int position = 0; position < size; position += partition)
                 {
-                    SortBlock(result[channel], 0, magnitudes[channel], position, partition);
+                    SortBlock(result[channel], 0, magnitudes[channel], position, Math.Min(partition, size - position));
                 }
             }
             return result;
