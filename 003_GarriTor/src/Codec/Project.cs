@@ -146,7 +146,11 @@ internal sealed class ImageEncoder {
         return result;
     }
     public ArraySegment<byte> ConvertSegment(ArraySegment<byte> segment) {
-        byte[] converted = ConvertFrame(segment.Array);
+        byte[] source = new byte[segment.Count];
+        Array.Copy(segment.Array, segment.Offset, source, 0, segment.Count);
+        byte[] converted = ConvertFrame(source);
+        if (converted == null)
+            return default(ArraySegment<byte>);
         ArraySegment<byte> result = new ArraySegment<byte>(converted);
         return result;
     }
