@@ -133,6 +133,10 @@ namespace Codec
 			if (encoder.cdf.ႣႣ != 0)
 			{
 				encoder.ႼႷ += 40;
+				if (encoder.ႼႷ > 255)
+				{
+					encoder.ႼႷ = 255;
+				}
 				encoder.ႼႳ = 200;
 				encoder.ႼႼ = 1;
 				return;
