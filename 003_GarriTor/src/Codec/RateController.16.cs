@@ -207,7 +207,8 @@ namespace Codec
 					}
 					else
 					{
-						encoder.ChannelLimits[index] = encoder.Profile.Bitrates[index] * scale / 100;
+						long scaled = (long)encoder.Profile.Bitrates[index] * scale / 100;
+						encoder.ChannelLimits[index] = scaled >= NumericBounds.IntMaxValue ? NumericBounds.IntMaxValue : (int)scaled;
 					}
 					encoder.ChannelRates[index] = encoder.ChannelLimits[index];
 				}
