@@ -162,7 +162,7 @@ namespace Codec
 			{
 				for (int column = 0; column < frame.ႳႨ; column++)
 				{
-					if (macroblocks[index].Ⴅ.ku == CodeWordKind.Ⴈ || macroblocks[index].Ⴅ.ku == CodeWordKind.Ⴓ || macroblocks[index].Ⴅ.Ⴗ == BlockIndex.Ⴐ)
+					if (macroblocks[index].Ⴅ.ku == CodeWordKind.Ⴈ || macroblocks[index].Ⴅ.ku == CodeWordKind.Ⴓ)
 					{
 						// The count changes only when a flag actually flips, so encoder.ႠႣႤ always
 						// equals the number of nonzero entries in the map.
@@ -172,7 +172,7 @@ namespace Codec
 							encoder.ႠႣႤ++;
 						}
 					}
-					else if (context.nl[context.ႨႰ] != 0)
+					else if (macroblocks[index].Ⴅ.Ⴗ != BlockIndex.Ⴐ && context.nl[context.ႨႰ] != 0)
 					{
 						context.nl[context.ႨႰ] = 0;
 						encoder.ႠႣႤ--;
