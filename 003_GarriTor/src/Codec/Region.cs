@@ -37,8 +37,8 @@ namespace Codec
 		{
 			Top = Math.Min(y, Top);
 			Left = Math.Min(x, Left);
-			this.Bottom = Math.Max(y, this.Bottom);
-			Right = Math.Max(x, Right);
+			this.Bottom = Math.Max(y + 1, this.Bottom);
+			Right = Math.Max(x + 1, Right);
 		}
 
 		public Rectangle GetBounds()
