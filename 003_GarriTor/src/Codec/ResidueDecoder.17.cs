@@ -217,17 +217,13 @@ namespace Codec
 		{
 			IComparable value = StringCodec.DecodeString(1424434950, 1, 13L);
 			// The uint length and int limits are compared as long, so a negative minimum accepts
-			// every length.
-			if (length < minimum)
+			// every length. As in the checks below, Data (the message that WriteHeader reads back)
+			// is replaced only for a length outside minimum to maximum.
+			if (length >= minimum && length <= maximum)
 			{
 				return HeaderInfo.Failure;
 			}
-			// Data is replaced only when length is above maximum. Lengths within range succeed and
-			// leave Data unchanged.
-			if (length > maximum)
-			{
-				((SessionBase)frame).Data = BandTables.Parse((string)value);
-			}
+			((SessionBase)frame).Data = BandTables.Parse((string)value);
 			return HeaderInfo.Success;
 		}
 
