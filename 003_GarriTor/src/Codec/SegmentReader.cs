@@ -47,7 +47,7 @@ namespace Codec {
     }
 
     MasterElement CurrentCluster() {
-      if (cluster.HasRemaining(reader)) {
+      if (cluster != null && cluster.HasRemaining(reader)) {
         return cluster;
       } else {
         return ReadCluster();
@@ -55,6 +55,10 @@ namespace Codec {
     }
 
     public long ReadTimecode() {
+      if (cluster == null) {
+        Finished = true;
+        return 0L;
+      }
       TimestampReader timecode = (TimestampReader)cluster.FindChild<TimestampReader>(ElementType.Timecode);
       // A cluster without a Timecode child reports 0.
       if (timecode == null) return 0L;
@@ -105,6 +109,7 @@ namespace Codec {
     }
 
     public DigitChecker ReadCluster() {
+      if (!segment.HasRemaining(reader)) return null;
       var id = reader.ReadPrefixedBytes();
       var entry = (ActivatorEntry)ElementIdMap.ႠႥ(id as byte[]);
       // Elements that are not clusters are skipped by their length. The recursion adds one call
