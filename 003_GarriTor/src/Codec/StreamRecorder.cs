@@ -16,7 +16,7 @@ namespace Codec
 		internal const int BlockSize = 1024;
 
 		/// <summary>
-		/// Size of both the pending input buffer and the output buffer.
+		/// Size of the pending input buffer and the initial size of the output buffer.
 		/// </summary>
 		internal const int CacheSize = 20000;
 
@@ -318,6 +318,11 @@ namespace Codec
 				{
 					int bytesPerFrame = this.info.Counter * 2;
 					int count = this.cursor.Reader.Read(this.sampleBuffer, 0, this.cursor.Position * bytesPerFrame);
+					int read;
+					while (count < this.cursor.Position * bytesPerFrame && (read = this.cursor.Reader.Read(this.sampleBuffer, count, this.cursor.Position * bytesPerFrame - count)) > 0)
+					{
+						count += read;
+					}
 					if (count == 0)
 					{
 						this.dspState.Wrote(0);
@@ -350,6 +355,7 @@ namespace Codec
 								{
 									break;
 								}
+								this.EnsureOutputCapacity(this.page.Length + this.page.KeyLength);
 								Array.Copy(this.page.Buffer, 0, this.outputBuffer, this.cursor.BufferSize, this.page.Length);
 								this.cursor.BufferSize += this.page.Length;
 								Array.Copy(this.page.Key, 0, this.outputBuffer, this.cursor.BufferSize, this.page.KeyLength);
@@ -477,6 +483,15 @@ namespace Codec
 			catch (Exception ex)
 			{
 				this.statusLog = this.statusLog + StringTable.DecodeString(2, '\u008E', 683162418) + ex.Message;
+			}
+		}
+
+		private void EnsureOutputCapacity(int extra)
+		{
+			int needed = this.cursor.BufferSize + extra;
+			if (needed > this.outputBuffer.Length)
+			{
+				Array.Resize(ref this.outputBuffer, Math.Max(needed, this.outputBuffer.Length * 2));
 			}
 		}
 
