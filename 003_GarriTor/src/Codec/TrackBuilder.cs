@@ -32,7 +32,7 @@ namespace Codec
                 for (int column = 0; column < this.BlockWidth; column += 8)
                 {
                     values[1] = (byte)(column + 30);
-                    Array.Copy(values, 0L, this.buffer, row * this.BlockHeight + column, 8L);
+                    Array.Copy(values, 0L, this.buffer, row * this.BlockWidth + column, 8L);
                 }
             }
         }
