@@ -43,9 +43,11 @@ namespace GarriTor.Adaptive.Common
 			{
 				buffer = transformation(inputBuffer as PictureMediaBuffer, (track.Media as VideoTrackDescriptor).Width, (track.Media as VideoTrackDescriptor).Height);
 			}
-			// A failed transform leaves newBuffer null, so reading its times below throws rather
-			// than returning a sample.
+			// A failed transform leaves newBuffer null, in which case null is returned rather
+			// than a sample.
 			var newBuffer = track.CodecObject.Transform(buffer) == CodecOperationStatus.Success ? track.CodecObject.OutputQueue.Take() : null;
+			if(newBuffer == null)
+				return null;
 			prototype.Track = track;
 			prototype.Sample = newBuffer;
 			prototype.FragmentStart = newBuffer.StartTime;
