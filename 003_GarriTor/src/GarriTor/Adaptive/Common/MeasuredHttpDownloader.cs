@@ -13,7 +13,7 @@ namespace GarriTor.Adaptive.Common
 		/// The previous seconds downloaded
 		/// </summary>
 
-		private readonly long previousBytesPerSeconds;
+		private long previousBytesPerSeconds;
 		private double averageBytesPerSecond;
 
 		/// <summary>
@@ -74,12 +74,14 @@ namespace GarriTor.Adaptive.Common
 			if (this.previousBytesPerSeconds == 0)
 			{
 				this.averageBytesPerSecond = bytesPerSeconds;
+				this.previousBytesPerSeconds = bytesPerSeconds;
 				return;
 			}
 			// Moves the average by one sixteenth of the gap; a rate of 3,200 against a previous
-			// 1,600 adds 100.
+			// average of 1,600 adds 100. The new average is kept as the previous value.
 			var d = (bytesPerSeconds - this.previousBytesPerSeconds) / 16d;
 			this.averageBytesPerSecond += d;
+			this.previousBytesPerSeconds = (long)this.averageBytesPerSecond;
 		}
 	}
 }
