@@ -305,7 +305,7 @@ namespace GarriTor.Adaptive.SmoothStreaming
                     new XAttribute("Bitrate", Bitrate),
                     new XAttribute("CodecPrivateData", CodecPrivateData),
                     new XAttribute("FourCC", FourCc),
-                    new XAttribute("AudioTag", AudioTag),
+                    AudioTag.HasValue ? new XAttribute("AudioTag", AudioTag.Value) : null,
                     new XAttribute("Channels", Channels),
                     new XAttribute("SamplingRate", SamplingRate),
                     new XAttribute("BitsPerSample", BitsPerSample),
