@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading;
+using System.Xml;
 using System.Xml.Linq;
 
 using GarriTor.Adaptive.Common;
@@ -139,9 +140,9 @@ namespace GarriTor.Adaptive
         isInitialized = true;
       }
 
-      // Blocks until the manifest thread signals that it has loaded a manifest. The wait has no
-      // timeout and WaitOne() without one only returns true, so a manifest that never arrives
-      // leaves this call waiting.
+      // Blocks until the manifest thread signals that it has finished a manifest download attempt.
+      // The wait has no timeout and WaitOne() without one only returns true; Init checks whether
+      // a manifest was actually parsed.
       if (!manifestDownloadCompleteEvent.WaitOne())
       {
         isRunning = false;
@@ -216,10 +217,18 @@ namespace GarriTor.Adaptive
           break;
         }
 
-        var manifestStream = downloader.Download(ManifestUrl);
+        System.IO.MemoryStream manifestStream = null;
+        try
+        {
+          manifestStream = downloader.Download(ManifestUrl);
+        }
+        catch (System.Net.WebException)
+        {
+          Trace.WriteLine("Manifest could not be downloaded");
+        }
 
-        // The event is set only for a non-null stream. A failed download leaves waiters on
-        // manifestDownloadCompleteEvent blocked until a later attempt succeeds.
+        // The event is set after every attempt, so waiters on manifestDownloadCompleteEvent are
+        // released even when the download fails or returns nothing.
         if (manifestStream != null)
         {
           Trace.WriteLine("Manifest Downloaded");
@@ -228,7 +237,15 @@ namespace GarriTor.Adaptive
 
           // Reads from position 0 because the downloader may leave the stream positioned at its
           // end.
-          var parsedManifest = XDocument.Load(manifestStream).Element("SmoothStreamingMedia");
+          XElement parsedManifest = null;
+          try
+          {
+            parsedManifest = XDocument.Load(manifestStream).Element("SmoothStreamingMedia");
+          }
+          catch (XmlException)
+          {
+            Trace.WriteLine("Manifest could not be parsed");
+          }
 
           // The event below is set even when the root element is missing. The previously loaded
           // media then stays in place.
@@ -240,8 +257,9 @@ namespace GarriTor.Adaptive
             SmoothStreamingMedia = updatedSmoothStreamingMedia;
           }
 
-          manifestDownloadCompleteEvent.Set();
         }
+
+        manifestDownloadCompleteEvent.Set();
       }
 
       Trace.WriteLine("Manifest manager stopped");
