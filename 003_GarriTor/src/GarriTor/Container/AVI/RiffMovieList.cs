@@ -76,9 +76,12 @@ namespace GarriTor.Container.AVI
             else if (element.FourCc.Value.StartsWith("ix"))
             {
                 var indexChunk = new AviStandardIndexBase(Reader, element);
-                // An "ix" index chunk is stored, not returned; the method then returns null
-                // although more chunks may follow.
+                // An "ix" index chunk is stored, not returned; the method then goes on with the
+                // next chunk.
                 StandardIndices.Add(indexChunk);
+                indexChunk.Skip();
+                chunksRead += 1L;
+                return GetNextChunkSequential();
             }
             else
             {
@@ -87,7 +90,7 @@ namespace GarriTor.Container.AVI
 
             if (riffMovieChunk == null) return null;
 
-            // Counts only returned chunks, so index chunks do not end the start-of-list rewind.
+            // Counts chunks read, so the start-of-list rewind happens only once.
             chunksRead += 1L;
             return riffMovieChunk;
         }
@@ -96,8 +99,9 @@ namespace GarriTor.Container.AVI
         public RiffMovieChunk GetNextChunkFromIndex(RiffIndex1Chunk indexChunk)
         {
             long num = indexChunk.ChunkOffset;
-            // Offsets below the chunk start are taken as relative to it; larger ones as absolute.
-            if (indexChunk.ChunkOffset < FirstChunkOffset) num += FirstChunkOffset;
+            // Offsets below the chunk start are taken as relative to the list type field; larger
+            // ones as absolute.
+            if (indexChunk.ChunkOffset < FirstChunkOffset) num += FirstChunkOffset - 4;
 
             Reader.BaseStream.Position = num;
             return new RiffMovieChunk(Reader);
