@@ -190,6 +190,12 @@ namespace GarriTor.Container
                 ret += firstByte;
             }
 
+            if (numberOfBytes > 0 && numberOfBytes < 8)
+            {
+                var shift = 64 - numberOfBytes * numBitShift;
+                ret = (ret << shift) >> shift;
+            }
+
             return ret;
         }
 
