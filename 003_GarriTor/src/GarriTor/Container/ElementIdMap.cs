@@ -207,7 +207,7 @@ namespace GarriTor.Container
             tmp.Add(new ElementMap() { ElementId = ElementType.MaxCache, IdData = new byte[] { 0x6D, 0xF8 }, Corresponder = typeof(ElementUInt), MinimumVersion = 1, WebMSupported = false });
             tmp.Add(new ElementMap() { ElementId = ElementType.DefaultDuration, IdData = new byte[] { 0x23, 0xE3, 0x83 }, Corresponder = typeof(ElementUInt), MinimumVersion = 1 });
             tmp.Add(new ElementMap() { ElementId = ElementType.DefaultDecodedFieldDuration, IdData = new byte[] { 0x23, 0x4E, 0x7A }, Corresponder = typeof(ElementUInt), MinimumVersion = 4 });
-            // This is the only float default in the table, given as a double (1.0). It pairs with
+            // This is one of the float defaults in the table, given as a double (1.0). It pairs with
             // ElementFloat, and it is one of the entries that also sets a MaximumVersion, here 3.
             tmp.Add(new ElementMap() { ElementId = ElementType.TrackTimecodeScale, IdData = new byte[] { 0x23, 0x31, 0x4F }, Corresponder = typeof(ElementFloat), DefaultParameter = 1.0, MinimumVersion = 1, MaximumVersion = 3, WebMSupported = false });
             // The default is typed as Int64 to match ElementInt, while the unsigned entries box
@@ -282,7 +282,7 @@ namespace GarriTor.Container
             tmp.Add(new ElementMap() { ElementId = ElementType.LuminanceMax, IdData = new byte[] { 0x55, 0xD9 }, Corresponder = typeof(ElementFloat), MinimumVersion = 4, WebMSupported = false });
             tmp.Add(new ElementMap() { ElementId = ElementType.LuminanceMin, IdData = new byte[] { 0x55, 0xDA }, Corresponder = typeof(ElementFloat), MinimumVersion = 4, WebMSupported = false });
             tmp.Add(new ElementMap() { ElementId = ElementType.Audio, IdData = new byte[] { 0xE1 }, Corresponder = typeof(ElementMasterElement), MinimumVersion = 1 });
-            tmp.Add(new ElementMap() { ElementId = ElementType.SamplingFrequency, IdData = new byte[] { 0xB5 }, Corresponder = typeof(ElementFloat), DefaultParameter = 8000, MinimumVersion = 1 });
+            tmp.Add(new ElementMap() { ElementId = ElementType.SamplingFrequency, IdData = new byte[] { 0xB5 }, Corresponder = typeof(ElementFloat), DefaultParameter = 8000.0, MinimumVersion = 1 });
             tmp.Add(new ElementMap() { ElementId = ElementType.OutputSamplingFrequency, IdData = new byte[] { 0x78, 0xB5 }, Corresponder = typeof(ElementFloat), MinimumVersion = 1 });
             tmp.Add(new ElementMap() { ElementId = ElementType.Channels, IdData = new byte[] { 0x9F }, Corresponder = typeof(ElementUInt), DefaultParameter = (UInt64)1, MinimumVersion = 1 });
             tmp.Add(new ElementMap() { ElementId = ElementType.ChannelPositions, IdData = new byte[] { 0x7D, 0x7B }, Corresponder = typeof(ElementBinary), MinimumVersion = -1, WebMSupported = false });
