@@ -23,7 +23,7 @@ namespace GarriTor.Container.Elements
         public override PopulateResult Populate(EbmlReader reader)
         {
             base.ReadElementSize(reader);
-            base.ReadString(reader, this.ElementSize);
+            this.Value = System.Text.Encoding.UTF8.GetString(base.ReadBuffer(reader, this.ElementSize));
 
             return PopulateResult.Ok;
         }
