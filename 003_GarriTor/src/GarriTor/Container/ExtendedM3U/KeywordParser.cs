@@ -39,7 +39,7 @@ namespace GarriTor.Container.ExtendedM3U
                 new TagKeywordMap<TagStringValue>(Tag.StreamInf, "#EXT-X-STREAM-INF"),
                 new TagKeywordMap<TagEmpty>(Tag.Discontinuity, "#EXT-X-DISCONTINUITY"),
                 new TagKeywordMap<TagNumberValue>(Tag.DiscontinuitySequence, "#EXT-X-DISCONTINUITY-SEQUENCE"),
-                new TagKeywordMap<TagEmpty>(Tag.IFramesOnly, "#X-I-FRAMES-ONLY"),
+                new TagKeywordMap<TagEmpty>(Tag.IFramesOnly, "#EXT-X-I-FRAMES-ONLY"),
                 new TagKeywordMap<TagStringValue>(Tag.Map, "#EXT-X-MAP"),
                 new TagKeywordMap<TagStringValue>(Tag.IFrameStreamInf, "#EXT-X-I-FRAME-STREAM-INF"),
                 new TagKeywordMap<TagStringValue>(Tag.Start, "#EXT-X-START"),
