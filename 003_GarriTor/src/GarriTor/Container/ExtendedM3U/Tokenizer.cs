@@ -24,6 +24,7 @@ namespace GarriTor.Container.ExtendedM3U
 		{
 			var text = "";
 			var position = reader.BaseStream.Position;
+			TokenType? pending = null;
 			try
 			{
 				char c;
@@ -50,6 +51,7 @@ namespace GarriTor.Container.ExtendedM3U
 				// so "1-2.3.4" is one token and double.Parse decides later.
 				if (c == '-' || char.IsDigit(c))
 				{
+					pending = TokenType.Number;
 					c = reader.ReadChar();
 					while (c == '-' ||
 						   char.IsNumber(c) ||
@@ -75,6 +77,7 @@ namespace GarriTor.Container.ExtendedM3U
 					while (c != '"');
 					return new Token(TokenType.QuotedString, text, position);
 				}
+				pending = TokenType.String;
 				c = reader.ReadChar();
 				while (char.IsLetterOrDigit(c) ||
 					   c == '-' ||
@@ -88,6 +91,10 @@ namespace GarriTor.Container.ExtendedM3U
 			}
 			catch (EndOfStreamException)
 			{
+				if (pending.HasValue)
+				{
+					return new Token(pending.Value, text, position);
+				}
 				EndOfStream = true;
 			}
 			return new Token(TokenType.Eof, null, position);
