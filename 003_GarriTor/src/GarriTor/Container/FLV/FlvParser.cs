@@ -221,6 +221,20 @@ namespace GarriTor.Container.FLV
                 case ScriptDataValuesTypes.SdvEcmaArray:
                     index += 4;
                     return ParseObject(buffer, ref index);
+
+                case ScriptDataValuesTypes.SdvReference:
+                    index += 2;
+                    break;
+
+                case ScriptDataValuesTypes.SddvDate:
+                    index += 10;
+                    break;
+
+                case ScriptDataValuesTypes.SdvLong:
+                    uint longStringLen = GetUint(buffer, ref index);
+                    string longStringVal = Encoding.ASCII.GetString(buffer, (int)index, (int)longStringLen);
+                    index += longStringLen;
+                    return new ObjectDataReference(longStringVal);
             }
 
             return null;
