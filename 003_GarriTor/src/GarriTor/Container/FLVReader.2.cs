@@ -141,7 +141,7 @@ namespace GarriTor.Container
                     return false;
                 }
 			} else {
-				tmpDis = new FileStream (FileName, FileMode.Open);
+				tmpDis = new FileStream (FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
 				UseHttp = false;
 			}
 			bool flag = Init ((tmpDis as Stream));
@@ -272,7 +272,7 @@ namespace GarriTor.Container
 				}
 				if(ScriptDataTag.ObjectValues.ContainsKey("audiosamplesize"))
 				{
-					tmp_ti.Audio.Channels = (int)(double)ScriptDataTag.ObjectValues["audiosamplesize"].DataValue;
+					tmp_ti.Audio.BitsPerSample = (int)(double)ScriptDataTag.ObjectValues["audiosamplesize"].DataValue;
 				}
 				if(ScriptDataTag.ObjectValues.ContainsKey("duration"))
 				{
@@ -367,11 +367,12 @@ namespace GarriTor.Container
 
 			// Now that the track queues exist, each tag buffered during Init is moved to its
 			// track's queue. A tag with no matching track stays in the list.
-			foreach(FLVTag tag in InternalTracks.Tags)
+			FLVTag[] bufferedTags = InternalTracks.Tags.ToArray();
+			InternalTracks.Tags.Clear();
+			foreach(FLVTag tag in bufferedTags)
 			{
 				RouteTag(tag);
 			}
-			InternalTracks.Tags.Clear();
 			Position_Internal = 1;
 			initialized = true;
 
@@ -408,6 +409,10 @@ namespace GarriTor.Container
 	                // Seeking always rescans from the first data tag after the metadata, so its
 	                // cost grows with the target time.
 	                InStream.Position = DataOffset;
+	                foreach (FlvTagQueue q in tracks_internal)
+	                {
+	                    while (q.Dequeue() != null) { }
+	                }
 
 	                tmpft = ReadNextTagOpt();
 					while (tmpft != null)
