@@ -9,6 +9,7 @@ namespace GarriTor.Container
 	public class FLVTag
 	{
 		private const byte ObjectEndMarker = 9;
+		private uint scriptDataEnd;
 
 		public FLVTagTypes TagType;
 		public uint DataSize;
@@ -36,6 +37,7 @@ namespace GarriTor.Container
 			{
 				case FLVTagTypes.ScriptData :
 				{
+					scriptDataEnd = index + DataSize + 4;
 					index++;
 					uint num = NextUInt16(buffer, ref index);
 					string backtext = Encoding.UTF8.GetString(buffer, (int) index, (int) num);
@@ -117,6 +119,7 @@ namespace GarriTor.Container
 			ScriptDataValuesTypes valueType = (ScriptDataValuesTypes) Buffer[Index++];
 			if (valueType != ScriptDataValuesTypes.SDV_ECMAArray)
 			{
+				Index = scriptDataEnd;
 				return;
 			}
 			this.NextUInt32(Buffer, ref Index);
