@@ -402,7 +402,7 @@ namespace GarriTor.Container
 
             // Prefetched tags are now routed into the queues of the tracks just created, so the
             // first frames read during probing are not lost.
-            foreach (var tag in initialTagList)
+            foreach (var tag in initialTagList.ToArray())
             {
                 SavePrefetchedTag(tag);
             }
@@ -439,6 +439,12 @@ namespace GarriTor.Container
                 lock (inputFileStream)
                 {
                     currentPosition = 0;
+                    foreach (var container in trackList)
+                    {
+                        while (container.Dequeue() != null)
+                        {
+                        }
+                    }
                     inputFileStream.Position = scriptTagPosition;
                     FlvTag tag = null;
                     do
