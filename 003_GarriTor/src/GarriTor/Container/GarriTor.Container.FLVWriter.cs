@@ -94,10 +94,13 @@ namespace GarriTor.Container
 					// block overwrites the one written by Init. Every value is already present
 					// from Init and duration is an 8-byte double, so the rewritten block has the
 					// same length as the original.
+					long resumePosition = IsSeekable ? fileStream.Position : 0;
 					if (IsSeekable)
 						fileStream.Position = writer.Offset;
 					properties["duration"] = writer.Ratio;
 					WriteDurationProperty();
+					if (IsSeekable)
+						fileStream.Position = resumePosition;
 					break;
 			}
 		}
@@ -272,7 +275,7 @@ namespace GarriTor.Container
 					// start code, matching the length size declared in WriteNAL.
 					BigEndianWriter.WriteInteger(writer.Buffer, ref streamPointer, nal.Length);
 					BigEndianWriter.WriteBytes(writer.Buffer, ref streamPointer, nal);
-					offset += nal.Length;
+					offset += nal.Length + 3;
 				}
 			}
 
@@ -350,7 +353,8 @@ namespace GarriTor.Container
 
 			if (found)
 			{
-				end--;
+				if (data[end - 1] == 0x00)
+					end--;
 				byte[] result = new byte[end - start - 3];
 				Array.Copy(data, start + 3, result, 0, end - start - 3);
 				return result;
@@ -426,7 +430,8 @@ namespace GarriTor.Container
 				if(mediaPack.PackageType == PackageType.Config)
 					aac_PacketType = 0;
 				BigEndianWriter.WriteByte(writer.Buffer, ref streamPointer, aac_PacketType);
-				BigEndianWriter.WriteInteger(writer.Buffer, ref streamPointer, mediaPack.Buffer.Count);
+				Array.Copy(mediaPack.Buffer.Array, 0, writer.Buffer, (int)streamPointer, mediaPack.Buffer.Count);
+				streamPointer += (uint)mediaPack.Buffer.Count;
 				BigEndianWriter.WriteInt24(writer.Buffer, ref lenPosition, (int)(streamPointer - dataStart));
 
 				int tagSize = (int)streamPointer;
