@@ -163,7 +163,7 @@ namespace GarriTor.Container
                         lengthOfData++;
                     }
 
-                    if ((lengthOfData >= 3) && (b == 1))
+                    if ((lengthOfData >= 2) && (b == 1))
                     {
                         lengthOfData++;
                         var foundAtPos = InputStream.Position - lengthOfData;
