@@ -88,9 +88,11 @@ namespace GarriTor.Container.MP4
         protected override void WriteBox()
         {
             base.WriteBox();
-            // The 8 bytes read as version, revision and vendor are written as zeros, so those
+            // The version is written back; revision and vendor are written as zeros, so those
             // parsed values do not round-trip.
-            this.streamWriter.FillUnsignedInt32(2, 0);
+            this.streamWriter.WriteUShort(this.QtVersion);
+            this.streamWriter.FillUShort(1, 0);
+            this.streamWriter.FillUnsignedInt32(1, 0);
             this.streamWriter.WriteUShort(this.ChannelCount);
             this.streamWriter.WriteUShort(this.SampleSize);
             this.streamWriter.FillUShort(1, 0);
@@ -98,6 +100,13 @@ namespace GarriTor.Container.MP4
             // Back to 16.16 fixed point: 44100 becomes 0xAC440000; rates of 65536 or more lose
             // their high bits.
             this.streamWriter.WriteUnsignedInt32(this.SampleRate << 0x10);
+            if (this.QtVersion == 1)
+            {
+                this.streamWriter.WriteUnsignedInt32(this.QtSoundDescV1.SamplesPerPacket);
+                this.streamWriter.WriteUnsignedInt32(this.QtSoundDescV1.BytesPerPacket);
+                this.streamWriter.WriteUnsignedInt32(this.QtSoundDescV1.BytesPerFrame);
+                this.streamWriter.WriteUnsignedInt32(this.QtSoundDescV1.BytesPerSample);
+            }
         }
     }
 }
