@@ -85,7 +85,7 @@ namespace GarriTor.Container.MP4
                 foreach (var compEntry in CompositionOffsetEntries)
                 {
                     streamWriter.WriteUnsignedInt32(compEntry.SampleCount);
-                    streamWriter.WriteUnsignedInt32((uint)Math.Abs(compEntry.SampleOffset));
+                    streamWriter.WriteUnsignedInt32(unchecked((uint)compEntry.SampleOffset));
                 }
             }
             else if (Version == 1)
