@@ -13,7 +13,7 @@ namespace GarriTor.Container.MP4
         {
             Language = streamReader.ReadUShort();
             var noticeBytes = streamReader.ReadZeroTerminatedByteArraySafe((int)(SizeExcludingHeader - LocalReaderBytesRead));
-            if (noticeBytes[0] == 0xfe && noticeBytes[1] == 0xff)
+            if (noticeBytes.Length >= 2 && noticeBytes[0] == 0xfe && noticeBytes[1] == 0xff)
             {
                 Notice = Encoding.BigEndianUnicode.GetString(noticeBytes, 2, noticeBytes.Length - 2);
             }
