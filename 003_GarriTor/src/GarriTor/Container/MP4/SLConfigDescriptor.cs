@@ -102,7 +102,7 @@ namespace GarriTor.Container.MP4 {
 				InstantBitRateLength = sr.ReadByte();
 				var num = sr.ReadUShort();
 				DegradationPriorityLength = (byte)(num >> 12);
-				AUSeqNumLength = (byte)((num >> 6) & 31);
+				AUSeqNumLength = (byte)((num >> 7) & 31);
 				PacketSeqNumLength = (byte)((num >> 2) & 31);
 			}
             if (DurationFlag){
@@ -150,8 +150,8 @@ namespace GarriTor.Container.MP4 {
 				mp4StreamWriter.WriteByte(InstantBitRateLength);
 				ushort value = 0;
 				value |= (ushort)(((byte) DegradationPriorityLength) << 12);
-				value |= (ushort)(((byte) AUSeqNumLength) << 6);
-				value |= (ushort)(((byte) PacketSeqNumLength) & 31u);
+				value |= (ushort)((((byte) AUSeqNumLength) & 31u) << 7);
+				value |= (ushort)((((byte) PacketSeqNumLength) & 31u) << 2);
 				value |= 3;
 				mp4StreamWriter.WriteUShort(value);
 				if (DurationFlag){
