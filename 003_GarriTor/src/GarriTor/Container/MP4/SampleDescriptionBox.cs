@@ -26,7 +26,7 @@ namespace GarriTor.Container.MP4
                 return;
             }
             // Stops at entryCount or when the box runs out of bytes, whichever comes first.
-            // Handler types not listed read nothing on each pass.
+            // Handler types not listed are read as plain sample entries.
             for (uint count = 0; count < entryCount && BytesLeftInBox > 0; count++)
             {
                 switch (hdlrBox.HandlerType)
@@ -45,6 +45,9 @@ namespace GarriTor.Container.MP4
                         break;
                     case HandlerType.Text:
                         ParseTextSampleEntry();
+                        break;
+                    default:
+                        ProcessSampleEntry();
                         break;
                 }
             }
