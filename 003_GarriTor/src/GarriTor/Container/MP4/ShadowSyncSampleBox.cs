@@ -29,7 +29,7 @@ namespace GarriTor.Container.MP4 {
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get{
-				return 4 + ShadowSyncSampleEntries.Count * 4; 
+				return 4 + ShadowSyncSampleEntries.Count * 8; 
 			}
 		}
 
