@@ -168,7 +168,7 @@ namespace GarriTor.Container.MP4
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static TimeSpan ConvertUnsignedInt64ToTimeSpan(ulong timelineTicks, uint scale)
         {
-            return TimeSpan.FromTicks((long)((timelineTicks * 1000 * TimeSpan.TicksPerMillisecond) / scale));
+            return TimeSpan.FromTicks((long)((timelineTicks / scale) * (ulong)TimeSpan.TicksPerSecond + ((timelineTicks % scale) * (ulong)TimeSpan.TicksPerSecond) / scale));
         }
         /// <summary>
         /// Converts the given ticks to TimeSpan
