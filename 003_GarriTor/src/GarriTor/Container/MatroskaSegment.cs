@@ -238,7 +238,7 @@ namespace GarriTor.Container
                 }
 
                 // The cues are added to the segment here. When IncludeSeekInformation is also set,
-                // Commit adds kaxCues a second time.
+                // Commit does not add kaxCues again.
                 segment.Children.Add(kaxCues);
             }
 
@@ -339,7 +339,7 @@ namespace GarriTor.Container
                     .TotalSeconds*configuration.TimeCodeScaleNanoRatio;
             }
 
-            if (configuration.IncludeSeekInformation)
+            if (configuration.IncludeSeekInformation && !configuration.CreateFakeCuePoints)
             {
                 thisSegment.Children.Add(kaxCues);
             }
