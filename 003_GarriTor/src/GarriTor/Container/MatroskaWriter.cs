@@ -71,8 +71,7 @@ namespace GarriTor.Container
         }
 
         /// <summary>
-        /// Dispose commits too, so disposing a writer that was never initialized fails on the null
-        /// writer.
+        /// Dispose commits too; disposing a writer that was never initialized does nothing.
         /// </summary>
         public void Dispose()
         {
@@ -96,6 +95,11 @@ namespace GarriTor.Container
         /// </summary>
         public void Close()
         {
+            if (writer == null)
+            {
+                return;
+            }
+
             // Commit has to run before the EBML writer is closed, or the segment is never written.
             baseWriter.Commit(writer);
             writer.Close();
