@@ -42,6 +42,10 @@ namespace GarriTor.Container
         [EditorBrowsable(EditorBrowsableState.Never)]
         private readonly List<TrackInfo> _tracks;
 
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        private Stream _fileStream;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Mpeg2TsReader()
         {
@@ -121,7 +125,8 @@ namespace GarriTor.Container
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Init(string fileName)
         {
-            return Init(new FileStream(fileName, FileMode.Open, FileAccess.Read));
+            _fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+            return Init(_fileStream);
         }
 
         /// <summary>
@@ -170,6 +175,11 @@ namespace GarriTor.Container
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Dispose()
         {
+            if (_fileStream != null)
+            {
+                _fileStream.Dispose();
+                _fileStream = null;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -218,10 +228,14 @@ namespace GarriTor.Container
                     Descriptor = desc
                 };
 
-                // Frames are matched by stream type, not PID, so two streams of the same type
-                // would both take the first one's frames.
-                var k = _tsStruct.ReadyFrames.First(pair => pair.Key.StreamType == desc.StreamType);
-                var frames = k.Value;
+                // Frames are matched by the stream's own descriptor; a stream with no buffered
+                // frame gets no track.
+                if (!_tsStruct.ReadyFrames.ContainsKey(desc))
+                {
+                    continue;
+                }
+
+                var frames = _tsStruct.ReadyFrames[desc];
 
                 if (codec == Codec.Aac)
                 {
