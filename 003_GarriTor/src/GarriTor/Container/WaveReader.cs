@@ -107,6 +107,7 @@ namespace GarriTor.Container
                 }
                 // Create buffer of at least size of half a second from the current position
                 var preferredBufferSize = (int) Math.Min(0.5*WaveFormat.WaveFormatExt.SamplesPerSec*WaveFormat.WaveFormatExt.BlockAlign, Math.Min((double) dataChunk.ChunkSize, int.MaxValue));
+                preferredBufferSize = (int) RoundToNearestMultiple(preferredBufferSize, WaveFormat.WaveFormatExt.BlockAlign);
                 var buffer = dataChunk.Read(preferredBufferSize);
                 // The integer division drops any trailing partial block from the duration. 88200
                 // bytes / 4 = 22050 blocks, and 22050 / 44100 = 0.5 s.
@@ -187,7 +188,7 @@ namespace GarriTor.Container
         public void Dispose()
         {
             // A reader over a stream supplied by the caller disposes nothing here.
-            if (ownsStream)
+            if (ownsStream && _binaryReader != null)
             {
                 _binaryReader.Dispose();
             }
