@@ -24,17 +24,20 @@ namespace GarriTor.Decoder
         {
             try
             {
-                System.IO.MemoryStream sMem = new System.IO.MemoryStream();
+                using (System.IO.MemoryStream sMem = new System.IO.MemoryStream())
+                {
+                    // Image.FromStream reads the stream from its current position.
+                    sMem.Write(inputBuffer.Buffer.Array, inputBuffer.Buffer.Offset, inputBuffer.Buffer.Count);
+                    sMem.Position = 0;
+                    using (Bitmap bmp = (Bitmap)Image.FromStream(sMem))
+                    {
+                        var picBuffer = ToPictureMediaBuffer(bmp);
+                        picBuffer.StartTime = inputBuffer.StartTime;
+                        picBuffer.EndTime = inputBuffer.EndTime;
 
-                // Image.FromStream reads the stream from its current position.
-                sMem.Write(inputBuffer.Buffer.Array, inputBuffer.Buffer.Offset, inputBuffer.Buffer.Count);
-                Bitmap bmp = (Bitmap)Image.FromStream(sMem);
-
-                var picBuffer = ToPictureMediaBuffer(bmp);
-                picBuffer.StartTime = inputBuffer.StartTime;
-                picBuffer.EndTime = inputBuffer.EndTime;
-
-                AddToOutputQueue(picBuffer);
+                        AddToOutputQueue(picBuffer);
+                    }
+                }
             }
             catch (Exception)
             {
