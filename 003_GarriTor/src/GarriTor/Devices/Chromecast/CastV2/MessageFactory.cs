@@ -70,7 +70,9 @@ namespace GarriTor.Devices.Chromecast.CastV2
 			return new CastMessage
 			{
 				Namespace = "urn:x-cast:com.google.cast.receiver",
-				PayloadUtf8 = new GetStatusRequest().ToJson()
+				PayloadUtf8 = new GetStatusRequest().ToJson(),
+				DestinationId = "receiver-0",
+				SourceId = "sender-0"
 			};
 		}
 
