@@ -131,7 +131,7 @@ namespace GarriTor.Devices
             Helpers.Precondition.Evaluate(inputBuffer != null, "Input buffer not specified");
 
             // Frames sent while polling or disconnected are dropped rather than queued.
-            if (State != ProtoState.Connected && State != ProtoState.Running)
+            if (State != ProtoState.Running)
                 return;
 
             // The whole backing array is compressed, not just a slice, so any unused capacity past
