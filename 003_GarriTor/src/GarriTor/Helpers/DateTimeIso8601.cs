@@ -62,7 +62,7 @@ namespace GarriTor.Helpers
                 // time as they do for any other input.
                 if (match.Groups[6].Success)
                 {
-                    dateString = result.ToString(kQIDpGJZohJ3hwkQOM.eHKWi70hB(70618)) + match.Groups[6].Value;
+                    dateString = result.ToString(kQIDpGJZohJ3hwkQOM.eHKWi70hB(70618), CultureInfo.InvariantCulture) + match.Groups[6].Value;
                 }
                 else
                 {
