@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Runtime.ExceptionServices;
 
 namespace GarriTor.Helpers
 {
@@ -9,6 +10,7 @@ namespace GarriTor.Helpers
     public class Future<T> where T : new()
     {
         private T result;
+        private Exception error;
         private ManualResetEvent completionEvent;
         private Thread thread;
 
@@ -35,12 +37,21 @@ namespace GarriTor.Helpers
         public T Wait()
         {
             thread.Join();
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
             return result;
         }
 
         private void ThreadedFunction()
         {
-            result = spawnFunction();
+            try
+            {
+                result = spawnFunction();
+            }
+            catch (Exception e)
+            {
+                error = e;
+            }
         }
     }
 }
