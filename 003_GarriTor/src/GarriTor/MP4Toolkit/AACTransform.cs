@@ -54,9 +54,9 @@ namespace GarriTor.MP4Toolkit
 
             if (this.ReadFixedHeader(bitstrm) && this.ReadVariableHeader(bitstrm))
             {
-                // Header bits are rounded up to whole bytes. The fixed and variable parts are 56
-                // bits, so this gives 7 bytes, or 9 once the 2-byte CRC is added.
-                this.headerLength = (bitstrm.GetPosition() + 7) / 8;
+                // Header bits are rounded up to whole bytes past the buffer offset. The fixed and
+                // variable parts are 56 bits, so this gives 7 bytes, or 9 once the 2-byte CRC is added.
+                this.headerLength = mp.Buffer.Offset + (bitstrm.GetPosition() + 7) / 8;
 
                 if (this.context.FixedData.protection_absent == 0)
                 {
