@@ -18,7 +18,7 @@ namespace GarriTor.MP4Toolkit
 
             // The raw payload is kept in Data before it is parsed, so the original bytes stay
             // available.
-            AVCConfig.Data = reader.ReadBuffer(BytesRemaining);
+            AVCConfig.Data = this.reader.ReadBuffer(BytesRemaining);
             MemoryStream tmp_ms = new MemoryStream(AVCConfig.Data);
             MP4StreamReader reader = new MP4StreamReader(tmp_ms);
 
