@@ -95,20 +95,22 @@ namespace GarriTor.MP4Toolkit
 
             if (BoxType.uuid == Type) Size += 16;
 
-            // Values from 0xFFFFFFFF up need the 64-bit form, which adds 4 more header bytes,
-            // since 8 + 4 gives the 12 bytes beyond the 32-bit size field. Checking before adding
-            // the 4 keeps a size near the limit from landing on the 32-bit path.
+            // Values from 0xFFFFFFFF up need the 64-bit form, which adds 8 more header bytes,
+            // since 8 + 8 gives the 16-byte header with the 64-bit size field. Checking before adding
+            // the 8 keeps a size near the limit from landing on the 32-bit path.
             if (Size < 0xFFFFFFFFuL)
             {
                 hdr.WriteUint((uint)Size);
             }
             else
             {
-                Size += 4uL;
-                hdr.WriteUint64(Size);
+                Size += 8uL;
+                hdr.WriteUint(1u);
             }
 
             hdr.WriteUint(ValueType);
+            if (Size >= 0xFFFFFFFFuL)
+                hdr.WriteUint64(Size);
 
             if (BoxType.uuid == Type)
                 hdr.WriteBuffer(UserType);
