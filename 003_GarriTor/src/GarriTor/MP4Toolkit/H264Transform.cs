@@ -65,7 +65,7 @@ namespace GarriTor.MP4Toolkit
             List<MediaBuffer<byte>> nalList = new List<MediaBuffer<byte>>();
 
             iPointer = buffer.Buffer.Offset;
-            iBufferLength = buffer.Buffer.Count;
+            iBufferLength = buffer.Buffer.Offset + buffer.Buffer.Count;
             // Positions iPointer on the first start code. A buffer without one yields an empty
             // list.
             H264NalType nalType = GetNalType(buffer.Buffer.Array);
@@ -109,7 +109,7 @@ namespace GarriTor.MP4Toolkit
             H264TransformPackage transformPackage = new H264TransformPackage();
 
             iPointer = buffer.Buffer.Offset;
-            iBufferLength = buffer.Buffer.Count;
+            iBufferLength = buffer.Buffer.Offset + buffer.Buffer.Count;
             H264NalType nalType = GetNalType(buffer.Buffer.Array);
             H264NalType nalTypeNext = H264NalType.Unknown;
             int nalTypeStart = 0;
