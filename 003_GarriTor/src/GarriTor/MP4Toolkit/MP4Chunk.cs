@@ -49,7 +49,8 @@ namespace GarriTor.MP4Toolkit
         {
             lock (bRespository)
             {
-                WriteChunk(writer);
+                if (bRespository.Count > 0)
+                    WriteChunk(writer);
             }
         }
 
