@@ -65,7 +65,12 @@ namespace GarriTor.MP4Toolkit {
                 throw new Exception("حقق من سير القارئ");
             // The stream opened here is kept in the fs field and handed to the Stream overload.
             fs = new FileStream(FileName, FileMode.Open, FileAccess.Read);
-            return Init(fs);
+            bool result = Init(fs);
+            if(!result) {
+                fs.Dispose();
+                fs = null;
+            }
+            return result;
         }
         public bool Init(Stream stream) {
             RootBox = new RootBox(stream);
@@ -129,6 +134,10 @@ namespace GarriTor.MP4Toolkit {
             Dispose(false);
         }
         protected virtual void Dispose(bool disposing) {
+            if(disposing && fs != null) {
+                fs.Dispose();
+                fs = null;
+            }
         }
     }
 }
