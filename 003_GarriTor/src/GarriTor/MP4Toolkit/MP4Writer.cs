@@ -22,6 +22,7 @@ namespace GarriTor.MP4Toolkit
         RootBox MP4RootBox;
         FileTypeBox FileTypeBox;
         bool compatibilityMode = false;
+        bool closed = false;
 
         /// <summary>
         /// تولید یک نویسنده جدید
@@ -64,6 +65,9 @@ namespace GarriTor.MP4Toolkit
         /// </summary>
         public void Close()
         {
+            if (closed)
+                return;
+            closed = true;
             // Remaining samples must be committed before finalizing, so the movie data covers
             // every sample.
             Exporter();
@@ -139,6 +143,8 @@ namespace GarriTor.MP4Toolkit
         {
             long positionOfMediaData;
             uint mediaDataSize;
+            if (MediaDataLocation == -1)
+                Importer();
             // Committing first makes the stream length include every sample before the media data
             // size is measured.
             foreach (MP4Track track in MP4RootBox.Tracks)
