@@ -141,7 +141,7 @@ namespace GarriTor.MP4Toolkit
                 //7
                 ushort tmpUShort = Reader.ReadUShort();
                 this.DegradationPriorityLength = (byte)(tmpUShort >> 12);
-                this.AUSeqNumLength = (byte)(tmpUShort >> 6 & 0x1f);
+                this.AUSeqNumLength = (byte)(tmpUShort >> 7 & 0x1f);
                 this.PacketSeqNumLength = (byte)(tmpUShort >> 2 & 0x1f);
             }
             //8
@@ -199,8 +199,8 @@ namespace GarriTor.MP4Toolkit
                 //4
                 ushort tmpUShort = 0;
                 tmpUShort |= (ushort)(DegradationPriorityLength << 12);
-                tmpUShort |= (ushort)(AUSeqNumLength << 6);
-                tmpUShort |= (ushort)(PacketSeqNumLength & 0x1F);
+                tmpUShort |= (ushort)((AUSeqNumLength & 0x1F) << 7);
+                tmpUShort |= (ushort)((PacketSeqNumLength & 0x1F) << 2);
                 tmpUShort |= 0x3;
                 (writer as MP4StreamWriter).WriteUShort(tmpUShort);
                 //5
