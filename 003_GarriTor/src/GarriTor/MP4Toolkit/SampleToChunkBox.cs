@@ -119,7 +119,7 @@ namespace GarriTor.MP4Toolkit
             if (!EntriesByDescription.ContainsKey(descIndex))
             {
                 newEntry = new SampleToChunkEntry();
-                newEntry.FirstChunk = 1;
+                newEntry.FirstChunk = SampleToChunkEntries.Count == 0 ? 1u : SampleToChunkEntries[SampleToChunkEntries.Count - 1].FirstChunk + SampleToChunkEntries[SampleToChunkEntries.Count - 1].ChunksAdded;
                 newEntry.SamplesPerChunk = SampleCount;
                 newEntry.SampleDescriptionIndex = descIndex;
                 newEntry.ChunksAdded++;
@@ -128,7 +128,7 @@ namespace GarriTor.MP4Toolkit
             }
             else
             {
-                SampleToChunkEntry last = EntriesByDescription[descIndex];
+                SampleToChunkEntry last = SampleToChunkEntries[SampleToChunkEntries.Count - 1];
                 newEntry = new SampleToChunkEntry();
                 newEntry.FirstChunk = last.ChunksAdded + last.FirstChunk;
                 newEntry.SamplesPerChunk = SampleCount;
@@ -157,9 +157,9 @@ namespace GarriTor.MP4Toolkit
                 }
                 else
                 {
-                    s.Chunk = 0;
-                    s.SampleOffset = (uint)SampleNumber;
-                    s.SamplesPerChunk = 1;
+                    s.Chunk = SampleNumber / SampleToChunkEntries[0].SamplesPerChunk;
+                    s.SampleOffset = (uint)(SampleNumber % SampleToChunkEntries[0].SamplesPerChunk);
+                    s.SamplesPerChunk = SampleToChunkEntries[0].SamplesPerChunk;
                 }
                 s.SampleDescriptionIndex = SampleToChunkEntries[0].SampleDescriptionIndex;
                 return s;
