@@ -45,7 +45,7 @@ namespace GarriTor.MP4Toolkit {
 				TotalSamples += entry.SampleCount;
 				// Example: 30 samples with delta 1001 add 30 to TotalSamples and 30030 to
 				// TotalDuration.
-				TotalDuration += entry.SampleCount * entry.SampleDelta;
+				TotalDuration += (ulong)entry.SampleCount * entry.SampleDelta;
 
 				TimeToSampleEntries.Add(entry);
 			}
@@ -99,13 +99,13 @@ namespace GarriTor.MP4Toolkit {
 				SamplePoint.SampleCount += entry.SampleCount;
 				// Dts adds up whole entries, so it overshoots the requested sample; the steps
 				// after the loop take back the extra samples.
-				SamplePoint.Dts += entry.SampleCount * entry.SampleDelta;
+				SamplePoint.Dts += (ulong)entry.SampleCount * entry.SampleDelta;
 
 				// Specify entry index
 				SamplePoint.Index = a;
 
 				// If sample point count reached the specified sample, quit the loop
-				if (SamplePoint.SampleCount >= SampleNumber) break;
+				if (SamplePoint.SampleCount > SampleNumber) break;
 			}
 
 			// If no entry reached the specified sample, return the sample point as it is
@@ -175,7 +175,7 @@ namespace GarriTor.MP4Toolkit {
 			// Find the corresponding entry under the given time
 			foreach (TimeToSampleEntry entry in TimeToSampleEntries) {
 				// Get the duration of the entry
-				durationLeft = (entry.SampleCount * entry.SampleDelta);
+				durationLeft = ((ulong)entry.SampleCount * entry.SampleDelta);
 
 				// If time point reached marking time offset, calculate the sample number in this entry
 				if (timeElapsed + durationLeft >= TimeOffset) {
@@ -190,7 +190,7 @@ namespace GarriTor.MP4Toolkit {
 				}
 
 				sampleElapsed += entry.SampleCount;
-				timeElapsed += (entry.SampleCount * entry.SampleDelta);
+				timeElapsed += ((ulong)entry.SampleCount * entry.SampleDelta);
 			}
 
 			// Both an empty table and a time past the last entry return 0, the same result as time
