@@ -94,9 +94,9 @@ namespace GarriTor.MP4Toolkit
         /// <returns>Returns true if the bit is set, otherwise false</returns>
         public static bool IsBitSet(uint val, int bitnum)
         {
-            // 1 << bitnum is an int shift, so bitnum 31 yields a negative value, and the shift
+            // 1 << bitnum is an int shift, read as unsigned so bit 31 stays positive, and the shift
             // count wraps modulo 32.
-            long compare = 1 << bitnum;
+            long compare = (uint)(1 << bitnum);
             return (((long)val & compare) == compare);
         }
 
