@@ -160,7 +160,8 @@ namespace GarriTor
 				{
 					ExtendedInfo = ExtendedInfo,
 					PackageType = PackageType,
-					IsKeyFrame = IsKeyFrame
+					IsKeyFrame = IsKeyFrame,
+					IsDiscontinuity = IsDiscontinuity
 				};
 
 			return result;
