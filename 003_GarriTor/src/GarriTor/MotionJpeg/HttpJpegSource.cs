@@ -54,7 +54,15 @@ namespace GarriTor.MotionJpeg
                     httpWebRequest.Credentials = Credentials;
                 }
                 // Get our response from the web.
-                var webResponse = httpWebRequest.GetResponse();
+                WebResponse webResponse;
+                try
+                {
+                    webResponse = httpWebRequest.GetResponse();
+                }
+                catch (WebException)
+                {
+                    break;
+                }
                 // Get our content stream of our WebResponse
                 stream = webResponse.GetResponseStream();
 
@@ -91,6 +99,9 @@ namespace GarriTor.MotionJpeg
                     }
                 }
 
+                // Close this pass's stream, which also releases its response
+                stream?.Close();
+
                 // A cancelled or empty read still decodes whatever partial data arrived, as long
                 // as at least one byte was read.
                 if (totaldataLen != 0)
@@ -100,7 +111,15 @@ namespace GarriTor.MotionJpeg
                     // Update our totalBytes received
                     BytesReceived += totaldataLen;
                     // Create our new picture object from our MemoryStream
-                    Bitmap bitmap = (Bitmap)Image.FromStream(new MemoryStream(camMem, 0, totaldataLen));
+                    Bitmap bitmap;
+                    try
+                    {
+                        bitmap = (Bitmap)Image.FromStream(new MemoryStream(camMem, 0, totaldataLen));
+                    }
+                    catch (ArgumentException)
+                    {
+                        continue;
+                    }
                     // Call our New Frame event handler, so we can draw our image.
                     OnNewFrame(new MJpegSourceNewFrameEventArgs(bitmap));
 
