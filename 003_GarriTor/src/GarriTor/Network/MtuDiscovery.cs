@@ -16,6 +16,7 @@ namespace GarriTor.Network
         private System.Threading.ManualResetEvent cEvent;
         private UdpNetworkClient client;
         private int indexCounter;
+        private volatile bool sendFailed;
         public int Discover(IPEndPoint endpoint)
         {
             return this.InternalDiscover(endpoint);
@@ -37,6 +38,7 @@ namespace GarriTor.Network
             this.client.SimpleInit();
             // Probing starts from the last, largest entry.
             this.indexCounter = PossibleMtu.Length - 1;
+            this.sendFailed = false;
             try
             {
                 do
@@ -51,9 +53,13 @@ namespace GarriTor.Network
                     this.cEvent.WaitOne();
                     this.cEvent.Reset();
                     // An unchanged index means the send was not rejected as too large, so this
-                    // size is the answer.
+                    // size is the answer unless the send failed for another reason.
                     if (this.indexCounter == lastCounter)
                     {
+                        if (this.sendFailed)
+                        {
+                            return -1;
+                        }
                         return PossibleMtu[this.indexCounter];
                     }
                 } while (this.indexCounter >= 0);
@@ -81,6 +87,10 @@ namespace GarriTor.Network
                 if (e.SocketError == SocketError.MessageSize)
                 {
                     System.Threading.Interlocked.Decrement(ref this.indexCounter);
+                }
+                else
+                {
+                    this.sendFailed = true;
                 }
             }
             finally
