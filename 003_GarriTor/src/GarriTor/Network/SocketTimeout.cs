@@ -42,7 +42,8 @@ namespace GarriTor.Network {
 				// Clears the captured parameter after the call, so this callback invokes the
 				// handler at most once.
 				onTimeout = null;
-			}, null, milliseconds, Timeout.Infinite);
+			}, null, Timeout.Infinite, Timeout.Infinite);
+			timer.Change(milliseconds, Timeout.Infinite);
 		}
 		#endregion
 
