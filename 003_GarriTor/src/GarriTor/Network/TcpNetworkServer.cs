@@ -93,10 +93,20 @@ namespace GarriTor.Network
 					socketAsyncEventArgs.SetBuffer(new byte[expectedInitialBufferSize], 0, expectedInitialBufferSize);
 				}
 				// AcceptAsync returns false when it completed synchronously; Completed is not
-				// raised then, so the handler is called directly.
-				if (!listener.AcceptAsync(socketAsyncEventArgs))
+				// raised then, so the handler is queued to the thread pool.
+				bool pending;
+				try
 				{
-					AcceptCompleted(this, socketAsyncEventArgs);
+					pending = listener.AcceptAsync(socketAsyncEventArgs);
+				}
+				catch (ObjectDisposedException)
+				{
+					socketAsyncEventArgs.Dispose();
+					return;
+				}
+				if (!pending)
+				{
+					ThreadPool.QueueUserWorkItem(_ => AcceptCompleted(this, socketAsyncEventArgs));
 				}
 			}
 		}
