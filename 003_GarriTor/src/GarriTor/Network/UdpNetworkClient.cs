@@ -240,9 +240,9 @@ namespace GarriTor.Network
                 if (RemoteEndPoint == null ? !socket.ReceiveAsync(e) : !socket.ReceiveFromAsync(e))
                 {
                     // A false return means the receive finished synchronously and Completed will
-                    // not fire, so the result is handled inline. A long run of synchronous
-                    // completions recurses through OperationCompleted.
-                    OperationCompleted(this, e);
+                    // not fire, so the result is handed to the thread pool. A long run of
+                    // synchronous completions therefore does not recurse on one stack.
+                    ThreadPool.QueueUserWorkItem(_ => OperationCompleted(this, e));
                 }
             }
             catch (Exception)
@@ -459,10 +459,10 @@ namespace GarriTor.Network
                     e.Dispose();
 
                     //in case SendTo is invoked first, before calling StartReceiveChain()
-                    if (transportOperationCompleteEventArgs != null && transportOperationCompleteEventArgs.Mode == Mode.Receive && (e.SocketError == SocketError.ConnectionReset))
+                    if (transportOperationCompleteEventArgs != null && transportOperationCompleteEventArgs.Mode == Mode.Receive)
                     {
-                        // A connection reset on a receive cancels the pending receive, so a new
-                        // chain is started here; otherwise nothing would be listening again after
+                        // A failed receive, such as a connection reset, ends the pending receive, so
+                        // a new chain is started here; otherwise nothing would be listening again after
                         // an earlier send drew an ICMP port-unreachable reply. Send and error
                         // results for other modes do not restart anything.
                         StartReceiveChain();
