@@ -199,11 +199,13 @@ namespace GarriTor.Network
             socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.AddMembership, mCastOption);
             // For the index-based methods, outgoing multicast is also pinned to an interface. This
             // socket option takes an interface index in network byte order, which is why
-            // HostToNetworkOrder is applied. It always uses the automatically found index, even
-            // for Manual.
+            // HostToNetworkOrder is applied. Manual uses the chosen index, the others the
+            // automatically found one.
             if (InterfaceResolveMethod != MulticastNetworkInterfaceResolveMethod.Default)
                 socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastInterface,
-                    IPAddress.HostToNetworkOrder(GetNetworkInterfaceIndex()));
+                    IPAddress.HostToNetworkOrder(InterfaceResolveMethod == MulticastNetworkInterfaceResolveMethod.Manual
+                        ? ManualNetworkInterfaceIndex
+                        : GetNetworkInterfaceIndex()));
             // The worker must exist before the first receive completes, or early packets are not
             // queued.
             if (UseThreading) StartProcessingThread();
@@ -392,7 +394,7 @@ namespace GarriTor.Network
             isProcessingThreadRunning = false;
             // Wakes the worker if it is blocked in WaitOne on an empty queue.
             packetEvent.Set();
-            processingThread.Join();
+            if (processingThread != Thread.CurrentThread) processingThread.Join();
             processingThread = null;
         }
 
