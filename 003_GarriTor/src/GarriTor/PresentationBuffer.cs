@@ -147,9 +147,12 @@ namespace GarriTor
         /// </summary>
         public void Clear()
         {
-            _previousTimestamp = TimeSpan.Zero;
-            CurrentReorderDelay = 0;
-            _presentationBuffer.Clear();
+            lock (_presentationBuffer)
+            {
+                _previousTimestamp = TimeSpan.Zero;
+                CurrentReorderDelay = 0;
+                _presentationBuffer.Clear();
+            }
 
             // clean up the output queue
             while (OutputQueue.Count > 0)
