@@ -211,7 +211,8 @@ namespace GarriTor.Protocols.Adaptive.Dash
             }
 
             // write seggment to storage if segment needs a flush
-            if (this.currentFragmentDuration + this.segmentDurationOverShoot >= this.configuration.SegmentDuration)
+            if (this.currentFragmentDuration + this.segmentDurationOverShoot >= this.configuration.SegmentDuration
+                && (trackInfo.MediaContentType != MediaContentType.Video || buffer.IsKeyFrame))
             {
                 // The overshoot carries how far past the target length this segment ran and
                 // shortens the next one, which keeps segment boundaries from drifting. For a 2 s
@@ -219,8 +220,8 @@ namespace GarriTor.Protocols.Adaptive.Dash
                 // 1.6 s.
                 this.segmentDurationOverShoot = this.segmentDurationOverShoot + (this.currentFragmentDuration - this.configuration.SegmentDuration);
 
-                // The check runs before the new buffer is added, so the buffer that crosses the
-                // limit opens the next segment instead of ending this one.
+                // The check runs before the new buffer is added, so the buffer that triggers the
+                // flush opens the next segment instead of ending this one. Video only flushes on a key frame.
                 this.WriteSegmentToStorage();
 
                 this.wasFlushed = true;
@@ -230,8 +231,8 @@ namespace GarriTor.Protocols.Adaptive.Dash
             // ensure first frame of a segment is a key frame
             if (this.wasFlushed)
             {
-                // The frame is flagged as a key frame whatever it actually is, so every media
-                // segment starts on a random access point.
+                // Video flushes only on a real key frame; other media are flagged here, so every
+                // media segment starts on a random access point.
                 buffer.IsKeyFrame = true;
 
                 this.wasFlushed = false;
