@@ -134,9 +134,9 @@ namespace GarriTor.Protocols.Adaptive.Dash.Manifest
                 representation.BandWidth = 438598;
                 var segmentTemplate = representation.AddChild<SegmentTemplate>();
                 // Timescale is the frame rate times 1000, so fractional rates keep three decimals:
-                // 29.97 fps gives 29970. A frame rate of zero or less gives a timescale of zero or
-                // less, and then Duration below comes out as zero or negative.
-                segmentTemplate.Timescale = (int)(removeMeWhenUsable.Framerate * 1000);
+                // 29.97 fps gives 29970. A frame rate of zero or less falls back to a timescale of
+                // 1000 ticks per second, so Duration below is then counted in milliseconds.
+                segmentTemplate.Timescale = removeMeWhenUsable.Framerate > 0 ? (int)(removeMeWhenUsable.Framerate * 1000) : 1000;
                 segmentTemplate.Initialization = initSegmentName;
                 segmentTemplate.Media = segmentName;
                 segmentTemplate.StartNumber = 1;
@@ -469,7 +469,7 @@ namespace GarriTor.Protocols.Adaptive.Dash.Manifest
                 representation.StartWithSap = 1;
                 representation.BandWidth = 438598;
                 var segmentTemplate = representation.AddChild<SegmentTemplate>();
-                segmentTemplate.Timescale = (int)(removeMeWhenUsable.Framerate * 1000);
+                segmentTemplate.Timescale = removeMeWhenUsable.Framerate > 0 ? (int)(removeMeWhenUsable.Framerate * 1000) : 1000;
                 segmentTemplate.Initialization = initSegmentName;
                 segmentTemplate.Media = segmentName;
                 segmentTemplate.StartNumber = 1;
