@@ -62,12 +62,12 @@ namespace GarriTor.Rtp
         {
             inputData.Buffer.Push();
 
-            var nalType = (HevcNalType) ((inputData.Buffer.Array[0] >> 1) & 0x3F);
+            var nalType = (HevcNalType) ((inputData.Buffer.Array[inputData.Buffer.Offset] >> 1) & 0x3F);
             const int HEADER_SIZE = 3;
 			
 			var currentUnitCount = 0;
 
-			while (inputData.Buffer.Count > Mtu)
+			while (inputData.Buffer.Count > Mtu - HEADER_SIZE)
 			{
 			    currentUnitCount++;
 
