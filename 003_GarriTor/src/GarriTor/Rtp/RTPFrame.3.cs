@@ -9,7 +9,17 @@ namespace GarriTor.Rtp
     {
         // Holds the RTPPackets of this frame.  The dictionary sorts them by the 16-bit sequence numbers
         // contained in the RTP header.
-        internal readonly SortedDictionary<uint, RTPPacket> Packets = new SortedDictionary<uint, RTPPacket>();
+        internal readonly SortedDictionary<uint, RTPPacket> Packets = new SortedDictionary<uint, RTPPacket>(new SequenceComparer());
+
+        // Orders 16-bit sequence numbers across wraparound (65535 comes before 0).
+        private sealed class SequenceComparer : IComparer<uint>
+        {
+            public int Compare(uint a, uint b)
+            {
+                if (a == b) return 0;
+                return unchecked((short)(ushort)(a - b)) < 0 ? -1 : 1;
+            }
+        }
 
         // Runtime properties
         public bool IsPurgable = false; // whether this frame can be purged even if it's not complete.
@@ -76,8 +86,7 @@ namespace GarriTor.Rtp
                     firstPacket = temp.Value;
 
                     // As in assembly, 0 means "no previous packet yet". The comparison does not
-                    // wrap, so 65535 followed by 0 is not seen as consecutive, while it sorts 0
-                    // first anyway.
+                    // wrap, so 65535 followed by 0 is not seen as consecutive.
                     if (lastRTPSeq != 0)
                         if (lastRTPSeq + 1 != firstPacket.SequenceNumber)
                             retVal = true;
