@@ -120,6 +120,8 @@ namespace GarriTor.Rtp
                 {
                     if (receiverCurrent.UId != receiver.UId) continue;
 
+                    receiverCurrent.OnRtpPacketReceived -= OnRtpPacketReceive;
+                    receiverCurrent.OnRtcpPacketReceived -= OnRtcpPacketReceive;
                     _RTPReceivers.Remove(receiverCurrent);
 
                     return true;
