@@ -299,17 +299,17 @@ namespace GarriTor.Rtp {
                     return null;
                 }
                 int num2 = 0;
-                if (this.customHeader != null)
+                if (this.customHeaderBytes != null)
                 {
-                    num2 = this.customHeader.Length;
+                    num2 = this.customHeaderBytes.Length;
                 }
                 // The buffer is sized for the header plus every payload byte. Merged shared bytes
                 // make the written length smaller, which is why the result uses destinationIndex
                 // rather than the array length.
                 byte[] destinationArray = new byte[this.pushedBytes + num2];
-                if (this.customHeader != null)
+                if (this.customHeaderBytes != null)
                 {
-                    Array.Copy(this.customHeader, 0, destinationArray, 0, num2);
+                    Array.Copy(this.customHeaderBytes, 0, destinationArray, 0, num2);
                 }
                 int destinationIndex = num2;
                 int endBitOffset = 0;
