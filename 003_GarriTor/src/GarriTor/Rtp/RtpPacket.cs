@@ -539,7 +539,7 @@ namespace GarriTor.Rtp
                 this.PayloadType = tmp & 0x7F;
 
                 // header
-                this.SequenceNumber = (uint)this.DataPointer.ReadShort();
+                this.SequenceNumber = (uint)(ushort)this.DataPointer.ReadShort();
                 this.timestamp = this.DataPointer.ReadInt32();
                 this.Ssrc = this.DataPointer.ReadInt32();
 
@@ -597,7 +597,10 @@ namespace GarriTor.Rtp
         {
             //  header size
             if( this.DataPointer.Count < 12 )
+            {
+                this.IsValidPacket = false;
                 return;
+            }
 
             //  parse header
             this.ParseHeader();
