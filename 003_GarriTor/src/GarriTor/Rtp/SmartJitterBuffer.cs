@@ -241,10 +241,13 @@ namespace GarriTor.Rtp
 
         public void Clear()
         {
-            // Runs without the lock. Consumers holding the old OutputQueue keep that instance and
+            // Runs under the lock. Consumers holding the old OutputQueue keep that instance and
             // will not see frames added later.
-            frames.Clear();
-            OutputQueue = new BlockingCollection<RtpFrame>();
+            lock (lockObject)
+            {
+                frames.Clear();
+                OutputQueue = new BlockingCollection<RtpFrame>();
+            }
         }
 
         bool IsFrameInternallyComplete(RtpFrame frame)
