@@ -126,6 +126,7 @@ namespace GarriTor.Rtp
 
                                 RootBox root = new RootBox(new MemoryStream(data));
                                 root.Parse();
+                                h.RootBox = root;
 
                                 break;
                             }
