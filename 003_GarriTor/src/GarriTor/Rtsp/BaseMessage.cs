@@ -61,10 +61,10 @@ namespace GarriTor.Rtsp
                 // NextStringByToken.
                 string dp = ParserHelper.NextStringByToken(stringToParse, ref i, ParserHelper.LineFeed);
 
-                // A line starting with a carriage return is the blank line ending the header
-                // block. Everything after it becomes the body, but only if more than two
+                // An empty line, or one starting with a carriage return, is the blank line ending
+                // the header block. Everything after it becomes the body, but only if more than two
                 // characters remain past i.
-                if (dp[0] == ParserHelper.CarriageReturnChar && (i + 2 < stringToParse.Length))
+                if ((dp.Length == 0 || dp[0] == ParserHelper.CarriageReturnChar) && (i + 2 < stringToParse.Length))
                 {
                     this.contentInMessage = true;
                     this.Content = stringToParse.Substring(i);
@@ -120,7 +120,7 @@ namespace GarriTor.Rtsp
 
             // Skips any extra spaces after the ": " separator so the typed parser sees only the
             // value.
-            while (strippedString[ix] == ' ')
+            while (ix < strippedString.Length && strippedString[ix] == ' ')
             {
                 ix++;
             }
