@@ -30,14 +30,13 @@ namespace GarriTor.Rtsp
             if (seq == null)
                 return false;
 
-            // The object overload also requires base.Equals, while the typed overload and the ==
-            // operator compare only the number, so these can disagree.
-            return base.Equals(obj) && this.SequenceNumber == seq.SequenceNumber;
+            // Like the typed overload and the == operator, compare only the number.
+            return this.SequenceNumber == seq.SequenceNumber;
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode() ^ this.SequenceNumber;
+            return this.SequenceNumber.GetHashCode();
         }
 
         public bool Equals(CSeq seq)
