@@ -634,8 +634,8 @@ namespace GarriTor.Rtsp.Extensions
                                 if (strSize.Length == 4)
                                 {
                                     // 640, 480, 720, 480
-                                    videoTrackDescriptor.Width = int.Parse(strSize[3]); // 720
-                                    videoTrackDescriptor.Height = int.Parse(strSize[2]); // 480
+                                    videoTrackDescriptor.Width = int.Parse(strSize[2]); // 720
+                                    videoTrackDescriptor.Height = int.Parse(strSize[3]); // 480
                                 }
                             }
 
@@ -695,9 +695,10 @@ namespace GarriTor.Rtsp.Extensions
                 trackInfo.MediaContentType = MediaContentType.Audio;
                 foreach (var rtpPayloadType in media.MediaFormats)
                 {
-                    // The payload type is set before the codec is known, so with several formats
-                    // it ends as the last format visited even when that format was not recognised
-                    // and a different one set the codec.
+                    // The payload type is set before the codec is known, and is put back after the
+                    // switch when this format set no codec but an earlier one did.
+                    var previousPayloadType = trackInfo.PayloadType;
+                    var previousMedia = trackInfo.Media;
                     trackInfo.PayloadType = rtpPayloadType;
                     SdpAttribute sdpAttribute;
                     switch (rtpPayloadType)
@@ -1055,6 +1056,8 @@ namespace GarriTor.Rtsp.Extensions
                             }
                             break;
                     }
+                    if (previousMedia != null && ReferenceEquals(trackInfo.Media, previousMedia))
+                        trackInfo.PayloadType = previousPayloadType;
                 }
             }
 
@@ -1203,8 +1206,8 @@ namespace GarriTor.Rtsp.Extensions
                                 if (strSize.Length == 4)
                                 {
                                     // 640, 480, 720, 480
-                                    videoTrackDescriptor.Width = int.Parse(strSize[3]); // 720
-                                    videoTrackDescriptor.Height = int.Parse(strSize[2]); // 480
+                                    videoTrackDescriptor.Width = int.Parse(strSize[2]); // 720
+                                    videoTrackDescriptor.Height = int.Parse(strSize[3]); // 480
                                 }
                             }
 
