@@ -65,6 +65,11 @@ namespace GarriTor.Rtsp
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddBuffer(byte[] buffer, int bufferOffset, int bufferLength)
         {
+            if (bufferLength + offset + dataLength > internalBuffer.Length && offset > 0)
+            {
+                Array.Copy(internalBuffer, offset, internalBuffer, 0, dataLength);
+                offset = 0;
+            }
             if (bufferLength + offset + dataLength > internalBuffer.Length)
             {
                 Array.Resize(ref internalBuffer,
