@@ -30,6 +30,9 @@ namespace GarriTor.Rtsp
             set;
         }
 
+        // Set when rtptime was read in its signed form, which ToString then writes back as read.
+        private bool signedRtpTime;
+
         /// <summary>
         /// Returns false as soon as the url, seq or rtptime key is missing or empty, so a false
         /// result can leave Url and Sequence already set from this line.
@@ -68,6 +71,7 @@ namespace GarriTor.Rtsp
             if (sRtpTime.Contains(ParserHelper.FindToken(Token.RTPMEASURE_MAX)))
             {
                 RtpTime = (int)long.Parse(sRtpTime);
+                signedRtpTime = true;
             }
             else
             {
@@ -87,7 +91,7 @@ namespace GarriTor.Rtsp
 
         public override string ToString()
         {
-            return string.Format("url={0};seq={1};rtptime={2}", Url, Sequence, RtpTime);
+            return string.Format("url={0};seq={1};rtptime={2}", Url, Sequence, signedRtpTime ? RtpTime : unchecked((long)(uint)RtpTime));
         }
     }
 
