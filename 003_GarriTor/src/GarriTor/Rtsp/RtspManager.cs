@@ -550,6 +550,8 @@ namespace GarriTor.Rtsp
 
             this.AddDefaultSessionHeaders(message);
 
+            this.AddAuthorizationHeader(message, message);
+
             return message;
         }
 
@@ -559,6 +561,8 @@ namespace GarriTor.Rtsp
             RtspSetParameter message = new RtspSetParameter(this.remoteUrl);
 
             this.AddDefaultSessionHeaders(message);
+
+            this.AddAuthorizationHeader(message, message);
 
             return message;
         }
@@ -835,8 +839,11 @@ namespace GarriTor.Rtsp
             this.collectionCancellation.Cancel(false);
 
             // Join waits with no timeout. When Stop runs on the receiver thread itself, for
-            // example from a callback, it joins its own thread and never returns.
-            this.payloadReceiverThread?.Join();
+            // example from a callback, the join is skipped and the loop ends after the callback.
+            if (this.payloadReceiverThread != Thread.CurrentThread)
+            {
+                this.payloadReceiverThread?.Join();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1144,13 +1151,15 @@ namespace GarriTor.Rtsp
                 this.LogMessage(String.Format("{0}", message.Request));
 
                 // A 200 reply is prepared ahead of time, and the handler may replace it through
-                // the ref parameter. The result is always sent, and Send reads it before any null
-                // check.
+                // the ref parameter. The result is sent unless it is null.
                 RtspResponse response = this.CreateResponse(message.Request, 200, null);
 
                 requestReceivedHandler?.Invoke(this, message.Request, ref response);
 
-                this.Send(response);
+                if (response != null)
+                {
+                    this.Send(response);
+                }
             }
 
             responseReceivedHandler = this.responseReceivedCallback;
@@ -1220,6 +1229,7 @@ namespace GarriTor.Rtsp
                                 // that the server's reply to the retry still matches this
                                 // transaction.
                                 newMessage.DeleteHeader(HeaderType.Cseq);
+                                newMessage.DeleteHeader(HeaderType.Authorization);
                                 newMessage.Headers.Add(this.GenerateNextSequenceNumber());
 
                                 this.AddAuthorizationHeader(newMessage, newMessage);
@@ -1413,9 +1423,9 @@ namespace GarriTor.Rtsp
                     catch (SocketException)
                     {
                         // A failed name lookup falls back to the connected endpoint's address.
-                        // This cast assumes RemoteEndpoint is an IPEndPoint, which does not hold
-                        // when a proxy endpoint of another type was given to Init.
-                        sdpSessionOwnerAddress = ((IPEndPoint)this.RemoteEndpoint).Address;
+                        // When RemoteEndpoint is not an IPEndPoint, for example a proxy endpoint
+                        // of another type given to Init, no address is set.
+                        sdpSessionOwnerAddress = (this.RemoteEndpoint as IPEndPoint)?.Address;
                     }
                 }
             }
