@@ -66,8 +66,8 @@ namespace GarriTor.Rtsp
         {
             StringBuilder sb = new StringBuilder("Transport: ");
 
-            // The protocol and scheme are always written first, e.g. a TCP protocol with scheme
-            // "RTP/AVP" gives "Transport: TCP/RTP/AVP".
+            // The protocol and scheme are always written first, e.g. protocol "RTP/AVP" with scheme
+            // "TCP" gives "Transport: RTP/AVP/TCP".
             sb.Append(TransportProtocol + "/" + Scheme);
 
 
@@ -120,7 +120,8 @@ namespace GarriTor.Rtsp
 
         /// <summary>
         /// Parse expects the value after "Transport:", with its name already removed, because
-        /// TransportProtocol is taken as everything up to the first "/".
+        /// TransportProtocol is taken from the start of the value: "RTP/AVP" when the value starts
+        /// with it and a lower transport, otherwise everything up to the first "/".
         /// </summary>
         public override bool Parse(string line)
         {
@@ -142,6 +143,15 @@ namespace GarriTor.Rtsp
             else
             {
                 Scheme = StringTable.Get(30880);
+            }
+
+            // A profile with a lower transport, such as "RTP/AVP/TCP", gives protocol "RTP/AVP" and
+            // scheme "TCP", which ToString writes back in that order.
+            string spec = nextString.Split(';')[0].Trim();
+            if (spec.StartsWith(RtpAvp + "/", StringComparison.Ordinal))
+            {
+                TransportProtocol = RtpAvp;
+                Scheme = spec.Substring(RtpAvp.Length + 1);
             }
 
 
