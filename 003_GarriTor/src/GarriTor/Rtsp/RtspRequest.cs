@@ -105,9 +105,14 @@ namespace GarriTor.Rtsp
 
             if (this.HasMessageContent)
             {
-                // Any body is parsed as a session description, whatever the Content-Type says.
-                this.Sdp = new GarriTor.Sdp.SdpMessage();
-                return this.Sdp.Parse(Content);
+                // The body is parsed as a session description unless the Content-Type names another type.
+                ContentType typeHeader = FindHeader(HeaderType.ContentType) as ContentType;
+                if (typeHeader == null || typeHeader.Content == null
+                    || typeHeader.Content.Trim().StartsWith("application/sdp", System.StringComparison.OrdinalIgnoreCase))
+                {
+                    this.Sdp = new GarriTor.Sdp.SdpMessage();
+                    return this.Sdp.Parse(Content);
+                }
             }
 
             return true;
