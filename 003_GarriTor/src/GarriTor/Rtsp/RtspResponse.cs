@@ -98,9 +98,10 @@ namespace GarriTor.Rtsp
                 ContentType contentType = FindHeader(HeaderType.ContentType) as ContentType;
                 if (contentType != null)
                 {
-                    // The result of this check is not used, so the body is parsed as a session
-                    // description whatever the content type.
-                    StaticConfiguration.ContentTypeExists(contentType.Content);
+                    // Only a body with a known content type, compared without parameters or case,
+                    // is parsed as a session description; any other body is accepted as it is.
+                    if (!StaticConfiguration.ContentTypeExists(contentType.Content.Split(';')[0].Trim().ToLowerInvariant()))
+                        return true;
                     this.Sdp = new GarriTor.Sdp.SdpMessage();
 
                     return this.Sdp.Parse(Content);
