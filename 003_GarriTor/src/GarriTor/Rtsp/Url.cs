@@ -49,7 +49,14 @@ namespace GarriTor.Rtsp
             }
             if (!string.IsNullOrEmpty(this.Address))
             {
-                ret.Append(this.Address ?? "");
+                if (this.Address.Contains(":") && !this.Address.StartsWith("["))
+                {
+                    ret.Append("[" + this.Address + "]");
+                }
+                else
+                {
+                    ret.Append(this.Address ?? "");
+                }
             }
             // Zero and -1 both mean no port, so a relative address gives no ":port" text.
             if ((this.Port != 0) && (this.Port != -1))
