@@ -95,9 +95,11 @@ namespace GarriTor.Sdp
         {
             if (stringToSearch == null) return "";
             if (stringToSearch.Length == 0) return "";
-            // Plain substring search: the key may match inside a longer key, and the '=' check
-            // below then decides.
+            // Plain substring search: the key may match inside a longer key, so matches not
+            // followed directly by '=' are skipped.
             var index = stringToSearch.IndexOf(key, offset);
+            while (index != -1 && index + key.Length < stringToSearch.Length && stringToSearch[index + key.Length] != '=')
+                index = stringToSearch.IndexOf(key, index + 1);
             if (index == -1) return "";
             if (index + 1 == stringToSearch.Length) return "";
             // Offset moves past the key even when the lookup fails, so the caller's offset changes
