@@ -58,9 +58,9 @@ namespace GarriTor.Sdp
                 return false;
             }
 
-            // The same index is used for both parts, so the value is read from the position where
-            // the key ended, not from its start.
-            KeyValue = new KeyValuePair<string, string>(ParserHelper.NextStringByToken(splittedValues[0], ref index, ParserHelper.Column).Trim(), ParserHelper.NextStringByToken(splittedValues[1], ref index, ParserHelper.Column).Trim());
+            // The key is read from the first part and the value is the whole second part, read
+            // from its start.
+            KeyValue = new KeyValuePair<string, string>(ParserHelper.NextStringByToken(splittedValues[0], ref index, ParserHelper.Column).Trim(), splittedValues[1].Trim());
             return true;
         }
 
