@@ -68,9 +68,9 @@ namespace GarriTor.Sdp
             // a placeholder username is put in front so the remaining values keep their positions.
             string[] values = stringToParse.Split(' ');
             List<string> valueList = values.ToList();
-            // Any count other than six, including seven or more, gets the placeholder, which
+            // Only a count below six gets the placeholder, which
             // shifts every value one place to the right.
-            if (values.Length != 6)
+            if (values.Length < 6)
             {
                 valueList.Insert(0, "-");
             }
