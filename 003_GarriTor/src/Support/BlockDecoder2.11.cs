@@ -62,7 +62,7 @@ namespace Support
 				// A partial total is replaced by the maximum so the caller cannot take it for a
 				// finished, cheaper result. The rate keeps only the bits counted so far.
 				distortion = ConstantTable.MaxIntValue;
-				return score;
+				return ConstantTable.MaxIntValue;
 			}
 
 			// Coefficients are cleared only after all sixteen subblocks have been coded.
