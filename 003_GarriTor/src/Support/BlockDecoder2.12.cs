@@ -245,7 +245,7 @@ namespace Support
             decoder.Context.Cursor = saved.ChannelCount;
             decoder.FrameIndex = saved.FrameIndex;
             decoder.Context.LowWord = saved.ExpectedChecksum;
-            ByteBlock.CopyArrays(decoder.Context.RightState.Nodes, saved.ContextNodes);
+            ByteBlock.CopyArrays(saved.ContextNodes, decoder.Context.RightState.Nodes);
             JaggedArrays.CopyRows(decoder.Bitstream.BitTables, saved.BitTables, 2, 2048);
             StringValueElement.CopyRange<Array, Array>(decoder.Context.Window2, saved.OffsetBuffer, saved.OffsetBuffer.Length, 508, 499);
             StringValueElement.CopyRange<Array, Array>(decoder.Context.RightState.Signs, saved.SignBuffer, saved.SignBuffer.Length, 513, 526);
