@@ -39,7 +39,7 @@ namespace Support
             }
             CheckBoolean(a, c.WordA);
             CheckRange(a, (uint)c.Parent, 0, 2);
-            CheckRange(a, (uint)c.Rounds, -16, 16);
+            CheckRange(a, c.Rounds, -16, 16);
             CheckUpperBound(a, c.WordB, 6);
             CheckRange(a, c.WordE, 0, 3);
             CheckUpperBound(a, c.WordC, 7);
