@@ -226,9 +226,9 @@ namespace Support
                             direction = previous + 5 + index;
                         }
                     }
-                    // The direction is wrapped only when the row changed. When neither row nor
+                    // The direction is wrapped whenever the best point moved. When neither row nor
                     // column changed, no point won and the walk stops.
-                    if (centerRow != bestRow)
+                    if (centerRow != bestRow || centerColumn != bestColumn)
                     {
                         if (direction >= 12)
                         {
@@ -239,7 +239,7 @@ namespace Support
                             direction -= 6;
                         }
                     }
-                    else if (centerColumn == bestColumn)
+                    else
                     {
                         break;
                     }
