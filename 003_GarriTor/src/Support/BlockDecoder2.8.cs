@@ -82,9 +82,9 @@ public static void Process(ref DecoderState context, SessionState session)
     current.Session.Slack = IndexTable[session.Slack];
     if (session.Margin >= 0)
     {
-        // This reads session.Bias, which line 80 has already replaced with a table value. Margin
-        // therefore maps the bias a second time rather than the margin index.
-        current.Session.Margin = session.Bias >= 0 ? IndexTable[session.Bias] : IndexTable[0];
+        // session is current.Session, so Bias already holds its table value from above; Margin
+        // takes that value rather than mapping it a second time.
+        current.Session.Margin = session.Bias >= 0 ? session.Bias : IndexTable[0];
     }
     current.Session.Alpha = session.Alpha >= 0 ? IndexTable[session.Alpha] : IndexTable[0];
     current.Session.Beta = session.Beta >= 0 ? IndexTable[session.Beta] : IndexTable[0];
