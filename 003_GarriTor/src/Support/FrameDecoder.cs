@@ -100,6 +100,11 @@ namespace Support
 				}
 			}
 
+			if (output == null)
+			{
+				return output;
+			}
+
 			if (OutputFormat == GarriTor.ColorSpace.ColorFormat.RGB)
 			{
 				ArraySegment<byte> rgb = GarriTor.ColorSpace.ColorSpaceConversion.YV12ToRGB(new ArraySegment<byte>(output), (int)OutputSize.Fraction, (int)OutputSize.Sequence);
