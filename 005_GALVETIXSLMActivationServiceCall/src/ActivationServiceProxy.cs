@@ -49,11 +49,11 @@ namespace GALVETIX.SLM.ActivationServiceCaller
         {
             get
             {
-                // The lazy probe blocks on the task's Result. Reading this from a thread with a
-                // single-threaded synchronization context can deadlock if the awaited call resumes
-                // on that thread.
+                // The lazy probe runs on the thread pool and blocks on the task's Result, so the
+                // awaited call never needs to resume on the calling thread's synchronization
+                // context.
                 if (!m_ServiceIsAlive.HasValue)
-                    m_ServiceIsAlive = TestService().Result;
+                    m_ServiceIsAlive = Task.Run(() => TestService()).Result;
 
                 return m_ServiceIsAlive.Value;
             }
