@@ -67,9 +67,13 @@ namespace GALVETIX.PrivaZa.Extentions.UserDataManagement
                 validInfo = configuration.GlobalVariables.ValidateReference(arrayName);
                 if (validInfo.IsValidly)
                 {
-                    // The cast requires the referenced name to belong to an array. A plain
-                    // variable under that name throws InvalidCastException.
-                    PrivaZaGlobalMemoryArray variable = (PrivaZaGlobalMemoryArray)configuration.GlobalVariables[arrayName];
+                    // The referenced name must belong to an array. A plain
+                    // variable under that name is reported as invalid.
+                    PrivaZaGlobalMemoryArray variable = configuration.GlobalVariables[arrayName] as PrivaZaGlobalMemoryArray;
+                    if (variable == null)
+                    {
+                        return new ValidationPropertyInfo(propertyName, ValidationResults.Invalid, "Referenced variable is not an array.");
+                    }
                     // Valid indices are 0 to Lenth − 1. With Lenth 5, index 4 passes and index 5
                     // fails. index + 1 is computed as int, so index 65535 does not wrap around.
                     if (index + 1 > variable.Lenth)
