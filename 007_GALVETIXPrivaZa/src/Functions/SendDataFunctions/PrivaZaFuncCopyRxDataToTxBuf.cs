@@ -109,13 +109,13 @@ namespace GALVETIX.PrivaZa.Functions.SendDataFunctions
 
             if (RxDataOffset.ParamValue != null)
             {
-                OnValidated(PrivaZaValidationHelper.ValidatePropBufOffset("RxDataOffset",
+                info.NestedValidation(PrivaZaValidationHelper.ValidatePropBufOffset("RxDataOffset",
                     (int) RxDataOffset.ParamValue.Value));
             }
 
             if (TxBufOffset.ParamValue != null)
             {
-                OnValidated(PrivaZaValidationHelper.ValidatePropBufOffset("TxBufOffset",
+                info.NestedValidation(PrivaZaValidationHelper.ValidatePropBufOffset("TxBufOffset",
                     (int) TxBufOffset.ParamValue.Value));
             }
 
