@@ -211,7 +211,7 @@ namespace GALVETIX.PrivaZa.Modules.Safety
 
             if (m_enableDebugOutput)
             {
-                if (cfg.SwiftAccelerometerHandlers.Count(h => h.Name.Equals(m_debugHandlerName)) == 0)
+                if (cfg.SwiftAccelerometerHandlers.Count(h => m_debugHandlerName.Equals(h.Name)) == 0)
                 {
                     cfg.SwiftAccelerometerHandlers.Add(m_debugHandler);
                 }
