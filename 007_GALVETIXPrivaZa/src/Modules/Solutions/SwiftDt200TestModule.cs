@@ -216,6 +216,7 @@ namespace GALVETIX.PrivaZa.Modules.Solutions
                     }
                 };
                 waitRadio.SwiftFuns.Add(waitRadio.ElFunStart(1000));
+                waitRadio.SwiftFuns.Add(masterHandler.ElFunExecute(PrerequisiteToContinue.Any));
                 cfg.SwiftHandlersPool.Add(waitRadio);
 
                 cfg.SwiftStartHandlers.Add(waitRadio.ElFunStart(1000));
@@ -254,6 +255,7 @@ namespace GALVETIX.PrivaZa.Modules.Solutions
                         TGlobalRWVariable.UserVariable1.ElFunInc(),
                         TGlobalRWVariable.UserVariable1.ElFunDisplay(TDisplayTextRegion.Region2, 0, "RADIO: %d"),
                         radioCount.ElFunExecute(masterOnlyOnce),
+                        checkString.ElFunExecute(PrerequisiteToContinue.Any),
                         checkData.ElFunExecute(PrerequisiteToContinue.HandlerHasNotExecuted),
                         new PrivaZaFuncAllocAndCopyStringToTxDataBuf
                         {
@@ -319,6 +321,7 @@ namespace GALVETIX.PrivaZa.Modules.Solutions
                         TGlobalRWVariable.UserVariable2.ElFunInc(),
                         TGlobalRWVariable.UserVariable2.ElFunDisplay(TDisplayTextRegion.Region3, 0, "Lan: %d"),
                         lanCount.ElFunExecute(masterOnlyOnce),
+                        checkString.ElFunExecute(PrerequisiteToContinue.Any),
                         checkData.ElFunExecute(PrerequisiteToContinue.HandlerHasNotExecuted),
                         postMessage.ElFunStart(700)
                     }
@@ -354,6 +357,7 @@ namespace GALVETIX.PrivaZa.Modules.Solutions
                         TGlobalRWVariable.UserVariable3.ElFunInc(),
                         TGlobalRWVariable.UserVariable3.ElFunDisplay(TDisplayTextRegion.Region4, 0, "UART: %d"),
                         serialCount.ElFunExecute(masterOnlyOnce),
+                        checkString.ElFunExecute(PrerequisiteToContinue.Any),
                         checkData.ElFunExecute(PrerequisiteToContinue.HandlerHasNotExecuted),
                         new PrivaZaFuncAllocAndCopyStringToTxDataBuf
                         {
