@@ -53,7 +53,7 @@ namespace GALVETIX.PrivaZa.Objects.Geo
         /// </summary>
         public PrivaZaRadialRegion(PrivaZaRadialRegion region)
         {
-            CenterPoint = new SwiftGeoPoint(region.CenterPoint);
+            CenterPoint = region.CenterPoint == null ? null : new SwiftGeoPoint(region.CenterPoint);
             Radius = region.Radius;
         }
 
