@@ -179,7 +179,7 @@ namespace GALVETIX.PrivaZa.Modules.Safety
             {
                 // The shared static debug handler is added at most once per configuration, even
                 // with several man-down modules.
-                if (cfg.SwiftAccelerometerHandlers.Count(h => h.Name.Equals(m_debugHandlerName)) == 0)
+                if (cfg.SwiftAccelerometerHandlers.Count(h => m_debugHandlerName.Equals(h.Name)) == 0)
                 {
                     cfg.SwiftAccelerometerHandlers.Add(m_debugHandler);
                 }
