@@ -151,6 +151,40 @@ namespace GarriTor.Tests.PrivaZa
         }
 
         [Fact]
+        public void SafetyModulesWithDebugOutputCompileAfterANoMovementOne()
+        {
+            // The no-movement module's debug handler has no name; the shared debug handlers added after it are still found once.
+            var cfg = WithRegions();
+            foreach (var type in new[] { typeof(GALVETIX.PrivaZa.Modules.Safety.PrivaZaNomovementModule), typeof(GALVETIX.PrivaZa.Modules.Safety.PrivaZaRolloverdetectModule),
+                typeof(GALVETIX.PrivaZa.Modules.Safety.PrivaZaMandownModule), typeof(GALVETIX.PrivaZa.Modules.Safety.PrivaZaMandownModule) })
+            {
+                var ev = PrivaZaEventModule.Create(type, cfg, true);
+                ev.Name = "S" + cfg.Events.Count;
+                ev.IsEnabled = true;
+                ((GALVETIX.PrivaZa.Functions.TreceEventFunctions.IEnableDebugOutput)ev).EnableDebugOutput = true;
+                ev.Action.TimeSteps.Add(new PrivaZaActionStepModule { TimePoint = 1 });
+            }
+            var compiled = CompileValid(cfg);
+            Assert.Single(compiled.SwiftAccelerometerHandlers, h => h.Name == "Rolloverdetect.Debug");
+            Assert.Single(compiled.SwiftAccelerometerHandlers, h => h.Name == "Mandown.Debug");
+        }
+
+        [Fact]
+        public void Dt200MasterSendsTheFirstTestAndChecksWhatItReceives()
+        {
+            var cfg = new PrivaZaConfiguration();
+            cfg.Modules.Add(new SwiftDt200TestModule { Master = true, TestRadio = true, RadioId = 5 });
+            var c = cfg.Compile();
+            var pool = c.SwiftHandlersPool;
+            string Executed(PrivaZaHandler h) => string.Join(",", h.SwiftFuns.OfType<GALVETIX.PrivaZa.Functions.PrivaZaFuncExecuteHandlerFromPool>()
+                .Select(f => f.HandlerName.Substring(f.HandlerName.LastIndexOf('.') + 1)));
+            // The retry handler started at start-up runs the master's first send.
+            Assert.Equal("Master", Executed(pool.Single(h => h.Name.EndsWith(".waitRadio"))));
+            // Received data is checked for the test string before a missing one is reported.
+            Assert.Equal("radioCount,checkString,checkData", Executed(c.SwiftReceivedDataHandlers.First()));
+        }
+
+        [Fact]
         public void TimelineChainsStepsWithStateAndStopHandler()
         {
             var cfg = new PrivaZaConfiguration();

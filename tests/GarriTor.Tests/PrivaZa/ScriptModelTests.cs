@@ -132,6 +132,24 @@ namespace GarriTor.Tests.PrivaZa
         }
 
         [Fact]
+        public void ValidationReportsAPlainVariableReadAsArrayAndCopyOffsetsOutOfRange()
+        {
+            var cfg = Sample();
+            var read = new PrivaZaExtFuncReadArray { Variable = "Counter" };
+            var copy = new GALVETIX.PrivaZa.Functions.SendDataFunctions.PrivaZaFuncCopyRxDataToTxBuf { TxBufOffset = 0u, DataLength = 4u, RxDataOffset = 0u };
+            cfg.SwiftHandlersPool["H1"].SwiftFuns.Add(read);
+            cfg.SwiftHandlersPool["H1"].SwiftFuns.Add(copy);
+            // "Counter" is a plain variable, not an array.
+            Assert.False(read.Validate().IsValidly);
+            Valid(copy.Validate());
+            copy.RxDataOffset = 2000u;
+            Assert.False(copy.Validate().IsValidly);
+            copy.RxDataOffset = 0u;
+            copy.TxBufOffset = 2000u;
+            Assert.False(copy.Validate().IsValidly);
+        }
+
+        [Fact]
         public void ScriptCompilesToImageWithHeaderHandlersVariablesAndRegions()
         {
             var cfg = Sample();
