@@ -102,7 +102,8 @@ namespace Codec
                 }
                 else
                 {
-                    state.Config.Rate = LevelTable2[snapshot.Scale];
+                    // snapshot is state.Config, so Scale already holds its table value from above.
+                    state.Config.Rate = snapshot.Scale;
                 }
 
                 if (snapshot.Margin < 0)
