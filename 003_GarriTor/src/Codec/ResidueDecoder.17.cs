@@ -213,12 +213,12 @@ namespace Codec
 			return HeaderInfo.Success;
 		}
 
-		internal static HeaderInfo ReadHeaderAtOffset(MediaFrame frame, uint length, int minimum, int maximum)
+		internal static HeaderInfo ReadHeaderAtOffset(MediaFrame frame, long length, int minimum, int maximum)
 		{
 			IComparable value = StringCodec.DecodeString(1424434950, 1, 13L);
-			// The uint length and int limits are compared as long, so a negative minimum accepts
-			// every length. As in the checks below, Data (the message that WriteHeader reads back)
-			// is replaced only for a length outside minimum to maximum.
+			// length is signed, so a negative setting is checked against a negative minimum. As in
+			// the checks below, Data (the message that WriteHeader reads back) is replaced only for
+			// a length outside minimum to maximum.
 			if (length >= minimum && length <= maximum)
 			{
 				return HeaderInfo.Failure;

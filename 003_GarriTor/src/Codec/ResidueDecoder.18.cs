@@ -121,7 +121,7 @@ namespace Codec
 
                     case 9:
                         // The counter is checked as a signed value from -16 to 16.
-                        ReadHeaderAtOffset(frame, (uint)counters.Samples, -16, 16);
+                        ReadHeaderAtOffset(frame, counters.Samples, -16, 16);
                         ReadDateHeader(frame, counters.Sum, 6);
                         state = 4;
                         break;
