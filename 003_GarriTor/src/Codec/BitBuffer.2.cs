@@ -204,7 +204,7 @@ namespace Codec {
 
         /// <summary>
         /// Whole 4-byte groups go out as 32-bit words and the rest byte by byte. For bitCount 44
-        /// this writes one word from bytes 0-3, all 8 bits of byte 4, then the low 4 bits of byte
+        /// this writes one word from bytes 0-3, all 8 bits of byte 4, then the high 4 bits of byte
         /// 5.
         /// </summary>
         public void WriteBlock(byte[] data, int bitCount)
@@ -228,7 +228,7 @@ namespace Codec {
             {
                 if (bitCount - bitsDone <= 8)
                 {
-                    this.WriteBits(data[index], bitCount - bitsDone);
+                    this.WriteBits(data[index] >> (8 - (bitCount - bitsDone)), bitCount - bitsDone);
                 }
                 else
                 {
