@@ -209,8 +209,8 @@ namespace Support
 
 		/// <summary>
 		/// Writes bitCount bits from data, four bytes at a time while whole words remain, then byte
-		/// by byte. A trailing partial byte contributes its low bits, e.g. bitCount 12 writes one
-		/// full byte then the low 4 bits of the next.
+		/// by byte. A trailing partial byte contributes its high bits, e.g. bitCount 12 writes one
+		/// full byte then the high 4 bits of the next.
 		/// </summary>
 		public void FillFromBuffer(byte[] data, int bitCount)
 		{
@@ -233,7 +233,7 @@ namespace Support
 			{
 				if (bitCount - bitsDone <= 8)
 				{
-					this.WriteBits(data[index], bitCount - bitsDone);
+					this.WriteBits(data[index] >> (8 - (bitCount - bitsDone)), bitCount - bitsDone);
 				}
 				else
 				{
@@ -323,9 +323,9 @@ namespace Support
 			catch (IndexOutOfRangeException)
 			{
 			}
-			// After priming, byteOffset counts from zero instead of from offset, and SkipBits
-			// indexes Buffer with it directly.
-			this.byteOffset = 0;
+			// After priming, byteOffset points past the eight primed bytes, where SkipBits goes on
+			// reading.
+			this.byteOffset = offset + 8;
 			this.state.Cursor = 0;
 		}
 
