@@ -88,10 +88,10 @@ namespace Codec
 			{
 				result = ResultCode.UnsupportedBitstream;
 			}
-			// Width is read little-endian from bytes 3 and 4 after the sync bytes, so 0x80 then
-			// 0x02 gives 0x0280 = 640; height follows the same way.
-			info.Minutes = (ushort)(header.ByteAt(3) + (header.ByteAt(4) << 8));
-			info.Seconds = (ushort)(header.ByteAt(5) + (header.ByteAt(6) << 8));
+			// Width is the low 14 bits read little-endian from bytes 3 and 4 after the sync bytes, so
+			// 0x80 then 0x02 gives 0x0280 = 640; height follows the same way.
+			info.Minutes = (ushort)((header.ByteAt(3) + (header.ByteAt(4) << 8)) & 0x3FFF);
+			info.Seconds = (ushort)((header.ByteAt(5) + (header.ByteAt(6) << 8)) & 0x3FFF);
 			// Rejects only when both dimensions are zero; a single zero dimension passes.
 			if ((info.Seconds | info.Minutes) == 0u)
 			{
