@@ -89,9 +89,10 @@ namespace Support {
                     result = TenKinds.Value5;
                     return result;
                 }
-                // Width and height are little-endian 16-bit fields, e.g. bytes 0x80 0x02 give 640.
-                stats.ReceiveTime = (ushort)(((Point)reader).ByteAt(3) + (((Point)reader).ByteAt(4) << 8));
-                stats.RoundTrip = (ushort)(((Point)reader).ByteAt(5) + ((reader as Point).ByteAt(6) << 8));
+                // Width and height are the low 14 bits of little-endian 16-bit fields, e.g. bytes
+                // 0x80 0x02 give 640.
+                stats.ReceiveTime = (ushort)((((Point)reader).ByteAt(3) + (((Point)reader).ByteAt(4) << 8)) & 0x3FFF);
+                stats.RoundTrip = (ushort)((((Point)reader).ByteAt(5) + ((reader as Point).ByteAt(6) << 8)) & 0x3FFF);
             }
             if ((stats.RoundTrip | stats.ReceiveTime) == 0u) {
                 result = TenKinds.Value5;
