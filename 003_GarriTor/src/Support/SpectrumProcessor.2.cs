@@ -121,7 +121,7 @@ namespace Support
 				for (int ch = 0; ch < tables.Shift; ch++)
 				{
 					for (int pos = 0; pos < length; pos += partition)
-						ProcessBlock(map[ch], 0, magnitudes[ch], pos, partition);
+						ProcessBlock(map[ch], 0, magnitudes[ch], pos, Math.Min(partition, length - pos));
 				}
 				return map;
 			}
@@ -222,11 +222,11 @@ namespace Support
 		}
 		internal static float[] ComputeAngles(float a, float b, float qa, float qb)
 		{
-			// test is 1, 0 or -1 from comparing the quantized magnitudes; on a tie or when qb is
-			// larger, the raw values decide between 1 and -1.
+			// test is 1, 0 or -1 from comparing the quantized magnitudes; on a tie the raw values
+			// decide between 1 and -1.
 			int test = FileTypeBox.AbsoluteValue(qa, 'ê', 251) > FileTypeBox.AbsoluteValue(qb, '\u0313', 850) ? 1 : 0;
 			test -= FileTypeBox.AbsoluteValue(qa, 'Ύ', 927) < FileTypeBox.AbsoluteValue(qb, '\u000E', 31) ? 1 : 0;
-			if (test <= 0)
+			if (test == 0)
 				test = ((FileTypeBox.AbsoluteValue(a, '¸', 169) > FileTypeBox.AbsoluteValue(b, 'ɧ', 630) ? 1 : 0) << 1) - 1;
 			if (test == 1)
 			{
