@@ -19,7 +19,7 @@ namespace Codec
             {
                 for (int position = 0; position < length; position += step)
                 {
-                    SortIndices(indices[channel], 0, samples[channel], position, step);
+                    SortIndices(indices[channel], 0, samples[channel], position, System.Math.Min(step, length - position));
                 }
             }
             return indices;
