@@ -128,6 +128,8 @@ internal sealed class ImageEncoder {
             if (packet.Shape != Shape.Frame)
                 continue;
             IvfWriter.WriteFrameHeader(packet, frameBuffer, ref state.FrameLength);
+            if (state.FrameLength + packet.Context.Frame.Sizes[0] > frameBuffer.Length)
+                Array.Resize(ref frameBuffer, Math.Max(frameBuffer.Length * 2, state.FrameLength + packet.Context.Frame.Sizes[0]));
             Array.Copy(packet.Context.Frame.Data, 0, frameBuffer, state.FrameLength, packet.Context.Frame.Sizes[0]);
             state.FrameLength += packet.Context.Frame.Sizes[0];
             string mark;
@@ -212,8 +214,7 @@ internal sealed class ImageEncoder {
         return result;
     }
     public ImageEncoder() {
-        // Reused for every call; the headers and the frame data together must fit in these 100000
-        // bytes.
+        // Reused for every call, and grown when a frame's data does not fit.
         frameBuffer = new byte[100000];
         registry = new CodecRegistry2();
         VideoSettings settings = new VideoSettings();
