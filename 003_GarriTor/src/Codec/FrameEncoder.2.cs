@@ -194,6 +194,8 @@ namespace Codec
                 if (packet.Line == RequestLine.FramePacket)
                 {
                     IvfWriter.WriteFrameHeader(packet, this.state.Buffer, ref this.state.Length);
+                    if (this.state.Length + packet.Parser.Frame.Sizes[0] > this.state.Buffer.Length)
+                        Array.Resize(ref this.state.Buffer, Math.Max(this.state.Buffer.Length * 2, this.state.Length + packet.Parser.Frame.Sizes[0]));
                     ByteParser.Copy<Array, Array>(packet.Parser.Frame.Data, 0, this.state.Buffer, this.state.Length, packet.Parser.Frame.Sizes[0], 0x48, 8);
                     this.state.Length += packet.Parser.Frame.Sizes[0];
                 }
