@@ -220,9 +220,13 @@ namespace Codec
 
         public ArraySegment<byte> ConvertSegment(ArraySegment<byte> segment)
         {
-            // The whole underlying array is passed; the segment's Offset and Count are not
-            // applied. A null result makes the ArraySegment constructor throw.
-            byte[] converted = this.ConvertFrame(segment.Array);
+            // Only the segment's Count bytes from its Offset are converted. A failed conversion
+            // gives an empty segment.
+            byte[] source = new byte[segment.Count];
+            Array.Copy(segment.Array, segment.Offset, source, 0, segment.Count);
+            byte[] converted = this.ConvertFrame(source);
+            if (converted == null)
+                return default(ArraySegment<byte>);
             return new ArraySegment<byte>(converted);
         }
 
