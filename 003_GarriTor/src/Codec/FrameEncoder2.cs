@@ -234,7 +234,11 @@ namespace Codec
 
 		public ArraySegment<byte> ConvertSegment(ArraySegment<byte> segment)
 		{
-			byte[] converted = ConvertFrame(segment.Array);
+			byte[] source = new byte[segment.Count];
+			Array.Copy(segment.Array, segment.Offset, source, 0, segment.Count);
+			byte[] converted = ConvertFrame(source);
+			if (converted == null)
+				return default(ArraySegment<byte>);
 			return new ArraySegment<byte>(converted);
 		}
 
