@@ -193,9 +193,13 @@ namespace Support
 
         public ArraySegment<byte> ConvertSegment(ArraySegment<byte> segment)
         {
-            // Converts the whole underlying array and ignores Offset and Count. A null result
-            // makes the ArraySegment constructor throw ArgumentNullException.
-            byte[] converted = ConvertToYV12(segment.Array);
+            // Only the segment's Count bytes from its Offset are converted. A failed conversion
+            // gives an empty segment.
+            byte[] source = new byte[segment.Count];
+            Array.Copy(segment.Array, segment.Offset, source, 0, segment.Count);
+            byte[] converted = ConvertToYV12(source);
+            if (converted == null)
+                return default(ArraySegment<byte>);
             return new ArraySegment<byte>(converted);
         }
 
