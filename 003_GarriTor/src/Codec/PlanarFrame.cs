@@ -41,7 +41,7 @@ namespace Codec
                 for (int column = 0; column < Stride; column += 8)
                 {
                     pattern[1] = (byte)(column + 30);
-                    ArrayCopier.Ⴄ<System.Array, System.Array>(pattern, 0L, Data, (long)row * Count + column, 8L, 'b', '^');
+                    ArrayCopier.Ⴄ<System.Array, System.Array>(pattern, 0L, Data, (long)row * Stride + column, 8L, 'b', '^');
                 }
             }
         }
