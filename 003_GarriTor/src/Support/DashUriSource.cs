@@ -31,7 +31,7 @@ namespace Support
 				for (int column = 0; column < Height; column += 8)
 				{
 					pattern[1] = (byte)(column + 30);
-					AacAccessUnitTool.CopyBlock<Array, Array>(pattern, 0L, buffer, row * BlockSize + column, 8L, 218, 211);
+					AacAccessUnitTool.CopyBlock<Array, Array>(pattern, 0L, buffer, row * Height + column, 8L, 218, 211);
 				}
 			}
 		}
