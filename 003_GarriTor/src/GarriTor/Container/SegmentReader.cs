@@ -61,7 +61,7 @@ namespace GarriTor.Container
 
         private ElementMasterElement GetCluster()
         {
-            if (!currentCluster.ProceedReading(reader))
+            if (currentCluster == null || !currentCluster.ProceedReading(reader))
             {
                 return SeekToNextCluster();
             }
