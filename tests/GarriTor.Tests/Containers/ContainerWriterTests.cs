@@ -69,6 +69,26 @@ namespace GarriTor.Tests.Containers
         }
 
         [Fact]
+        public void WebMWithoutFramesReadsBackEmpty()
+        {
+            var output = new MemoryStream();
+            using (var reader = new WebMReader())
+            {
+                Assert.True(reader.Init(Media.Path("a.webm")));
+                var writer = new WebMWriter();
+                var track = writer.AddTrack(reader.Tracks.Single().ShallowCopy());
+                Assert.True(writer.Init(output));
+                writer.EndTrack(track);
+                writer.Dispose();
+            }
+            using (var reader = new WebMReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(output.ToArray())));
+                Assert.Empty(Media.ReadAll(reader, reader.Tracks.Single()));
+            }
+        }
+
+        [Fact]
         public void WritesFlvThatReadsBack()
         {
             var units = Media.AccessUnits("a.264");
