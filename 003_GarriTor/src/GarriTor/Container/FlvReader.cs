@@ -117,7 +117,7 @@ namespace GarriTor.Container
             }
             else
             {
-                inputStream = new FileStream(fileName, FileMode.Open);
+                inputStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 isHttpStreaming = false;
             }
             return Init(inputStream);
