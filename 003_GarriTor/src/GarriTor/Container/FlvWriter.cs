@@ -393,6 +393,7 @@ namespace GarriTor.Container
                 // Moves back to the offset recorded in Init, just after the file header. That
                 // offset is recorded only when IsSeekable is set, and the same flag guards this
                 // branch.
+                var resumePosition = outputFileStream.Position;
                 outputFileStream.Position = scriptOffset;
                 // This rewrite lands on the same bytes as the first script tag only because Init
                 // already stored a double under "duration". The key set and the value types stay
@@ -400,6 +401,7 @@ namespace GarriTor.Container
                 // tag.
                 metaData["duration"] = videoTrackDuration;
                 WriteScript();
+                outputFileStream.Position = resumePosition;
             }
         }
 
