@@ -45,6 +45,7 @@ namespace GarriTor.Container.FLV
                     break;
 
                 case FlvTagType.ScriptData:
+                    uint scriptDataEnd = index + DataSize + 4;
                     index += 1;
                     scriptDataKeyLength = GetUint16(buffer, ref index);
 
@@ -52,6 +53,7 @@ namespace GarriTor.Container.FLV
                         index += scriptDataKeyLength;
 
                     ParseScriptObject(buffer, ref index);
+                    index = scriptDataEnd;
 
                     break;
 
