@@ -72,7 +72,7 @@ namespace GarriTor.Container.MP4 {
 			}
 			if (!ChunkReferences.ContainsKey(descIndex)){
 				var sampleToChunkEntry = new SampleToChunkEntry {
-					FirstChunk = 1u,
+					FirstChunk = SampleToChunkEntries.Count == 0 ? 1u : SampleToChunkEntries[SampleToChunkEntries.Count - 1].FirstChunk + SampleToChunkEntries[SampleToChunkEntries.Count - 1].ChunksAdded,
 					SamplesPerChunk = SampleCount,
 					SampleDescriptionIndex = descIndex
 				};
@@ -80,7 +80,7 @@ namespace GarriTor.Container.MP4 {
 				ChunkReferences[descIndex] = sampleToChunkEntry;
 				SampleToChunkEntries.Add(sampleToChunkEntry);
 			} else {
-				var sampleToChunkEntry2 = ChunkReferences[descIndex];
+				var sampleToChunkEntry2 = SampleToChunkEntries[SampleToChunkEntries.Count - 1];
 				var sampleToChunkEntry3 = new SampleToChunkEntry {
 					FirstChunk = sampleToChunkEntry2.ChunksAdded + sampleToChunkEntry2.FirstChunk,
 					SamplesPerChunk = SampleCount,
