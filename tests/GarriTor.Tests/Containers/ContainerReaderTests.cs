@@ -57,6 +57,14 @@ namespace GarriTor.Tests.Containers
         }
 
         [Fact]
+        public void ReadsAnFlvFileThatIsOpenForReadingElsewhere()
+        {
+            using (File.OpenRead(Media.Path("a.flv")))
+            using (var reader = new FlvReader())
+                Assert.True(reader.Init(Media.Path("a.flv")));
+        }
+
+        [Fact]
         public void ReadsWebM()
         {
             using (var reader = new WebMReader())
