@@ -112,5 +112,32 @@ namespace GarriTor.Tests.Containers
                 Assert.Equal(units[3].StartTime, frames[3].StartTime);
             }
         }
+
+        [Fact]
+        public void WritesFlvAudioAfterTheVideoTrackEnds()
+        {
+            var units = Media.AccessUnits("a.264");
+            var output = new MemoryStream();
+            var writer = new FlvWriter();
+            var video = writer.AddTrack(Media.H264Track());
+            var audio = writer.AddTrack(new TrackInfo(MediaContentType.Audio) { Codec = Codec.Aac });
+            Assert.True(writer.Init(output));
+            writer.WriteTrack(video, new MediaBuffer<byte>(units[0].Buffer.ExtractArray()) { PackageType = PackageType.Config });
+            writer.WriteTrack(audio, new MediaBuffer<byte>(new byte[] { 0x15, 0x88 }) { PackageType = PackageType.Config });
+            foreach (var unit in units)
+                writer.WriteTrack(video, unit);
+            // The video track ends first: the audio written after it follows the pictures.
+            writer.EndTrack(video);
+            writer.WriteTrack(audio, new MediaBuffer<byte>(new byte[] { 1, 2, 3, 4 }));
+
+            using (var reader = new FlvReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(output.ToArray())));
+                var pictures = Media.ReadAll(reader, reader.Tracks.Single(t => t.Codec == Codec.H264));
+                Assert.Equal(units.Count, pictures.Count(f => f.PackageType != PackageType.Config));
+                var sound = Media.ReadAll(reader, reader.Tracks.Single(t => t.Codec == Codec.Aac));
+                Assert.Equal(new byte[] { 1, 2, 3, 4 }, sound.Last().Buffer.ExtractArray());
+            }
+        }
     }
 }
