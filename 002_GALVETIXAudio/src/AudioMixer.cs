@@ -127,7 +127,8 @@ namespace GALVETIX.Audio
                 {
                     foreach (ChannelInfo c in m_channels.Values)
                     {
-                        c.Dispose();
+                        lock (c)
+                            c.Dispose();
                     }
                     m_channels.Clear();
                 }
@@ -198,7 +199,8 @@ namespace GALVETIX.Audio
                 if (m_channels.TryGetValue(ssrc, out channel))
                 {
                     m_channels.Remove(ssrc);
-                    channel.Dispose();
+                    lock (channel)
+                        channel.Dispose();
                 }
             }
         }
@@ -263,6 +265,7 @@ namespace GALVETIX.Audio
                 foreach (var it in m_channels)
                 {
                     it.Value.Stream.Clear();
+                    lock (it.Value)
                     if (it.Value.Decoder != null)
                     {
                         // Decoders are released on stop and created again when the next packet of
@@ -296,6 +299,7 @@ namespace GALVETIX.Audio
             }
 
             if (codec.Id != AudioCodecInfo.PCM8k.Id)
+            lock (channel)
             {
                 // A new decoder is made when the channel first sees a non-PCM8k codec or the codec
                 // changes.
