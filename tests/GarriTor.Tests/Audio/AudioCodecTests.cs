@@ -186,6 +186,13 @@ namespace GarriTor.Tests.Audio
                     found += decoder.DecodeAndCache(pcm.Skip(i).Take(320).ToArray());
                 found += decoder.DecodeAndReset();
                 Assert.Equal("190*#D", found);
+
+                // A key held for 800 ms is one digit, also when the next key follows soon after.
+                byte[] held = AudioSignals.Bytes(AudioSignals.Tone(8000, 800, 770, 1336).Concat(AudioSignals.Dtmf(8000, "6")).Concat(new short[8000]).ToArray());
+                found = string.Empty;
+                for (int i = 0; i + 320 <= held.Length; i += 320)
+                    found += decoder.DecodeAndCache(held.Skip(i).Take(320).ToArray());
+                Assert.Equal("56", found);
             }
         }
 
