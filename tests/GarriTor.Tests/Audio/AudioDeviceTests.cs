@@ -30,6 +30,8 @@ namespace GarriTor.Tests.Audio
             string file = Path.Combine(Path.GetTempPath(), "audio-player-" + Guid.NewGuid() + ".wav");
             WaveOutput.FileName = file;
             byte[] tone = AudioSignals.Bytes(AudioSignals.Tone(8000, 20, 400));
+            // The player follows the playback setting, which lists its devices, not the record one.
+            AudioConfig.RecordDirectSound = true;
             try
             {
                 using (AudioPlayer player = new AudioPlayer(string.Empty))
@@ -62,6 +64,7 @@ namespace GarriTor.Tests.Audio
             }
             finally
             {
+                AudioConfig.RecordDirectSound = false;
                 File.Delete(file);
             }
         }
