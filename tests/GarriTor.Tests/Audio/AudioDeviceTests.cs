@@ -175,6 +175,38 @@ namespace GarriTor.Tests.Audio
         }
 
         [Fact]
+        public void MixerProcessor_MixesEachStepOnceForChannelsWrittenFromTheirOwnThreads()
+        {
+            byte[] tone = AudioSignals.Bytes(AudioSignals.Tone(8000, 20, 400));
+            List<AudioDataEventArgs> mixed = new List<AudioDataEventArgs>();
+            using (AudioMixerProcessor mixer = new AudioMixerProcessor())
+            {
+                mixer.OpenChannel(1, null);
+                mixer.OpenChannel(2, null);
+                // A handler that takes a moment, as one that sends the frame on does.
+                mixer.Data += (s, e) => { lock (mixed) mixed.Add(e); Thread.Sleep(5); };
+                mixer.Start();
+                Thread[] writers = new uint[] { 1, 2 }.Select(ssrc => new Thread(() =>
+                {
+                    for (int i = 0; i < 20; i++)
+                    {
+                        mixer.WriteChannel(ssrc, AudioCodecInfo.PCM8k, tone);
+                        Thread.Sleep(20);
+                    }
+                })).ToArray();
+                foreach (Thread writer in writers) writer.Start();
+                foreach (Thread writer in writers) writer.Join();
+                mixer.Stop();
+            }
+            lock (mixed)
+            {
+                Assert.True(mixed.Count >= 10);
+                Assert.Equal(mixed.Count, mixed.Select(e => e.Timestamp).Distinct().Count());
+                Assert.Equal(Enumerable.Range(1, mixed.Count).Select(i => (ushort)i), mixed.Select(e => e.SeqNumber));
+            }
+        }
+
+        [Fact]
         public void MixerPlayer_MixesChannelsOnItsOwnClock()
         {
             byte[] tone = AudioSignals.Bytes(AudioSignals.Tone(8000, 20, 400));
