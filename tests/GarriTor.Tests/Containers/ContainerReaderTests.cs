@@ -138,9 +138,9 @@ namespace GarriTor.Tests.Containers
                 Assert.True(reader.Init(Media.Path("a.265")));
                 var video = reader.Tracks.Single();
                 Assert.Equal(64, ((VideoTrackDescriptor)video.Media).Width);
-                // Init takes the first access unit (parameter sets and the IDR picture) to set
-                // up the track; the other 9 pictures follow.
-                Assert.Equal(9, Media.ReadAll(reader, video).Count);
+                // Init takes the parameter sets to set up the track; the SEI and the IDR picture,
+                // which follow after three-byte start codes, and the other 9 pictures follow.
+                Assert.Equal(11, Media.ReadAll(reader, video).Count);
             }
         }
 
