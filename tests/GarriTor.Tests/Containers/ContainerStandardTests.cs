@@ -79,6 +79,60 @@ namespace GarriTor.Tests.Containers
         }
 
         [Fact]
+        public void FlvReaderTakesASecondScriptTagADateInTheMetadataAndASeekBack()
+        {
+            var flv = File.ReadAllBytes(Media.Path("a.flv")).ToList();
+            // onMetaData (293 bytes of data at 24, 13 entries) gets a date, a double and a time
+            // zone, between the values of "duration" and "width".
+            flv.InsertRange(61, new byte[] { 0, 12 }.Concat(Encoding.ASCII.GetBytes("metadatadate")).Concat(new byte[] { 11, 0x42, 0x78, 0, 0, 0, 0, 0, 0, 0, 0 }));
+            flv.RemoveRange(14, 3);
+            flv.InsertRange(14, BigEndian(293 + 25).Skip(1));
+            flv[41] = 14;
+            flv.RemoveRange(342, 4);
+            flv.InsertRange(342, BigEndian(11 + 293 + 25));
+            // A second script tag follows it.
+            var cuePoint = new byte[] { 2, 0, 10 }.Concat(Encoding.ASCII.GetBytes("onCuePoint")).Concat(new byte[] { 3, 0, 0, 9 }).ToArray();
+            flv.InsertRange(346, new byte[] { 18, 0, 0, (byte)cuePoint.Length, 0, 0, 0, 0, 0, 0, 0 }.Concat(cuePoint).Concat(BigEndian(11 + cuePoint.Length)));
+            using (var reader = new FlvReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(flv.ToArray())));
+                var video = reader.Tracks.Single(t => t.MediaContentType == MediaContentType.Video);
+                var audio = reader.Tracks.Single(t => t.MediaContentType == MediaContentType.Audio);
+                Assert.Equal(64, ((VideoTrackDescriptor)video.Media).Width);
+                Assert.Equal(48, ((VideoTrackDescriptor)video.Media).Height);
+
+                // Reading video queues the audio tags in between; a seek to the start drops them.
+                for (var i = 0; i < 3; i++)
+                    Assert.NotNull(reader.GetNextFrame(video));
+                reader.Position = TimeSpan.Zero;
+                Assert.Equal(10, Media.ReadAll(reader, audio).Count);
+            }
+        }
+
+        [Fact]
+        public void WavReaderHandsOutWholeSamplesAt11025Hz()
+        {
+            // Half a second of 16-bit mono at 11025 Hz is 11025 bytes, not a whole number of samples.
+            var output = new MemoryStream();
+            var writer = new WaveWriter();
+            var track = new TrackInfo(MediaContentType.Audio) { Codec = Codec.Pcm };
+            ((AudioTrackDescriptor)track.Media).SampleFrequency = 11025;
+            ((AudioTrackDescriptor)track.Media).Channels = 1;
+            ((AudioTrackDescriptor)track.Media).BitsPerSample = 16;
+            track = writer.AddTrack(track);
+            Assert.True(writer.Init(output));
+            writer.WriteTrack(track, new MediaBuffer<byte>(new byte[2 * 11025]));
+            writer.Dispose();
+            using (var reader = new WaveReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(output.ToArray())));
+                var frames = Media.ReadAll(reader, reader.Tracks.Single());
+                Assert.All(frames, f => Assert.Equal(0, f.Buffer.Count % 2));
+                Assert.Equal(TimeSpan.FromSeconds(1), frames.Last().EndTime);
+            }
+        }
+
+        [Fact]
         public void MatroskaBlockGroupsHoldTheirBlocksAndMarkNonKeyFramesByAReference()
         {
             var output = new MemoryStream();
@@ -323,6 +377,24 @@ namespace GarriTor.Tests.Containers
                 System.Diagnostics.Trace.Listeners.Remove(listener);
             }
             Assert.Contains("URI: seg1.ts", text.ToString());
+        }
+
+        [Fact]
+        public void HlsReadsAnIFramesOnlyPlaylistWithoutAFinalLineBreak()
+        {
+            var text = new StringWriter();
+            var listener = new System.Diagnostics.TextWriterTraceListener(text);
+            System.Diagnostics.Trace.Listeners.Add(listener);
+            try
+            {
+                new M3U8Parser(new MemoryStream(Encoding.ASCII.GetBytes("#EXTM3U\n#EXT-X-I-FRAMES-ONLY\n#EXTINF:9.5,\nseg1.ts\n#EXT-X-ENDLIST"))).Parse();
+            }
+            finally
+            {
+                System.Diagnostics.Trace.Listeners.Remove(listener);
+            }
+            Assert.Contains("Tag: #EXT-X-I-FRAMES-ONLY", text.ToString());
+            Assert.Contains("Tag: #EXT-X-ENDLIST", text.ToString());
         }
 
         [Fact]
