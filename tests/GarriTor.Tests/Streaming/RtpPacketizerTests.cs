@@ -45,15 +45,20 @@ namespace GarriTor.Tests.Streaming
         }
 
         // RFC 7798 4.4.3: an FU never carries the NAL unit header in its payload and the first FU has S set.
+        // No packet, the last fragment included, is longer than the MTU.
         [Fact]
         public void H265NalOfExactlyTheMtuIsNotALoneEndFragment()
         {
-            var input = AnnexB(Nal(0x26, 100, 0x01, true));
-            var frame = new H265FrameCreator(100, 1, 90000, 97).CreateFrame(new MediaBuffer<byte>(input));
-            var first = frame.Peek(0).DataPointer;
+            foreach (var size in new[] { 100, 199 })
+            {
+                var input = AnnexB(Nal(0x26, size, 0x01, true));
+                var frame = new H265FrameCreator(100, 1, 90000, 97).CreateFrame(new MediaBuffer<byte>(input));
+                var first = frame.Peek(0).DataPointer;
 
-            Assert.True((first[0] >> 1 & 0x3F) != 49 || (first[2] & 0x80) != 0);
-            Assert.Equal(Nals(input), Nals(Reassemble(frame, new H265Frame())));
+                Assert.True((first[0] >> 1 & 0x3F) != 49 || (first[2] & 0x80) != 0, "size " + size);
+                Assert.All(Enumerable.Range(0, frame.PacketCount), i => Assert.InRange(frame.Peek(i).DataSize, 1, 100));
+                Assert.Equal(Nals(input), Nals(Reassemble(frame, new H265Frame())));
+            }
         }
     }
 }
