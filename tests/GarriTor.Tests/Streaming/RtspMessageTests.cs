@@ -41,6 +41,10 @@ namespace GarriTor.Tests.Streaming
             Assert.Equal(-5, rtpInfo.Tracks[0].RtpTime);
             Assert.Equal(90000, rtpInfo.FindTrack(new Url("rtsp://127.0.0.1/t/trackID=2")).RtpTime);
             Assert.StartsWith("RTP-Info: url=rtsp://127.0.0.1/t/trackID=1;seq=17;rtptime=-5,", rtpInfo.ToString());
+            // RFC 2326 12.33: rtptime is the unsigned 32-bit RTP timestamp.
+            var upper = new RtpInfo();
+            Assert.True(upper.Parse("url=rtsp://127.0.0.1/t/trackID=1;seq=1;rtptime=3000000000"));
+            Assert.Contains(";rtptime=3000000000\r\n", upper.ToString());
 
             Assert.Equal("H264/90000", ((SdpMessage)response.Sdp).FindMedia("video").FindRtpMap(96).KeyValueList[0].Key);
         }
@@ -63,6 +67,7 @@ namespace GarriTor.Tests.Streaming
             Assert.Equal(3, message.Request.GetCSeq().SequenceNumber);
             Assert.Equal("0-1", message.Request.FindHeader<Transport>(HeaderType.Transport).Interleaved);
             Assert.Equal(30, message.Request.FindHeader<Session>(HeaderType.Session).TimeoutSeconds);
+            Assert.Contains("Transport: RTP/AVP/TCP;interleaved=0-1\r\n", message.Request.ToString());
 
             Assert.False(new RtspMessage().Parse("FETCH rtsp://127.0.0.1/ RTSP/1.0\r\n\r\n"));
         }
