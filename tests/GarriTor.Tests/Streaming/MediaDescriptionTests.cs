@@ -40,5 +40,19 @@ namespace GarriTor.Tests.Streaming
             Assert.Equal(240, video.Height);
             Assert.Equal(Convert.ToBase64String(Sps) + "," + Convert.ToBase64String(Pps), ((H264DecoderSpecificData)video.DecoderSpecificData).ToSpsPpsSdpString());
         }
+
+        // RFC 4733: a telephone-event format beside the voice codec does not take over the track's payload type.
+        [Fact]
+        public void AnRtspAudioTrackKeepsThePayloadTypeOfItsCodec()
+        {
+            var sdp = SdpMessage.Create("v=0\r\no=- 1 1 IN IP4 127.0.0.1\r\ns=Door\r\nt=0 0\r\n" +
+                                        "m=audio 0 RTP/AVP 0 101\r\na=rtpmap:101 telephone-event/8000\r\n");
+            var track = new GarriTor.Rtsp.RtspTrackInfo { MediaAttribute = sdp.FindMedia("audio") };
+
+            MediaParser.ParseMedia(track);
+
+            Assert.Equal(Codec.G711U, track.Codec);
+            Assert.Equal(0, track.PayloadType);
+        }
     }
 }
