@@ -108,6 +108,29 @@ namespace GarriTor.Tests.Streaming
             }
         }
 
+        // A host may stop the manager from its own callback, for example once TEARDOWN is answered.
+        [Fact]
+        public void ManagerStopsFromItsResponseCallback()
+        {
+            using (var camera = new RtspCamera())
+            {
+                var manager = new RtspManager();
+                var stopped = new System.Threading.ManualResetEventSlim();
+                manager.OnResponseReceived += (s, response) => { manager.Stop(); stopped.Set(); };
+                Assert.True(manager.Init(null, camera.Url));
+                manager.Start();
+                try
+                {
+                    manager.Send(manager.CreateOptions());
+                    Assert.True(stopped.Wait(Wait));
+                }
+                finally
+                {
+                    manager.Close();
+                }
+            }
+        }
+
         private static void PullStream(RtspCamera camera, GarriTor.Rtsp.Extensions.TransportModifier modifier, GarriTor.Rtsp.Extensions.DeliveryMethod method)
         {
             var manager = new GarriTor.Rtsp.Extensions.RtspSessionManager();
