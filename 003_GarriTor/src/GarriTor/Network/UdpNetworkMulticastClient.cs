@@ -242,9 +242,9 @@ namespace GarriTor.Network
                 currentSocketAsyncEventArgs = eventArgs;
 
                 // A false return means the receive finished synchronously and Completed will not
-                // be raised, so the handler is called directly. That handler starts the next
-                // receive, so a run of synchronous completions recurses.
-                if (!socket.ReceiveFromAsync(eventArgs)) OperationCompleted(this, eventArgs);
+                // be raised, so the handler is handed to the thread pool. A run of synchronous
+                // completions therefore does not recurse on one stack.
+                if (!socket.ReceiveFromAsync(eventArgs)) ThreadPool.QueueUserWorkItem(_ => OperationCompleted(this, eventArgs));
             }
             catch (Exception)
             {
