@@ -436,8 +436,8 @@ namespace GarriTor.Network
         {
             var usrArg = e.UserToken as UdpTransportOperationCompleteEventArgs;
 
-            // Errors are handled before the mode switch. A failed receive does not start a new
-            // receive, so receiving stops after any error.
+            // Errors are handled before the mode switch. A failed receive starts a new receive,
+            // so receiving goes on after the error.
             if (e.SocketError != SocketError.Success)
             {
                 // An aborted operation, for example one pending when the socket closes, is only
@@ -451,6 +451,7 @@ namespace GarriTor.Network
 
                 OnErrorOccured(new TransportOperationErrorEventArgs(e.SocketError));
                 e.Dispose();
+                if (usrArg != null && usrArg.Mode == Mode.Receive) StartReceiveChain();
                 return;
             }
 
