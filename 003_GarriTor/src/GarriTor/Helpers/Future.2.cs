@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Runtime.ExceptionServices;
 
 namespace GarriTor.Helpers
 {
@@ -32,6 +33,8 @@ namespace GarriTor.Helpers
         public T Wait()
         {
             thread.Join();
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
 
             // Only reference-type results can be null, so for value types this never throws.
             if (result == null)
@@ -48,7 +51,14 @@ namespace GarriTor.Helpers
 
         private void ThreadedFunction()
         {
-            result = spawnFunction();
+            try
+            {
+                result = spawnFunction();
+            }
+            catch (Exception e)
+            {
+                error = e;
+            }
         }
 
         #endregion
@@ -62,6 +72,7 @@ namespace GarriTor.Helpers
         #region Member Variables
 
         private T result;
+        private Exception error;
         private Func<T> spawnFunction;
         private ManualResetEvent completionEvent;
         private Thread thread;
