@@ -189,12 +189,14 @@ namespace GarriTor.Protocols.Adaptive.Dash
             if (this.currentFragment == null)
             {
                 // Timescale defaults to 1000 ticks per second. Video uses the framerate times
-                // 1000, e.g. 25 fps gives 25000, and audio uses the sample rate, e.g. 48000.
+                // 1000, e.g. 25 fps gives 25000, or 90000 like the init segment when the frame
+                // rate is unknown, and audio uses the sample rate, e.g. 48000.
                 uint timeScale = 1000;
 
                 if (trackInfo.MediaContentType == MediaContentType.Video)
                 {
-                    timeScale = (uint)(trackInfo.Media.As<VideoTrackDescriptor>().Framerate * 1000);
+                    var framerate = trackInfo.Media.As<VideoTrackDescriptor>().Framerate;
+                    timeScale = framerate > 0 ? (uint)(framerate * 1000) : 90000;
                 }
 
                 if (trackInfo.MediaContentType == MediaContentType.Audio)
