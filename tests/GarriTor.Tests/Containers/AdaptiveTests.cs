@@ -135,7 +135,8 @@ namespace GarriTor.Tests.Containers
                 Assert.True(writer.WriteTrack(track, unit));
             writer.Dispose();
 
-            Assert.Equal(new long[] { 1, 2 }, flushed);
+            // a.mp4 has one key frame, the first, and a segment starts only on a key frame.
+            Assert.Equal(new long[] { 1 }, flushed);
             var mpd = System.Xml.Linq.XDocument.Load(Path.Combine(folder, "manifest.mpd"));
             var template = mpd.Descendants().Single(e => e.Name.LocalName == "SegmentTemplate");
             Assert.Equal("Segment1_$Number$.mp4", (string)template.Attribute("media"));
@@ -154,7 +155,7 @@ namespace GarriTor.Tests.Containers
 
             // The init segment followed by the media segments is one fragmented MP4 file.
             var whole = new MemoryStream();
-            foreach (var name in new[] { "1.mp4", "Segment1_1.mp4", "Segment1_2.mp4" })
+            foreach (var name in new[] { "1.mp4", "Segment1_1.mp4" })
             {
                 var bytes = File.ReadAllBytes(Path.Combine(folder, name));
                 whole.Write(bytes, 0, bytes.Length);
