@@ -106,6 +106,19 @@ namespace GarriTor.Tests.Containers
             }
         }
     
+        [Fact]
+        public void SmoothStreamingClientInitFailsWhenTheManifestIsMissingOrNotXml()
+        {
+            var folder = Media.TempDir();
+            File.WriteAllText(Path.Combine(folder, "Manifest"), "not a manifest");
+            using (var http = new FolderServer(folder))
+            {
+                foreach (var name in new[] { "Missing", "Manifest" })
+                    using (var client = new SmoothStreamingClient(http.Url, http.Url + name))
+                        Assert.False(client.Init());
+            }
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
