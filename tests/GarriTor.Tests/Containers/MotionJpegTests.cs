@@ -73,5 +73,16 @@ namespace GarriTor.Tests.Containers
             using (var http = new AdaptiveTests.FolderServer(folder))
                 Assert.Equal(new Size(40, 30), FirstFrame(new HttpJpegSource(http.Url + "snapshot.jpg"), () => { }));
         }
+
+        [Fact]
+        public void JpegSourceStopsWhenTheServerIsUnreachable()
+        {
+            var stopped = new ManualResetEventSlim();
+            var source = new HttpJpegSource("http://127.0.0.1:" + ContainerReaderTests.FreePort() + "/snapshot.jpg");
+            source.Stopped += (s, e) => stopped.Set();
+            source.Start();
+            Assert.True(stopped.Wait(TimeSpan.FromSeconds(10)));
+            source.Stop();
+        }
     }
 }
