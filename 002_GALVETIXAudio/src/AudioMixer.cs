@@ -103,6 +103,10 @@ namespace GALVETIX.Audio
         /// </summary>
         TimeSpan m_lastDuration = TimeSpan.Zero;
         /// <summary>
+        /// Frame processing lock
+        /// </summary>
+        readonly object m_processLock = new object();
+        /// <summary>
         /// Create a new instance of the AudioMixerProcessor class
         /// </summary>
         public AudioMixerProcessor()
@@ -123,7 +127,8 @@ namespace GALVETIX.Audio
                 {
                     foreach (ChannelInfo c in m_channels.Values)
                     {
-                        c.Dispose();
+                        lock (c)
+                            c.Dispose();
                     }
                     m_channels.Clear();
                 }
@@ -194,7 +199,8 @@ namespace GALVETIX.Audio
                 if (m_channels.TryGetValue(ssrc, out channel))
                 {
                     m_channels.Remove(ssrc);
-                    channel.Dispose();
+                    lock (channel)
+                        channel.Dispose();
                 }
             }
         }
@@ -259,6 +265,7 @@ namespace GALVETIX.Audio
                 foreach (var it in m_channels)
                 {
                     it.Value.Stream.Clear();
+                    lock (it.Value)
                     if (it.Value.Decoder != null)
                     {
                         // Decoders are released on stop and created again when the next packet of
@@ -292,6 +299,7 @@ namespace GALVETIX.Audio
             }
 
             if (codec.Id != AudioCodecInfo.PCM8k.Id)
+            lock (channel)
             {
                 // A new decoder is made when the channel first sees a non-PCM8k codec or the codec
                 // changes.
@@ -344,6 +352,7 @@ namespace GALVETIX.Audio
         /// </summary>
         private void processData(TimeSpan duration)
         {
+            lock (m_processLock)
             try
             {
                 if (!m_open || m_disposed) return;

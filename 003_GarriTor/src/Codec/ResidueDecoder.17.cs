@@ -213,21 +213,17 @@ namespace Codec
 			return HeaderInfo.Success;
 		}
 
-		internal static HeaderInfo ReadHeaderAtOffset(MediaFrame frame, uint length, int minimum, int maximum)
+		internal static HeaderInfo ReadHeaderAtOffset(MediaFrame frame, long length, int minimum, int maximum)
 		{
 			IComparable value = StringCodec.DecodeString(1424434950, 1, 13L);
-			// The uint length and int limits are compared as long, so a negative minimum accepts
-			// every length.
-			if (length < minimum)
+			// length is signed, so a negative setting is checked against a negative minimum. As in
+			// the checks below, Data (the message that WriteHeader reads back) is replaced only for
+			// a length outside minimum to maximum.
+			if (length >= minimum && length <= maximum)
 			{
 				return HeaderInfo.Failure;
 			}
-			// Data is replaced only when length is above maximum. Lengths within range succeed and
-			// leave Data unchanged.
-			if (length > maximum)
-			{
-				((SessionBase)frame).Data = BandTables.Parse((string)value);
-			}
+			((SessionBase)frame).Data = BandTables.Parse((string)value);
 			return HeaderInfo.Success;
 		}
 

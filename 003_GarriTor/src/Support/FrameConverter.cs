@@ -169,6 +169,8 @@ namespace Support
                 // Only Value0 routes get a frame header before their data.
                 if (pair.Route == FlagWithHigh.Value0)
                     EncoderContext.WriteFrameHeader(pair, buffer, ref length);
+                if (length + pair.Receiver.Sample.Lengths[0] > buffer.Length)
+                    Array.Resize(ref buffer, Math.Max(buffer.Length * 2, length + pair.Receiver.Sample.Lengths[0]));
                 Array.Copy(pair.Receiver.Sample.Data, 0, buffer, length, pair.Receiver.Sample.Lengths[0]);
                 length += pair.Receiver.Sample.Lengths[0];
                 if (pair.Route == FlagWithHigh.Value0)
@@ -191,9 +193,13 @@ namespace Support
 
         public ArraySegment<byte> ConvertSegment(ArraySegment<byte> segment)
         {
-            // Converts the whole underlying array and ignores Offset and Count. A null result
-            // makes the ArraySegment constructor throw ArgumentNullException.
-            byte[] converted = ConvertToYV12(segment.Array);
+            // Only the segment's Count bytes from its Offset are converted. A failed conversion
+            // gives an empty segment.
+            byte[] source = new byte[segment.Count];
+            Array.Copy(segment.Array, segment.Offset, source, 0, segment.Count);
+            byte[] converted = ConvertToYV12(source);
+            if (converted == null)
+                return default(ArraySegment<byte>);
             return new ArraySegment<byte>(converted);
         }
 

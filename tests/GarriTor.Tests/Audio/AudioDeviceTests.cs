@@ -30,6 +30,8 @@ namespace GarriTor.Tests.Audio
             string file = Path.Combine(Path.GetTempPath(), "audio-player-" + Guid.NewGuid() + ".wav");
             WaveOutput.FileName = file;
             byte[] tone = AudioSignals.Bytes(AudioSignals.Tone(8000, 20, 400));
+            // The player follows the playback setting, which lists its devices, not the record one.
+            AudioConfig.RecordDirectSound = true;
             try
             {
                 using (AudioPlayer player = new AudioPlayer(string.Empty))
@@ -62,6 +64,7 @@ namespace GarriTor.Tests.Audio
             }
             finally
             {
+                AudioConfig.RecordDirectSound = false;
                 File.Delete(file);
             }
         }
@@ -168,6 +171,38 @@ namespace GarriTor.Tests.Audio
                 Assert.Contains(toB, d => d.SequenceEqual(toneA));
                 Assert.Contains(toA, d => AudioSignals.Peak(d) > 7000 && !d.SequenceEqual(toneA));
                 Assert.Contains(mixed, d => AudioSignals.Peak(d) > 9000);
+            }
+        }
+
+        [Fact]
+        public void MixerProcessor_MixesEachStepOnceForChannelsWrittenFromTheirOwnThreads()
+        {
+            byte[] tone = AudioSignals.Bytes(AudioSignals.Tone(8000, 20, 400));
+            List<AudioDataEventArgs> mixed = new List<AudioDataEventArgs>();
+            using (AudioMixerProcessor mixer = new AudioMixerProcessor())
+            {
+                mixer.OpenChannel(1, null);
+                mixer.OpenChannel(2, null);
+                // A handler that takes a moment, as one that sends the frame on does.
+                mixer.Data += (s, e) => { lock (mixed) mixed.Add(e); Thread.Sleep(5); };
+                mixer.Start();
+                Thread[] writers = new uint[] { 1, 2 }.Select(ssrc => new Thread(() =>
+                {
+                    for (int i = 0; i < 20; i++)
+                    {
+                        mixer.WriteChannel(ssrc, AudioCodecInfo.PCM8k, tone);
+                        Thread.Sleep(20);
+                    }
+                })).ToArray();
+                foreach (Thread writer in writers) writer.Start();
+                foreach (Thread writer in writers) writer.Join();
+                mixer.Stop();
+            }
+            lock (mixed)
+            {
+                Assert.True(mixed.Count >= 10);
+                Assert.Equal(mixed.Count, mixed.Select(e => e.Timestamp).Distinct().Count());
+                Assert.Equal(Enumerable.Range(1, mixed.Count).Select(i => (ushort)i), mixed.Select(e => e.SeqNumber));
             }
         }
 

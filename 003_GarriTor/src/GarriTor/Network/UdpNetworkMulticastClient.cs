@@ -199,11 +199,13 @@ namespace GarriTor.Network
             socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.AddMembership, mCastOption);
             // For the index-based methods, outgoing multicast is also pinned to an interface. This
             // socket option takes an interface index in network byte order, which is why
-            // HostToNetworkOrder is applied. It always uses the automatically found index, even
-            // for Manual.
+            // HostToNetworkOrder is applied. Manual uses the chosen index, the others the
+            // automatically found one.
             if (InterfaceResolveMethod != MulticastNetworkInterfaceResolveMethod.Default)
                 socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastInterface,
-                    IPAddress.HostToNetworkOrder(GetNetworkInterfaceIndex()));
+                    IPAddress.HostToNetworkOrder(InterfaceResolveMethod == MulticastNetworkInterfaceResolveMethod.Manual
+                        ? ManualNetworkInterfaceIndex
+                        : GetNetworkInterfaceIndex()));
             // The worker must exist before the first receive completes, or early packets are not
             // queued.
             if (UseThreading) StartProcessingThread();
@@ -240,9 +242,9 @@ namespace GarriTor.Network
                 currentSocketAsyncEventArgs = eventArgs;
 
                 // A false return means the receive finished synchronously and Completed will not
-                // be raised, so the handler is called directly. That handler starts the next
-                // receive, so a run of synchronous completions recurses.
-                if (!socket.ReceiveFromAsync(eventArgs)) OperationCompleted(this, eventArgs);
+                // be raised, so the handler is handed to the thread pool. A run of synchronous
+                // completions therefore does not recurse on one stack.
+                if (!socket.ReceiveFromAsync(eventArgs)) ThreadPool.QueueUserWorkItem(_ => OperationCompleted(this, eventArgs));
             }
             catch (Exception)
             {
@@ -392,7 +394,7 @@ namespace GarriTor.Network
             isProcessingThreadRunning = false;
             // Wakes the worker if it is blocked in WaitOne on an empty queue.
             packetEvent.Set();
-            processingThread.Join();
+            if (processingThread != Thread.CurrentThread) processingThread.Join();
             processingThread = null;
         }
 
@@ -434,8 +436,8 @@ namespace GarriTor.Network
         {
             var usrArg = e.UserToken as UdpTransportOperationCompleteEventArgs;
 
-            // Errors are handled before the mode switch. A failed receive does not start a new
-            // receive, so receiving stops after any error.
+            // Errors are handled before the mode switch. A failed receive starts a new receive,
+            // so receiving goes on after the error.
             if (e.SocketError != SocketError.Success)
             {
                 // An aborted operation, for example one pending when the socket closes, is only
@@ -449,6 +451,7 @@ namespace GarriTor.Network
 
                 OnErrorOccured(new TransportOperationErrorEventArgs(e.SocketError));
                 e.Dispose();
+                if (usrArg != null && usrArg.Mode == Mode.Receive) StartReceiveChain();
                 return;
             }
 

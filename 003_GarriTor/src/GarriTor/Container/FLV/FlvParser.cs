@@ -45,6 +45,7 @@ namespace GarriTor.Container.FLV
                     break;
 
                 case FlvTagType.ScriptData:
+                    uint scriptDataEnd = index + DataSize + 4;
                     index += 1;
                     scriptDataKeyLength = GetUint16(buffer, ref index);
 
@@ -52,6 +53,7 @@ namespace GarriTor.Container.FLV
                         index += scriptDataKeyLength;
 
                     ParseScriptObject(buffer, ref index);
+                    index = scriptDataEnd;
 
                     break;
 
@@ -221,6 +223,20 @@ namespace GarriTor.Container.FLV
                 case ScriptDataValuesTypes.SdvEcmaArray:
                     index += 4;
                     return ParseObject(buffer, ref index);
+
+                case ScriptDataValuesTypes.SdvReference:
+                    index += 2;
+                    break;
+
+                case ScriptDataValuesTypes.SddvDate:
+                    index += 10;
+                    break;
+
+                case ScriptDataValuesTypes.SdvLong:
+                    uint longStringLen = GetUint(buffer, ref index);
+                    string longStringVal = Encoding.ASCII.GetString(buffer, (int)index, (int)longStringLen);
+                    index += longStringLen;
+                    return new ObjectDataReference(longStringVal);
             }
 
             return null;

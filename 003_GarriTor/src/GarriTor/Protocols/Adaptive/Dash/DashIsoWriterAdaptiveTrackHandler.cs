@@ -189,12 +189,14 @@ namespace GarriTor.Protocols.Adaptive.Dash
             if (this.currentFragment == null)
             {
                 // Timescale defaults to 1000 ticks per second. Video uses the framerate times
-                // 1000, e.g. 25 fps gives 25000, and audio uses the sample rate, e.g. 48000.
+                // 1000, e.g. 25 fps gives 25000, or 90000 like the init segment when the frame
+                // rate is unknown, and audio uses the sample rate, e.g. 48000.
                 uint timeScale = 1000;
 
                 if (trackInfo.MediaContentType == MediaContentType.Video)
                 {
-                    timeScale = (uint)(trackInfo.Media.As<VideoTrackDescriptor>().Framerate * 1000);
+                    var framerate = trackInfo.Media.As<VideoTrackDescriptor>().Framerate;
+                    timeScale = framerate > 0 ? (uint)(framerate * 1000) : 90000;
                 }
 
                 if (trackInfo.MediaContentType == MediaContentType.Audio)
@@ -211,7 +213,8 @@ namespace GarriTor.Protocols.Adaptive.Dash
             }
 
             // write seggment to storage if segment needs a flush
-            if (this.currentFragmentDuration + this.segmentDurationOverShoot >= this.configuration.SegmentDuration)
+            if (this.currentFragmentDuration + this.segmentDurationOverShoot >= this.configuration.SegmentDuration
+                && (trackInfo.MediaContentType != MediaContentType.Video || buffer.IsKeyFrame))
             {
                 // The overshoot carries how far past the target length this segment ran and
                 // shortens the next one, which keeps segment boundaries from drifting. For a 2 s
@@ -219,8 +222,8 @@ namespace GarriTor.Protocols.Adaptive.Dash
                 // 1.6 s.
                 this.segmentDurationOverShoot = this.segmentDurationOverShoot + (this.currentFragmentDuration - this.configuration.SegmentDuration);
 
-                // The check runs before the new buffer is added, so the buffer that crosses the
-                // limit opens the next segment instead of ending this one.
+                // The check runs before the new buffer is added, so the buffer that triggers the
+                // flush opens the next segment instead of ending this one. Video only flushes on a key frame.
                 this.WriteSegmentToStorage();
 
                 this.wasFlushed = true;
@@ -230,8 +233,8 @@ namespace GarriTor.Protocols.Adaptive.Dash
             // ensure first frame of a segment is a key frame
             if (this.wasFlushed)
             {
-                // The frame is flagged as a key frame whatever it actually is, so every media
-                // segment starts on a random access point.
+                // Video flushes only on a real key frame; other media are flagged here, so every
+                // media segment starts on a random access point.
                 buffer.IsKeyFrame = true;
 
                 this.wasFlushed = false;
