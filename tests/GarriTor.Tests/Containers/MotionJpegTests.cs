@@ -23,7 +23,7 @@ namespace GarriTor.Tests.Containers
         }
 
         /// <summary>Starts the source and waits for its first frame's size.</summary>
-        private static Size FirstFrame(HttpMotionDraraNor source, Action feed)
+        private static Size FirstFrame(HttpMotionJpegSource source, Action feed)
         {
             var size = Size.Empty;
             var received = new ManualResetEventSlim();

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 namespace GarriTor.MotionJpeg
 {
     // HTTP JPEG stream source
-    public class HttpJpegSource : HttpMotionDraraNor
+    public class HttpJpegSource : HttpMotionJpegSource
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="HttpJpegSource"/> class.

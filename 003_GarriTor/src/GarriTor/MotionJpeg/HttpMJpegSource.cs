@@ -15,7 +15,7 @@ namespace GarriTor.MotionJpeg
     /// <summary>
     /// Mjpeg video source, which connects to remote mjpeg or im camera
     /// </summary>
-    public class HttpMJpegSource : HttpMotionDraraNor
+    public class HttpMJpegSource : HttpMotionJpegSource
     {
         #region public methods
         /// <summary>

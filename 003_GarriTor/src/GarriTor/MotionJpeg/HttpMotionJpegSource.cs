@@ -11,7 +11,7 @@ namespace GarriTor.MotionJpeg
     /// <summary>
     /// base object
     /// </summary>
-    public abstract class HttpMotionDraraNor
+    public abstract class HttpMotionJpegSource
     {
         /// <summary>
         /// Cancellation token for stopping the thread
@@ -94,7 +94,7 @@ namespace GarriTor.MotionJpeg
         /// <param name="url">URL param</param>
         /// <param name="credentials">Credentials param</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected HttpMotionDraraNor(string url, NetworkCredential credentials) : this()
+        protected HttpMotionJpegSource(string url, NetworkCredential credentials) : this()
         {
             Credentials = credentials;
             urlField = url;
@@ -105,7 +105,7 @@ namespace GarriTor.MotionJpeg
         /// </summary>
         /// <param name="url">URL param</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected HttpMotionDraraNor(string url) : this(url, null)
+        protected HttpMotionJpegSource(string url) : this(url, null)
         {
         }
 
@@ -113,7 +113,7 @@ namespace GarriTor.MotionJpeg
         /// Constructor
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private HttpMotionDraraNor()
+        private HttpMotionJpegSource()
         {
             eventLock = new object();
             lockObject = new object();
