@@ -21,28 +21,27 @@ namespace GALVETIX.Audio {
 		/// Ids 0, 8 and 18 match the static RTP payload types for these codecs; the other values
 		/// are numbers this catalog assigns.
 		/// </summary>
-		public const byte C_PCMU_CODEC = (byte)0;
-		public const byte C_PCMA_CODEC = (byte)8;
-		public const byte C_OPUS_CODEC = (byte)115;
-		public const byte C_OPUSWB_CODEC = (byte)116;
-		public const byte C_AMBE_CODEC = (byte)120;
-		public const byte C_G729_CODEC = (byte)18;
-		public const byte C_SPEEX_CODEC = (byte)111;
-		public const byte C_SPEEXWB_CODEC = (byte)112;
-		public const byte C_AMR_CODEC = (byte)110;
-		public const byte C_AMRWB_CODEC = (byte)114;
-		public const byte C_ACELP_CODEC = (byte)92;
-		public const byte C_PCM_CODEC_8000 = (byte)121;
-		public const byte C_PCM_CODEC_16000 = (byte)122;
-		public const byte C_PCM_CODEC_22050 = (byte)123;
-		public const byte C_PCM_CODEC_44100 = (byte)124;
+		public const byte C_PCMU_CODEC = 0;
+		public const byte C_PCMA_CODEC = 8;
+		public const byte C_OPUS_CODEC = 115;
+		public const byte C_OPUSWB_CODEC = 116;
+		public const byte C_AMBE_CODEC = 120;
+		public const byte C_G729_CODEC = 18;
+		public const byte C_SPEEX_CODEC = 111;
+		public const byte C_SPEEXWB_CODEC = 112;
+		public const byte C_AMR_CODEC = 110;
+		public const byte C_AMRWB_CODEC = 114;
+		public const byte C_ACELP_CODEC = 92;
+		public const byte C_PCM_CODEC_8000 = 121;
+		public const byte C_PCM_CODEC_16000 = 122;
+		public const byte C_PCM_CODEC_22050 = 123;
+		public const byte C_PCM_CODEC_44100 = 124;
 
 		/// <summary>
-		/// 121 is C_PCM_CODEC_8000 and 0 is C_PCMU_CODEC, so both fallbacks always resolve to a
-		/// catalog entry.
+		/// Both fallbacks are catalog ids, so they always resolve to a catalog entry.
 		/// </summary>
-		private const byte C_DEFAULT_CODEC_ID = 121;
-		private const byte C_DEFAULT_CODEC_SIP_ID = 0;
+		private const byte C_DEFAULT_CODEC_ID = C_PCM_CODEC_8000;
+		private const byte C_DEFAULT_CODEC_SIP_ID = C_PCMU_CODEC;
 		private const byte C_DEFAULT_STORE_ID = 0;
 
 		private byte m_id = 0;
@@ -54,21 +53,21 @@ namespace GALVETIX.Audio {
 			// unique. Array order sets the order of SipCodecs, MobileCodecs, StoreCodecs and
 			// InnerCodecs.
 			m_codecs = new AudioCodecInfo[] {
-					new AudioCodecInfo(0, "PCMU"),			//[0] C_PCMU_CODEC
-					new AudioCodecInfo(8, "PCMA"),			//[1] C_PCMA_CODEC
-					new AudioCodecInfo(115, "OPUS" ),		//[2] C_OPUS_CODEC
-					new AudioCodecInfo(116, "OPUS" ),		//[3] C_OPUSWB_CODEC
-					new AudioCodecInfo(120, "AMBE" ),		//[4] C_AMBE_CODEC
-					new AudioCodecInfo(18, "G729" ),		//[5] C_G729_CODEC
-					new AudioCodecInfo(111, "SPEEX" ),	    //[6] C_SPEEX_CODEC
-					new AudioCodecInfo(112, "SPEEX"),	    //[7] C_SPEEXWB_CODEC
-					new AudioCodecInfo(110, "AMR"),		    //[8] C_AMR_CODEC
-					new AudioCodecInfo(114, "AMR-WB"),	    //[9] C_AMRWB_CODEC
-					new AudioCodecInfo(92, "ACELP"),		//[10] C_ACELP_CODEC
-					new AudioCodecInfo(121, "PCM" ),		//[11] C_PCM_CODEC_8000
-					new AudioCodecInfo(122, "PCM"),		    //[12] C_PCM_CODEC_16000
-					new AudioCodecInfo(123, "PCM" ),		//[13] C_PCM_CODEC_22050
-					new AudioCodecInfo(124, "PCM" ),		//[14] C_PCM_CODEC_44100
+					new AudioCodecInfo(C_PCMU_CODEC, "PCMU"),			//[0]
+					new AudioCodecInfo(C_PCMA_CODEC, "PCMA"),			//[1]
+					new AudioCodecInfo(C_OPUS_CODEC, "OPUS" ),		//[2]
+					new AudioCodecInfo(C_OPUSWB_CODEC, "OPUS" ),		//[3]
+					new AudioCodecInfo(C_AMBE_CODEC, "AMBE" ),		//[4]
+					new AudioCodecInfo(C_G729_CODEC, "G729" ),		//[5]
+					new AudioCodecInfo(C_SPEEX_CODEC, "SPEEX" ),	    //[6]
+					new AudioCodecInfo(C_SPEEXWB_CODEC, "SPEEX"),	    //[7]
+					new AudioCodecInfo(C_AMR_CODEC, "AMR"),		    //[8]
+					new AudioCodecInfo(C_AMRWB_CODEC, "AMR-WB"),	    //[9]
+					new AudioCodecInfo(C_ACELP_CODEC, "ACELP"),		//[10]
+					new AudioCodecInfo(C_PCM_CODEC_8000, "PCM" ),		//[11]
+					new AudioCodecInfo(C_PCM_CODEC_16000, "PCM"),		    //[12]
+					new AudioCodecInfo(C_PCM_CODEC_22050, "PCM" ),		//[13]
+					new AudioCodecInfo(C_PCM_CODEC_44100, "PCM" ),		//[14]
 			};
 
 			// Runs once on first use of the class, before any codec can ask
@@ -417,7 +416,7 @@ namespace GALVETIX.Audio {
 		}
 
 		/// <summary>
-		/// Leaves out ACELP, AMBE and every PCM rate; 122 is C_PCM_CODEC_16000. Enumeration is lazy
+		/// Leaves out ACELP, AMBE and every PCM rate. Enumeration is lazy
 		/// and follows catalog order.
 		/// </summary>
 		public static IEnumerable<AudioCodecInfo> SipCodecs {
@@ -427,7 +426,7 @@ namespace GALVETIX.Audio {
 						case C_ACELP_CODEC:
 						case C_AMBE_CODEC:
 						case C_PCM_CODEC_8000:
-						case 122:
+						case C_PCM_CODEC_16000:
 						case C_PCM_CODEC_22050:
 						case C_PCM_CODEC_44100:
 							continue;
@@ -449,7 +448,7 @@ namespace GALVETIX.Audio {
 						case C_ACELP_CODEC:
 						case C_AMBE_CODEC:
 						case C_PCM_CODEC_8000:
-						case 122:
+						case C_PCM_CODEC_16000:
 						case C_PCM_CODEC_22050:
 						case C_PCM_CODEC_44100:
 							continue;
