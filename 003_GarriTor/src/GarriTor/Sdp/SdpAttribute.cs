@@ -63,8 +63,7 @@ namespace GarriTor.Sdp
             var num = 0;
             // ParserHelper.NextStringByToken advances num past the token it consumes, and every
             // later step reads from that position.
-            string text2 = ParserHelper.NextStringByToken(text, ref num, ":");
-            KeyValue.Key = text2;
+            KeyValue.Key = ParserHelper.NextStringByToken(text, ref num, ":");
             // When num lands just after the first colon, the colon ended the key and the line
             // carries a value. Any other position means no colon was found, so the line stays a
             // bare property.
