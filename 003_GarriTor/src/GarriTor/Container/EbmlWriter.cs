@@ -210,14 +210,14 @@ namespace GarriTor.Container
 		{
 			int sizeLength = this.GetSizeLength(data);
 			byte[] data1 = new byte[sizeLength];
-			long num1 = (long)byte.MaxValue;
+			long byteMask = (long)byte.MaxValue;
 			int index = 0;
 			while (index < sizeLength)
 			{
 				// Each mask is shifted back to the low byte and stored from the end, so the array
 				// ends up big-endian.
-				data1[sizeLength - 1 - index] = (byte)((data & num1) >> index * 8);
-				num1 <<= 8;
+				data1[sizeLength - 1 - index] = (byte)((data & byteMask) >> index * 8);
+				byteMask <<= 8;
 				++index;
 			}
 			// The marker is the bit at position 8 - sizeLength, counted from the low end of the
@@ -257,20 +257,20 @@ namespace GarriTor.Container
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private int CodedValueLength(long length, int codedSize)
 		{
-			int num1 = (int)byte.MaxValue;
+			int firstByteMask = (int)byte.MaxValue;
 			byte[] data = new byte[codedSize];
 			data[0] = (byte)(1 << 8 - codedSize);
-			int num2 = 1;
-			while (num2 < codedSize)
+			int index = 1;
+			while (index < codedSize)
 			{
-				data[codedSize - num2] = (byte)(length & (long)byte.MaxValue);
+				data[codedSize - index] = (byte)(length & (long)byte.MaxValue);
 				length >>= 8;
 				// Each extra byte uses up one more bit of the first byte for the length prefix, so
 				// the mask for the value bits there halves.
-				num1 >>= 1;
-				++num2;
+				firstByteMask >>= 1;
+				++index;
 			}
-			data[0] |= (byte)(length & (long)byte.MaxValue & num1);
+			data[0] |= (byte)(length & (long)byte.MaxValue & firstByteMask);
 			this.WriteBytes(data);
 			return codedSize;
 		}

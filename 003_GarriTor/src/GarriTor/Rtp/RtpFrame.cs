@@ -66,19 +66,19 @@ namespace GarriTor.Rtp {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                uint num = 0;
+                uint previousSequenceNumber = 0;
                 foreach (KeyValuePair<uint, RtpPacket> pair in this.Packets)
                 {
-                    RtpPacket local1 = pair.Value;
+                    RtpPacket packet = pair.Value;
                     // Two neighbours count as a gap only if they are neither consecutive as 32-bit
                     // values nor as 16-bit values. This lets 65535 followed by 0 pass as
                     // consecutive. A previous value of 0 is treated as "no previous", so a packet
                     // numbered 0 never starts a gap check.
-                    if (((num != 0) && ((num + 1) != local1.SequenceNumber)) && ((((short) num) + 1) != ((short) local1.SequenceNumber)))
+                    if (((previousSequenceNumber != 0) && ((previousSequenceNumber + 1) != packet.SequenceNumber)) && ((((short) previousSequenceNumber) + 1) != ((short) packet.SequenceNumber)))
                     {
                         return true;
                     }
-                    num = local1.SequenceNumber;
+                    previousSequenceNumber = packet.SequenceNumber;
                 }
                 return false;
             }
@@ -298,47 +298,47 @@ namespace GarriTor.Rtp {
                 {
                     return null;
                 }
-                int num2 = 0;
+                int headerLength = 0;
                 if (this.customHeaderBytes != null)
                 {
-                    num2 = this.customHeaderBytes.Length;
+                    headerLength = this.customHeaderBytes.Length;
                 }
                 // The buffer is sized for the header plus every payload byte. Merged shared bytes
                 // make the written length smaller, which is why the result uses destinationIndex
                 // rather than the array length.
-                byte[] destinationArray = new byte[this.pushedBytes + num2];
+                byte[] destinationArray = new byte[this.pushedBytes + headerLength];
                 if (this.customHeaderBytes != null)
                 {
-                    Array.Copy(this.customHeaderBytes, 0, destinationArray, 0, num2);
+                    Array.Copy(this.customHeaderBytes, 0, destinationArray, 0, headerLength);
                 }
-                int destinationIndex = num2;
+                int destinationIndex = headerLength;
                 int endBitOffset = 0;
                 foreach (KeyValuePair<uint, RtpPacket> pair in this.Packets)
                 {
-                    RtpPacket local1 = pair.Value;
+                    RtpPacket packet = pair.Value;
                     int srcOffset = 0;
                     // When the previous packet's trailing bit offset and this packet's leading bit
                     // offset add up to 8, the two packets share one byte. That byte is merged into
                     // the last written byte, and this packet's first byte is skipped.
-                    if (((endBitOffset + local1.StartBitOffset) == 8) && (destinationIndex > 0))
+                    if (((endBitOffset + packet.StartBitOffset) == 8) && (destinationIndex > 0))
                     {
                         // Builds a mask that keeps the bits above endBitOffset. With endBitOffset
                         // 3: (1<<3)-1 = 0x07, inverted 0xF8. The earlier packet keeps its high
                         // bits and this packet supplies the low bits.
-                        byte num9 = (byte) ~((byte) ((((int) 1) << endBitOffset) - 1));
-                        byte num10 = (byte) (destinationArray[destinationIndex - 1] & num9);
-                        num10 = (byte) (num10 | ((byte) (local1.DataPointer[0] & ~((int) num9))));
-                        destinationArray[destinationIndex - 1] = num10;
+                        byte keepMask = (byte) ~((byte) ((((int) 1) << endBitOffset) - 1));
+                        byte mergedByte = (byte) (destinationArray[destinationIndex - 1] & keepMask);
+                        mergedByte = (byte) (mergedByte | ((byte) (packet.DataPointer[0] & ~((int) keepMask))));
+                        destinationArray[destinationIndex - 1] = mergedByte;
                         srcOffset = 1;
                     }
                     // Copies from the array behind DataPointer plus its offset. The skipped shared
                     // byte is left out of both the source start and the length.
-                    Array.Copy(local1.DataPointer.Array, local1.DataPointer.Offset + srcOffset, destinationArray, destinationIndex, local1.DataSize - srcOffset);
-                    destinationIndex += local1.DataSize - srcOffset;
+                    Array.Copy(packet.DataPointer.Array, packet.DataPointer.Offset + srcOffset, destinationArray, destinationIndex, packet.DataSize - srcOffset);
+                    destinationIndex += packet.DataSize - srcOffset;
                     // Each packet's bytes are taken back off the running total, so after assembly
                     // pushedBytes matches the packets cleared below.
-                    this.pushedBytes -= local1.DataSize;
-                    endBitOffset = local1.EndBitOffset;
+                    this.pushedBytes -= packet.DataSize;
+                    endBitOffset = packet.EndBitOffset;
                 }
                 this.Packets.Clear();
                 return this.FillPresentationTime(new MediaBuffer<byte>(destinationArray, 0, destinationIndex));
@@ -377,16 +377,16 @@ namespace GarriTor.Rtp {
                 {
                     return null;
                 }
-                int num = 0;
+                int position = 0;
                 foreach (KeyValuePair<uint, RtpPacket> pair in this.Packets)
                 {
                     // packetNumber is a zero-based position in sequence order, not a sequence
                     // number. A position past the end returns null.
-                    if (num == packetNumber)
+                    if (position == packetNumber)
                     {
                         return pair.Value;
                     }
-                    num++;
+                    position++;
                 }
             }
             return null;

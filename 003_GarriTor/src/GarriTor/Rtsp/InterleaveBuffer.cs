@@ -147,38 +147,38 @@ namespace GarriTor.Rtsp
             {
                 if (internalBuffer[i] == 13 && internalBuffer[i + 1] == 10 && internalBuffer[i + 2] == 13 && internalBuffer[i + 3] == 10)
                 {
-                    var i0 = i - offset + 4;
-                    var array = new byte[i0];
-                    Array.Copy(internalBuffer, offset, array, 0, i0);
+                    var headerLength = i - offset + 4;
+                    var array = new byte[headerLength];
+                    Array.Copy(internalBuffer, offset, array, 0, headerLength);
                     var text = Encoding.UTF8.GetString(array, 0, array.Length).ToUpper();
                     //on cherche la zone des contenus, indiqué par Content-Length
-                    var num2 = text.IndexOf(RtspHeaders.ContentLength, StringComparison.Ordinal);
+                    var contentLengthIndex = text.IndexOf(RtspHeaders.ContentLength, StringComparison.Ordinal);
                     //si pas de contenus
-                    if (num2 == -1)
+                    if (contentLengthIndex == -1)
                     {
-                        AdvanceOffset(i0);
+                        AdvanceOffset(headerLength);
                         var slice2 = new InterleaveSlice(array, 0, InterleaveContentType.Signaling);
                         AddSlice(slice2);
                         return true;
                     }
-                    var num4 = text.IndexOf(ParserHelper.CarriageReturnLineFeed, num2, StringComparison.Ordinal);
-                    if (num4 == -1)
+                    var lineEndIndex = text.IndexOf(ParserHelper.CarriageReturnLineFeed, contentLengthIndex, StringComparison.Ordinal);
+                    if (lineEndIndex == -1)
                     {
                         return false;
                     }
-                    var num5 = int.Parse(text
-                        .Substring(num2 + RtspHeaders.ContentLength.Length,
-                            num4 - num2 - RtspHeaders.ContentLength.Length).Trim());
-                    if (num5 < 0 || num5 > int.MaxValue - i0)
+                    var contentLength = int.Parse(text
+                        .Substring(contentLengthIndex + RtspHeaders.ContentLength.Length,
+                            lineEndIndex - contentLengthIndex - RtspHeaders.ContentLength.Length).Trim());
+                    if (contentLength < 0 || contentLength > int.MaxValue - headerLength)
                     {
                         throw new FormatException("Content-Length value is out of range");
                     }
-                    var num6 = i0 + num5;
-                    if (dataLength >= num6)
+                    var messageLength = headerLength + contentLength;
+                    if (dataLength >= messageLength)
                     {
-                        var buffer = new byte[num6];
-                        Array.Copy(internalBuffer, offset, buffer, 0, num6);
-                        AdvanceOffset(num6);
+                        var buffer = new byte[messageLength];
+                        Array.Copy(internalBuffer, offset, buffer, 0, messageLength);
+                        AdvanceOffset(messageLength);
                         var slice3 = new InterleaveSlice(buffer, 0, InterleaveContentType.Signaling);
                         AddSlice(slice3);
                         return true;

@@ -92,15 +92,15 @@ namespace GarriTor.Rtsp
             {
                 return "";
             }
-            var num = stringToSearch.IndexOf(token, offset, StringComparison.Ordinal);
-            if (num == -1)
+            var tokenIndex = stringToSearch.IndexOf(token, offset, StringComparison.Ordinal);
+            if (tokenIndex == -1)
             {
                 var result = stringToSearch.Substring(offset, stringToSearch.Length - offset);
                 offset = stringToSearch.Length;
                 return result;
             }
-            var result2 = stringToSearch.Substring(offset, num - offset);
-            offset = num + token.Length;
+            var result2 = stringToSearch.Substring(offset, tokenIndex - offset);
+            offset = tokenIndex + token.Length;
             return result2;
         }
 
@@ -117,12 +117,12 @@ namespace GarriTor.Rtsp
                 {
                     return "";
                 }
-                var num = stringToSearch.IndexOf(key, offset, StringComparison.Ordinal);
-                if (num == -1 || num + 1 == stringToSearch.Length || num + key.Length >= stringToSearch.Length)
+                var keyIndex = stringToSearch.IndexOf(key, offset, StringComparison.Ordinal);
+                if (keyIndex == -1 || keyIndex + 1 == stringToSearch.Length || keyIndex + key.Length >= stringToSearch.Length)
                 {
                     return "";
                 }
-                offset = num + key.Length;
+                offset = keyIndex + key.Length;
             }
             while (stringToSearch[offset] != '=');
             offset += 1;
@@ -145,18 +145,18 @@ namespace GarriTor.Rtsp
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string StripStringFromTerminationCharacters(string stringToStrip)
         {
-            var num = stringToStrip.IndexOf(CarriageReturnChar);
-            var num2 = stringToStrip.IndexOf(LineFeedChar);
-            if (num == -1 && num2 == -1)
+            var carriageReturnIndex = stringToStrip.IndexOf(CarriageReturnChar);
+            var lineFeedIndex = stringToStrip.IndexOf(LineFeedChar);
+            if (carriageReturnIndex == -1 && lineFeedIndex == -1)
             {
                 return stringToStrip;
             }
-            var num3 = num;
-            if (num2 != -1 && (num == -1 || num2 < num))
+            var endIndex = carriageReturnIndex;
+            if (lineFeedIndex != -1 && (carriageReturnIndex == -1 || lineFeedIndex < carriageReturnIndex))
             {
-                num3 = num2;
+                endIndex = lineFeedIndex;
             }
-            return num3 == -1 ? stringToStrip : stringToStrip.Substring(0, num3);
+            return endIndex == -1 ? stringToStrip : stringToStrip.Substring(0, endIndex);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -14,8 +14,8 @@ namespace GarriTor.Container.MP4 {
         {
             SampleNumbers = new List<uint>();
             ReadDebugData();
-            var num = streamReader.ReadUnsignedInt32();
-            for (uint num2 = 0; num2 < num; num2++){
+            var entryCount = streamReader.ReadUnsignedInt32();
+            for (uint i = 0; i < entryCount; i++){
 				SampleNumbers.Add(streamReader.ReadUnsignedInt32());
 			}
             VerifyDebugData();
