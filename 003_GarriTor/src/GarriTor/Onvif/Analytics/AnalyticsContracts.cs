@@ -7,7 +7,7 @@ using System.ServiceModel;
 using System.Threading.Tasks;
 
 // Types of the ONVIF WSDL/XSD (http://www.onvif.org/ver20/analytics/wsdl) that the clients and the other data types use but that are not in the
-// first commit: written from the public schema, with only what the XML needs.
+// rest of the source: written from the public schema, with only what the XML needs.
 namespace GarriTor.Onvif.Analytics
 {
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.onvif.org/ver20/analytics/wsdl", ConfigurationName="Analytics.AnalyticsEnginePort")]

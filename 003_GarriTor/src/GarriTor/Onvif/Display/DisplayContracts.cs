@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 
 // Types of the ONVIF WSDL/XSD (http://www.onvif.org/ver10/display/wsdl) that the clients and the other data types use but that are not in the
-// first commit: written from the public schema, with only what the XML needs.
+// rest of the source: written from the public schema, with only what the XML needs.
 namespace GarriTor.Onvif.Display
 {
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.onvif.org/ver10/display/wsdl", ConfigurationName="Display.DisplayPort")]

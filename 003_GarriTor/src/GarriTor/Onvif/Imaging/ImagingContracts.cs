@@ -1,7 +1,7 @@
 using System.ServiceModel;
 
 // Types of the ONVIF WSDL/XSD (http://www.onvif.org/ver20/imaging/wsdl) that the clients and the other data types use but that are not in the
-// first commit: written from the public schema, with only what the XML needs.
+// rest of the source: written from the public schema, with only what the XML needs.
 namespace GarriTor.Onvif.Imaging
 {
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.onvif.org/ver20/imaging/wsdl", ConfigurationName="Imaging.ImagingPort")]

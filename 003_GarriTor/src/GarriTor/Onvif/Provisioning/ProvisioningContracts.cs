@@ -1,5 +1,5 @@
 // Types of the ONVIF WSDL/XSD (http://www.onvif.org/ver10/provisioning/wsdl) that the clients and the other data types use but that are not in the
-// first commit: written from the public schema, with only what the XML needs.
+// rest of the source: written from the public schema, with only what the XML needs.
 namespace GarriTor.Onvif.Provisioning
 {
     [System.ServiceModel.MessageContractAttribute(WrapperName="FocusMove", WrapperNamespace="http://www.onvif.org/ver10/provisioning/wsdl", IsWrapped=true)]

@@ -5,7 +5,7 @@ using System.ServiceModel;
 using System.Xml.Serialization;
 
 // Types of the ONVIF WSDL/XSD (http://www.onvif.org/ver10/recording/wsdl) that the clients and the other data types use but that are not in the
-// first commit: written from the public schema, with only what the XML needs.
+// rest of the source: written from the public schema, with only what the XML needs.
 namespace GarriTor.Onvif.Recording
 {
     [System.ServiceModel.MessageContractAttribute(WrapperName="CreateRecordingJob", WrapperNamespace="http://www.onvif.org/ver10/recording/wsdl", IsWrapped=true)]
