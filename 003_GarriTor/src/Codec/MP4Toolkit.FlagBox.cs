@@ -21,7 +21,7 @@ namespace Codec
 		public override ParseResult Read(BitReader reader)
 		{
 			ReadHeader(reader);
-			// Reads one bit after the header; the flag is true only when that bit is 1.
+			// Reads one byte after the header; the flag is true only when that byte is 1.
 			flag = reader.ReadFixedWidthBits(1) == 1L;
 			return ParseResult.Completed;
 		}
