@@ -1,5 +1,5 @@
 // Stand-in for the outside rich-edit localization library (namespaces DevExpress.XtraRichEdit.*). No such
-// package is served. Written from the callers in 001_DevExpressWebASPxRichEdit: the string ids are the ones
+// package is served. Written from the callers in DevExpress.Web.ASPxRichEdit: the string ids are the ones
 // they use, and each localizer returns the id's name, not a caption.
 namespace DevExpress.XtraRichEdit.Commands {
 }

@@ -1,6 +1,6 @@
 // Stand-in for the outside web-control library that the rich-edit ribbon commands build on (namespaces
 // DevExpress.Web, DevExpress.Web.Internal, DevExpress.Utils). No such package is served. Written from the
-// callers in 001_DevExpressWebASPxRichEdit and its example only: the types and members they use, as a plain item model
+// callers in DevExpress.Web.ASPxRichEdit and its example only: the types and members they use, as a plain item model
 // (named properties kept in a property bag, ribbon tabs, groups and items) with no page host or rendering.
 using System.Collections.Generic;
 using System.Drawing;
