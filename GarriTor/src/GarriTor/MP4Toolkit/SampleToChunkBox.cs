@@ -57,8 +57,6 @@ namespace GarriTor.MP4Toolkit
         /// This method contains a list of SampleToChunkEntries objects, which map samples to chunks
         /// </summary>
         public List<SampleToChunkEntry> SampleToChunkEntries = new List<SampleToChunkEntry>();
-        // mapping of sample description IDs to chunkes: describes where chunk decoder configuration is stored
-        internal Dictionary<uint, SampleToChunkEntry> EntriesByDescription = new Dictionary<uint, SampleToChunkEntry>();
         /// <summary>
         /// This constructor reads a byte stream at a specified position and populates the corresponding SampleToChunkBox object
         /// </summary>
@@ -116,27 +114,13 @@ namespace GarriTor.MP4Toolkit
 
             if (SampleCount == 0)
                 return;
-            if (!EntriesByDescription.ContainsKey(descIndex))
-            {
-                newEntry = new SampleToChunkEntry();
-                newEntry.FirstChunk = SampleToChunkEntries.Count == 0 ? 1u : SampleToChunkEntries[SampleToChunkEntries.Count - 1].FirstChunk + SampleToChunkEntries[SampleToChunkEntries.Count - 1].ChunksAdded;
-                newEntry.SamplesPerChunk = SampleCount;
-                newEntry.SampleDescriptionIndex = descIndex;
-                newEntry.ChunksAdded++;
-                EntriesByDescription[descIndex] = newEntry;
-                SampleToChunkEntries.Add(newEntry);
-            }
-            else
-            {
-                SampleToChunkEntry last = SampleToChunkEntries[SampleToChunkEntries.Count - 1];
-                newEntry = new SampleToChunkEntry();
-                newEntry.FirstChunk = last.ChunksAdded + last.FirstChunk;
-                newEntry.SamplesPerChunk = SampleCount;
-                newEntry.SampleDescriptionIndex = descIndex;
-                newEntry.ChunksAdded++;
-                EntriesByDescription[descIndex] = newEntry;
-                SampleToChunkEntries.Add(newEntry);
-            }
+            SampleToChunkEntry last = SampleToChunkEntries.LastOrDefault();
+            newEntry = new SampleToChunkEntry();
+            newEntry.FirstChunk = last == null ? 1u : last.FirstChunk + last.ChunksAdded;
+            newEntry.SamplesPerChunk = SampleCount;
+            newEntry.SampleDescriptionIndex = descIndex;
+            newEntry.ChunksAdded++;
+            SampleToChunkEntries.Add(newEntry);
         }
         /// <summary>
         /// This method returns the chunk for a sample location

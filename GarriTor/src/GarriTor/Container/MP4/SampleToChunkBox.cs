@@ -7,10 +7,6 @@ using System.Runtime.CompilerServices;
 namespace GarriTor.Container.MP4 {
 	public class SampleToChunkBox : FullBox
     {
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal Dictionary<uint, SampleToChunkEntry> ChunkReferences;
-
 		public List<SampleToChunkEntry> SampleToChunkEntries;
         #region Constructors
 
@@ -18,7 +14,6 @@ namespace GarriTor.Container.MP4 {
         public SampleToChunkBox(Box box)
             : base(box)
         {
-            ChunkReferences = new Dictionary<uint, SampleToChunkEntry>();
             SampleToChunkEntries = new List<SampleToChunkEntry>();
             ReadDebugData();
             var num = streamReader.ReadUnsignedInt32();
@@ -37,7 +32,6 @@ namespace GarriTor.Container.MP4 {
         public SampleToChunkBox(byte Version)
             : base( BoxType.stsc, Version, 0 )
         {
-            ChunkReferences = new Dictionary<uint, SampleToChunkEntry>();
             SampleToChunkEntries = new List<SampleToChunkEntry>();
 		}
         #endregion
@@ -70,26 +64,14 @@ namespace GarriTor.Container.MP4 {
             if (SampleCount == 0){
 				return;
 			}
-			if (!ChunkReferences.ContainsKey(descIndex)){
-				var sampleToChunkEntry = new SampleToChunkEntry {
-					FirstChunk = SampleToChunkEntries.Count == 0 ? 1u : SampleToChunkEntries[SampleToChunkEntries.Count - 1].FirstChunk + SampleToChunkEntries[SampleToChunkEntries.Count - 1].ChunksAdded,
-					SamplesPerChunk = SampleCount,
-					SampleDescriptionIndex = descIndex
-				};
-				sampleToChunkEntry.ChunksAdded++;
-				ChunkReferences[descIndex] = sampleToChunkEntry;
-				SampleToChunkEntries.Add(sampleToChunkEntry);
-			} else {
-				var sampleToChunkEntry2 = SampleToChunkEntries[SampleToChunkEntries.Count - 1];
-				var sampleToChunkEntry3 = new SampleToChunkEntry {
-					FirstChunk = sampleToChunkEntry2.ChunksAdded + sampleToChunkEntry2.FirstChunk,
-					SamplesPerChunk = SampleCount,
-					SampleDescriptionIndex = descIndex
-				};
-				sampleToChunkEntry3.ChunksAdded++;
-				ChunkReferences[descIndex] = sampleToChunkEntry3;
-				SampleToChunkEntries.Add(sampleToChunkEntry3);
-			}
+			var last = SampleToChunkEntries.LastOrDefault();
+			var sampleToChunkEntry = new SampleToChunkEntry {
+				FirstChunk = last == null ? 1u : last.FirstChunk + last.ChunksAdded,
+				SamplesPerChunk = SampleCount,
+				SampleDescriptionIndex = descIndex
+			};
+			sampleToChunkEntry.ChunksAdded++;
+			SampleToChunkEntries.Add(sampleToChunkEntry);
 		}
 
         #endregion
