@@ -60,16 +60,17 @@ namespace GarriTor.Container
         {
             // Reads one transport packet per call, which may or may not complete a frame. Once the
             // input has run out, the PES packet still gathered for the track is complete.
+            Precondition.Evaluate(track != null, "Track is null");
+            var sd = (track as TsTrackInfo).Descriptor;
             if (_inputBitStream.DataLength > 0)
             {
                 ReadNextTransportPacket();
             }
-            if (_inputBitStream.DataLength <= 0 && (track as TsTrackInfo).Descriptor.PesPackets.Count > 0)
+            if (_inputBitStream.DataLength <= 0 && sd.PesPackets.Count > 0)
             {
-                TransportPacket.CompleteFrame(_tsStruct, (track as TsTrackInfo).Descriptor);
+                TransportPacket.CompleteFrame(_tsStruct, sd);
             }
 
-            Precondition.Evaluate(track != null, "Track is null");
             Precondition.Evaluate(_tsStruct.ReadyFrames.ContainsKey((track as TsTrackInfo).Descriptor), "track.SourceMaterialId");
 
             var rf = _tsStruct.ReadyFrames[(track as TsTrackInfo).Descriptor];
@@ -230,12 +231,10 @@ namespace GarriTor.Container
 
                 // Frames are matched by the stream's own descriptor; a stream with no buffered
                 // frame gets no track.
-                if (!_tsStruct.ReadyFrames.ContainsKey(desc))
+                if (!_tsStruct.ReadyFrames.TryGetValue(desc, out var frames))
                 {
                     continue;
                 }
-
-                var frames = _tsStruct.ReadyFrames[desc];
 
                 if (codec == Codec.Aac)
                 {
