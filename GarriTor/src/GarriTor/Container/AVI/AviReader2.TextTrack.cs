@@ -8,7 +8,7 @@ namespace GarriTor.Container.AVI
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void CreateTextTrack(RiffStreamList streamlist)
     {
-      var track = new TrackInfo(MediaContentType.Text) { TrackNumber = trackNumberCounter++ };
+      var track = new TrackInfo(MediaContentType.Text) { TrackNumber = trackNumberCounter };
       track.Media.Duration = streamlist.AviStreamHeader.TotalStreamDuration;
       internalTrackDetails.Add(new AviTrackDetail(hdrl, track, streamlist));
     }

@@ -393,14 +393,13 @@ namespace GarriTor.Container.AVI
     private void CreateTrackFromStreamList(RiffStreamList streamlist)
     {
       // Chunk ids number every stream list, so a stream that becomes no track still uses its number.
-      var streamNumber = trackNumberCounter;
       if (streamlist.AviStreamHeader.FccType.Value.ToUpper() == "VIDS")
         CreateVideoTrack(streamlist);
       if (streamlist.AviStreamHeader.FccType.Value.ToUpper() == "AUDS")
         CreateAudioTrack(streamlist);
       if (streamlist.AviStreamHeader.FccType.Value.ToUpper() == "TXTS")
         CreateTextTrack(streamlist);
-      trackNumberCounter = streamNumber + 1;
+      trackNumberCounter++;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -427,7 +426,7 @@ namespace GarriTor.Container.AVI
           return;
       }
 
-      trackPrefetchInfo.TrackNumber = trackNumberCounter++;
+      trackPrefetchInfo.TrackNumber = trackNumberCounter;
 
       var am = (AudioTrackDescriptor)trackPrefetchInfo.Media;
 
@@ -463,7 +462,7 @@ namespace GarriTor.Container.AVI
       if (codecMap == null)
         return;
 
-      var track = new TrackInfo(MediaContentType.Video) { Codec = codecMap.Codec, TrackNumber = trackNumberCounter++ };
+      var track = new TrackInfo(MediaContentType.Video) { Codec = codecMap.Codec, TrackNumber = trackNumberCounter };
       var desc = (VideoTrackDescriptor)track.Media;
 
       desc.Width = (int)streamlist.BitmapInfoheader.BiWidth;
