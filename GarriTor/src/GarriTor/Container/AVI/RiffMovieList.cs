@@ -88,8 +88,6 @@ namespace GarriTor.Container.AVI
                 riffMovieChunk = new RiffMovieChunk(Reader, element);
             }
 
-            if (riffMovieChunk == null) return null;
-
             // Counts chunks read, so the start-of-list rewind happens only once.
             chunksRead += 1L;
             return riffMovieChunk;
