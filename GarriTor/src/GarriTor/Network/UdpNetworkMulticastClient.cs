@@ -199,13 +199,10 @@ namespace GarriTor.Network
             socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.AddMembership, mCastOption);
             // For the index-based methods, outgoing multicast is also pinned to an interface. This
             // socket option takes an interface index in network byte order, which is why
-            // HostToNetworkOrder is applied. Manual uses the chosen index, the others the
-            // automatically found one.
+            // HostToNetworkOrder is applied. It is the index the membership above was joined with.
             if (InterfaceResolveMethod != MulticastNetworkInterfaceResolveMethod.Default)
                 socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastInterface,
-                    IPAddress.HostToNetworkOrder(InterfaceResolveMethod == MulticastNetworkInterfaceResolveMethod.Manual
-                        ? ManualNetworkInterfaceIndex
-                        : GetNetworkInterfaceIndex()));
+                    IPAddress.HostToNetworkOrder(mCastOption.InterfaceIndex));
             // The worker must exist before the first receive completes, or early packets are not
             // queued.
             if (UseThreading) StartProcessingThread();
