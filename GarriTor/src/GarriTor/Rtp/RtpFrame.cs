@@ -15,8 +15,6 @@ namespace GarriTor.Rtp {
         [EditorBrowsable(EditorBrowsableState.Never), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private TimeSpan ageExpiry;
         [DebuggerBrowsable(DebuggerBrowsableState.Never), EditorBrowsable(EditorBrowsableState.Never)]
-        private readonly byte[] customHeader;
-        [DebuggerBrowsable(DebuggerBrowsableState.Never), EditorBrowsable(EditorBrowsableState.Never)]
         private uint expectedLowestSequence;
         [EditorBrowsable(EditorBrowsableState.Never), DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private uint highestSequenceNumber;
@@ -54,7 +52,6 @@ namespace GarriTor.Rtp {
             this.Packets = new SortedDictionary<uint, RtpPacket>();
             this.pushedBytes = 0;
             this.IsFrameComplete = false;
-            this.customHeader = null;
             this.timestamp = 0;
             this.lowestSequenceNumber = 0;
             this.ageExpiry = this.updateAgeExpiry = TimeSpan.Zero;
