@@ -9,11 +9,6 @@ namespace GarriTor.Adaptive.Common
 	/// </summary>
 	internal class MeasuredHttpDownloader : IMeasuredDownloader
 	{
-		/// <summary>
-		/// The previous seconds downloaded
-		/// </summary>
-
-		private long previousBytesPerSeconds;
 		private double averageBytesPerSecond;
 
 		/// <summary>
@@ -70,18 +65,17 @@ namespace GarriTor.Adaptive.Common
 
 		private void Update(long bytesPerSeconds)
 		{
+			var previousBytesPerSeconds = (long)this.averageBytesPerSecond;
 			// With no previous rate the first measurement becomes the average directly.
-			if (this.previousBytesPerSeconds == 0)
+			if (previousBytesPerSeconds == 0)
 			{
 				this.averageBytesPerSecond = bytesPerSeconds;
-				this.previousBytesPerSeconds = bytesPerSeconds;
 				return;
 			}
 			// Moves the average by one sixteenth of the gap; a rate of 3,200 against a previous
-			// average of 1,600 adds 100. The new average is kept as the previous value.
-			var d = (bytesPerSeconds - this.previousBytesPerSeconds) / 16d;
+			// average of 1,600 adds 100. The previous value is the current average.
+			var d = (bytesPerSeconds - previousBytesPerSeconds) / 16d;
 			this.averageBytesPerSecond += d;
-			this.previousBytesPerSeconds = (long)this.averageBytesPerSecond;
 		}
 	}
 }
