@@ -4,7 +4,7 @@ using GarriTor.Devices.Chromecast.CastV2.Requests;
 namespace GarriTor.Devices.Chromecast.CastV2
 {
 	/// <summary>
-	/// Builds the cast messages the client sends. Every builder except Status starts from Generic,
+	/// Builds the cast messages the client sends. Every builder starts from Generic,
 	/// so messages default to going from sender-0 to receiver-0.
 	/// </summary>
 	internal static class MessageFactory
@@ -67,13 +67,7 @@ namespace GarriTor.Devices.Chromecast.CastV2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static CastMessage Status()
 		{
-			return new CastMessage
-			{
-				Namespace = "urn:x-cast:com.google.cast.receiver",
-				PayloadUtf8 = new GetStatusRequest().ToJson(),
-				DestinationId = "receiver-0",
-				SourceId = "sender-0"
-			};
+			return CreateReceiverMessage(new GetStatusRequest());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
