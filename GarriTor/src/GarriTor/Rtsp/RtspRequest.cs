@@ -107,8 +107,8 @@ namespace GarriTor.Rtsp
             {
                 // The body is parsed as a session description unless the Content-Type names another type.
                 ContentType typeHeader = FindHeader(HeaderType.ContentType) as ContentType;
-                if (typeHeader == null || typeHeader.Content == null
-                    || typeHeader.Content.Trim().StartsWith("application/sdp", System.StringComparison.OrdinalIgnoreCase))
+                if (typeHeader == null
+                    || StaticConfiguration.ContentTypeExists(typeHeader.Content.Split(';')[0].Trim().ToLowerInvariant()))
                 {
                     this.Sdp = new GarriTor.Sdp.SdpMessage();
                     return this.Sdp.Parse(Content);
