@@ -62,7 +62,7 @@ namespace GarriTor.Rtp
         {
             inputData.Buffer.Push();
 
-            var nalType = (HevcNalType) ((inputData.Buffer.Array[inputData.Buffer.Offset] >> 1) & 0x3F);
+            var nalType = H265Helper.GetNalType(inputData.Buffer[0]);
             const int HEADER_SIZE = 3;
 			
 			var currentUnitCount = 0;
