@@ -130,14 +130,6 @@ namespace GarriTor.MotionJpeg
 
             // Call the overloaded OnStopped handler.
             this.OnStopped(new MJpegSourceStoppedEventArgs());
-            try
-            {
-                // Close the stream if its not null
-                stream?.Close();
-            }
-            catch (Exception)
-            {
-            }
         }
         #endregion
     }
