@@ -26,12 +26,8 @@ namespace GarriTor.Rtsp
 
         public override bool Equals(object obj)
         {
-            CSeq seq = obj as CSeq;
-            if (seq == null)
-                return false;
-
             // Like the typed overload and the == operator, compare only the number.
-            return this.SequenceNumber == seq.SequenceNumber;
+            return this.Equals(obj as CSeq);
         }
 
         public override int GetHashCode()
