@@ -641,7 +641,7 @@ namespace Codec
 						step = 0;
 						break;
 					case 0:
-						ArrayFiller.CopyIntRows(state.cat.nf, saved.Ⴈ, 2, 2048);
+						ArrayFiller.CopyIntRows(saved.Ⴈ, state.cat.nf, 2, 2048);
 						step = 8;
 						break;
 					case 8:

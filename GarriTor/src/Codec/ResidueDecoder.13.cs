@@ -277,7 +277,7 @@ namespace Codec
             decoder.FramesUntilUpdate = state.Count;
             decoder.Common.FrameCount = state.Length;
             ItemRecord.CopyAll(state.Subbands, decoder.Common.Probabilities.MotionContexts);
-            JaggedArrayHelper.CopyIntJaggedRows(decoder.Encoder.MotionCosts, state.Tables, 2, 2048);
+            JaggedArrayHelper.CopyIntJaggedRows(state.Tables, decoder.Encoder.MotionCosts, 2, 2048);
             GarriTor.Dash.Representation.CopyElements<Array, Array>(decoder.Common.ModeCounts, state.Mask, state.Mask.Length, 382, 'Ŏ');
             GarriTor.Dash.Representation.CopyElements<Array, Array>(decoder.Common.Probabilities.ModeProbabilities, state.Prefix, state.Prefix.Length, 977, 'ϡ');
             GarriTor.Dash.Representation.CopyElements<Array, Array>(decoder.Common.ChromaModeCounts, state.Pattern, state.Pattern.Length, 76, '|');

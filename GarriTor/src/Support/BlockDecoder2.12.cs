@@ -246,7 +246,7 @@ namespace Support
             decoder.FrameIndex = saved.FrameIndex;
             decoder.Context.LowWord = saved.ExpectedChecksum;
             ByteBlock.CopyArrays(saved.ContextNodes, decoder.Context.RightState.Nodes);
-            JaggedArrays.CopyRows(decoder.Bitstream.BitTables, saved.BitTables, 2, 2048);
+            JaggedArrays.CopyRows(saved.BitTables, decoder.Bitstream.BitTables, 2, 2048);
             StringValueElement.CopyRange<Array, Array>(decoder.Context.Window2, saved.OffsetBuffer, saved.OffsetBuffer.Length, 508, 499);
             StringValueElement.CopyRange<Array, Array>(decoder.Context.RightState.Signs, saved.SignBuffer, saved.SignBuffer.Length, 513, 526);
             StringValueElement.CopyRange<Array, Array>(decoder.Context.Window3, saved.MaskBuffer, saved.MaskBuffer.Length, 201, 198);
