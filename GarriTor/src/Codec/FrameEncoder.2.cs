@@ -193,9 +193,9 @@ namespace Codec
                 this.gotPackets = 1;
                 if (packet.Line == RequestLine.FramePacket)
                 {
+                    if (this.state.Length + 12 + packet.Parser.Frame.Sizes[0] > this.state.Buffer.Length)
+                        Array.Resize(ref this.state.Buffer, Math.Max(this.state.Buffer.Length * 2, this.state.Length + 12 + packet.Parser.Frame.Sizes[0]));
                     IvfWriter.WriteFrameHeader(packet, this.state.Buffer, ref this.state.Length);
-                    if (this.state.Length + packet.Parser.Frame.Sizes[0] > this.state.Buffer.Length)
-                        Array.Resize(ref this.state.Buffer, Math.Max(this.state.Buffer.Length * 2, this.state.Length + packet.Parser.Frame.Sizes[0]));
                     ByteParser.Copy<Array, Array>(packet.Parser.Frame.Data, 0, this.state.Buffer, this.state.Length, packet.Parser.Frame.Sizes[0], 0x48, 8);
                     this.state.Length += packet.Parser.Frame.Sizes[0];
                 }

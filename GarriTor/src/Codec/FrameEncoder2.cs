@@ -205,9 +205,9 @@ namespace Codec
 				// only produce a console message.
 				if (chunk.Kind == MarkerKind.None)
 				{
+					if (outputLength + 12 + chunk.Payload.Unit.Sizes[0] > state.Output.Length)
+						Array.Resize(ref state.Output, Math.Max(state.Output.Length * 2, outputLength + 12 + chunk.Payload.Unit.Sizes[0]));
 					TrackCursor.WritePrefix(chunk, state.Output, ref outputLength);
-					if (outputLength + chunk.Payload.Unit.Sizes[0] > state.Output.Length)
-						Array.Resize(ref state.Output, Math.Max(state.Output.Length * 2, outputLength + chunk.Payload.Unit.Sizes[0]));
 					ArrayCopier.Copy<Array, Array>(chunk.Payload.Unit.Bytes, 0, state.Output, outputLength, chunk.Payload.Unit.Sizes[0], '̔', 826);
 					outputLength += chunk.Payload.Unit.Sizes[0];
 					continue;

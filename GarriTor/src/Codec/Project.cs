@@ -127,9 +127,9 @@ internal sealed class ImageEncoder {
             state.GotData = 1;
             if (packet.Shape != Shape.Frame)
                 continue;
+            if (state.FrameLength + 12 + packet.Context.Frame.Sizes[0] > frameBuffer.Length)
+                Array.Resize(ref frameBuffer, Math.Max(frameBuffer.Length * 2, state.FrameLength + 12 + packet.Context.Frame.Sizes[0]));
             IvfWriter.WriteFrameHeader(packet, frameBuffer, ref state.FrameLength);
-            if (state.FrameLength + packet.Context.Frame.Sizes[0] > frameBuffer.Length)
-                Array.Resize(ref frameBuffer, Math.Max(frameBuffer.Length * 2, state.FrameLength + packet.Context.Frame.Sizes[0]));
             Array.Copy(packet.Context.Frame.Data, 0, frameBuffer, state.FrameLength, packet.Context.Frame.Sizes[0]);
             state.FrameLength += packet.Context.Frame.Sizes[0];
             string mark;

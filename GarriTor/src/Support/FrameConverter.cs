@@ -166,11 +166,11 @@ namespace Support
             while ((pair = BlockDecoder2.ReadSampleData(context, null, ref position)) != null)
             {
                 state.SampleRead = 1;
+                if (length + 12 + pair.Receiver.Sample.Lengths[0] > buffer.Length)
+                    Array.Resize(ref buffer, Math.Max(buffer.Length * 2, length + 12 + pair.Receiver.Sample.Lengths[0]));
                 // Only Value0 routes get a frame header before their data.
                 if (pair.Route == FlagWithHigh.Value0)
                     EncoderContext.WriteFrameHeader(pair, buffer, ref length);
-                if (length + pair.Receiver.Sample.Lengths[0] > buffer.Length)
-                    Array.Resize(ref buffer, Math.Max(buffer.Length * 2, length + pair.Receiver.Sample.Lengths[0]));
                 Array.Copy(pair.Receiver.Sample.Data, 0, buffer, length, pair.Receiver.Sample.Lengths[0]);
                 length += pair.Receiver.Sample.Lengths[0];
                 if (pair.Route == FlagWithHigh.Value0)
