@@ -68,40 +68,13 @@ namespace GALVETIX.Audio
                 // A recorder task still running releases its own resources when its loop ends.
                 if (m_recorderTask != null)
                     return;
-                if (m_coder != null)
-                {
-                    try
-                    {
-                        m_coder.Release();
-                    }
-                    catch
-                    {
-                    }
-                    finally
-                    {
-                        m_coder = null;
-                    }
-                }
                 if (m_dtmfDetector != null && (m_dtmfTask == null || m_dtmfTask.IsCompleted))
                 {
                     try { m_dtmfDetector.Dispose(); }
                     catch { }
                     m_dtmfDetector = null;
                 }
-                if (m_agc != null)
-                {
-                    try { m_agc.Dispose(); }
-                    catch { }
-                    m_agc = null;
-                }
-                if (m_nrd != null)
-                {
-                    try { m_nrd.Dispose(); }
-                    catch { }
-                    m_nrd = null;
-                }
-
-                uninitializeRecorder();
+                releaseRecording();
             }
             catch { }
         }
