@@ -103,7 +103,10 @@ namespace GarriTor.Tests.Containers
                 var audio = reader.Tracks.Single(t => t.Codec == Codec.Aac);
                 Assert.Equal(8000, audio.Media.SampleFrequency);
                 Assert.IsType<H264DecoderSpecificData>(video.Media.DecoderSpecificData);
-                Assert.True(Media.ReadAll(reader, video).Count >= 8);
+                // a.ts holds 10 video PES packets and 3 audio PES packets; the last frames are handed
+                // out too, and each track reads to its end.
+                Assert.Equal(10, Media.ReadAll(reader, video).Count);
+                Assert.Equal(3, Media.ReadAll(reader, audio).Count);
             }
         }
 
@@ -159,18 +162,7 @@ namespace GarriTor.Tests.Containers
         public void ParsesAnHlsPlaylist()
         {
             var playlist = "#EXTM3U\n#EXT-X-TARGETDURATION:10\n#EXTINF:9.5,first\nhttp://127.0.0.1/seg1.ts\n#EXTINF:10,\nhttp://127.0.0.1/seg2.ts\n#EXTINF:3.25,last\nhttp://127.0.0.1/seg3.ts\n#EXT-X-ENDLIST\n";
-            var lines = new List<string>();
-            var listener = new CollectingListener(lines);
-            Trace.Listeners.Add(listener);
-            try
-            {
-                new M3U8Parser(new MemoryStream(Encoding.ASCII.GetBytes(playlist))).Parse();
-            }
-            finally
-            {
-                Trace.Listeners.Remove(listener);
-            }
-            var durations = lines.Where(l => l.Contains("EXTINF")).ToList();
+            var durations = ParseHls(playlist).Where(l => l.Contains("EXTINF")).ToList();
             Assert.Equal(3, durations.Count);
             Assert.Contains("Duration: 3.25", durations[2]);
         }
@@ -216,6 +208,23 @@ namespace GarriTor.Tests.Containers
             var port = ((IPEndPoint)socket.LocalEndpoint).Port;
             socket.Stop();
             return port;
+        }
+
+        /// <summary>Parses the playlist and returns the lines the parser traces.</summary>
+        internal static List<string> ParseHls(string playlist)
+        {
+            var lines = new List<string>();
+            var listener = new CollectingListener(lines);
+            Trace.Listeners.Add(listener);
+            try
+            {
+                new M3U8Parser(new MemoryStream(Encoding.ASCII.GetBytes(playlist))).Parse();
+            }
+            finally
+            {
+                Trace.Listeners.Remove(listener);
+            }
+            return lines;
         }
 
         private sealed class CollectingListener : TraceListener

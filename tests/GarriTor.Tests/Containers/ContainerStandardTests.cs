@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -9,7 +8,6 @@ using System.Text;
 using System.Threading;
 using GarriTor.Container;
 using GarriTor.Container.AVI;
-using GarriTor.Container.ExtendedM3U;
 using GarriTor.MotionJpeg;
 using Xunit;
 
@@ -18,8 +16,6 @@ namespace GarriTor.Tests.Containers
     /// <summary>Container details held against the format standards, on input made for each test.</summary>
     public class ContainerStandardTests
     {
-        private static byte[] BigEndian(int value) => new[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value };
-
         [Fact]
         public void FlvKeepsAudioBytesAndWholeNalUnitsAndEachTrackReadsToItsEnd()
         {
@@ -28,7 +24,7 @@ namespace GarriTor.Tests.Containers
             var au = File.ReadAllBytes(Media.Path("a.264")).Take(1347).ToArray();
             var unit = new MediaBuffer<byte>(au) { IsKeyFrame = true };
             var expected = new[] { (4, 23), (31, 5), (39, au.Length - 39) }
-                .SelectMany(n => BigEndian(n.Item2).Concat(au.Skip(n.Item1).Take(n.Item2))).ToArray();
+                .SelectMany(n => Mp4StandardTests.Int(n.Item2).Concat(au.Skip(n.Item1).Take(n.Item2))).ToArray();
 
             var output = new MemoryStream();
             var writer = new FlvWriter();
@@ -86,13 +82,13 @@ namespace GarriTor.Tests.Containers
             // zone, between the values of "duration" and "width".
             flv.InsertRange(61, new byte[] { 0, 12 }.Concat(Encoding.ASCII.GetBytes("metadatadate")).Concat(new byte[] { 11, 0x42, 0x78, 0, 0, 0, 0, 0, 0, 0, 0 }));
             flv.RemoveRange(14, 3);
-            flv.InsertRange(14, BigEndian(293 + 25).Skip(1));
+            flv.InsertRange(14, Mp4StandardTests.Int(293 + 25).Skip(1));
             flv[41] = 14;
             flv.RemoveRange(342, 4);
-            flv.InsertRange(342, BigEndian(11 + 293 + 25));
+            flv.InsertRange(342, Mp4StandardTests.Int(11 + 293 + 25));
             // A second script tag follows it.
             var cuePoint = new byte[] { 2, 0, 10 }.Concat(Encoding.ASCII.GetBytes("onCuePoint")).Concat(new byte[] { 3, 0, 0, 9 }).ToArray();
-            flv.InsertRange(346, new byte[] { 18, 0, 0, (byte)cuePoint.Length, 0, 0, 0, 0, 0, 0, 0 }.Concat(cuePoint).Concat(BigEndian(11 + cuePoint.Length)));
+            flv.InsertRange(346, new byte[] { 18, 0, 0, (byte)cuePoint.Length, 0, 0, 0, 0, 0, 0, 0 }.Concat(cuePoint).Concat(Mp4StandardTests.Int(11 + cuePoint.Length)));
             using (var reader = new FlvReader())
             {
                 Assert.True(reader.Init(new MemoryStream(flv.ToArray())));
@@ -261,18 +257,6 @@ namespace GarriTor.Tests.Containers
         }
 
         [Fact]
-        public void Mpeg2TsHandsOutTheLastFramesAndEachTrackReadsToItsEnd()
-        {
-            // a.ts holds 10 video PES packets and 3 audio PES packets.
-            using (var reader = new Mpeg2TsReader())
-            {
-                Assert.True(reader.Init(Media.Path("a.ts")));
-                Assert.Equal(10, Media.ReadAll(reader, reader.Tracks.Single(t => t.Codec == Codec.H264)).Count);
-                Assert.Equal(3, Media.ReadAll(reader, reader.Tracks.Single(t => t.Codec == Codec.Aac)).Count);
-            }
-        }
-
-        [Fact]
         public void Mpeg2TsReadsAPesHeaderWithAnEscr()
         {
             byte[] Packet(int pid, bool start, byte[] payload)
@@ -365,36 +349,16 @@ namespace GarriTor.Tests.Containers
         [Fact]
         public void HlsPlaylistTakesRelativeUris()
         {
-            var text = new StringWriter();
-            var listener = new System.Diagnostics.TextWriterTraceListener(text);
-            System.Diagnostics.Trace.Listeners.Add(listener);
-            try
-            {
-                new M3U8Parser(new MemoryStream(Encoding.ASCII.GetBytes("#EXTM3U\n#EXTINF:9.5,\nseg1.ts\n#EXT-X-ENDLIST\n"))).Parse();
-            }
-            finally
-            {
-                System.Diagnostics.Trace.Listeners.Remove(listener);
-            }
-            Assert.Contains("URI: seg1.ts", text.ToString());
+            var text = string.Join("\n", ContainerReaderTests.ParseHls("#EXTM3U\n#EXTINF:9.5,\nseg1.ts\n#EXT-X-ENDLIST\n"));
+            Assert.Contains("URI: seg1.ts", text);
         }
 
         [Fact]
         public void HlsReadsAnIFramesOnlyPlaylistWithoutAFinalLineBreak()
         {
-            var text = new StringWriter();
-            var listener = new System.Diagnostics.TextWriterTraceListener(text);
-            System.Diagnostics.Trace.Listeners.Add(listener);
-            try
-            {
-                new M3U8Parser(new MemoryStream(Encoding.ASCII.GetBytes("#EXTM3U\n#EXT-X-I-FRAMES-ONLY\n#EXTINF:9.5,\nseg1.ts\n#EXT-X-ENDLIST"))).Parse();
-            }
-            finally
-            {
-                System.Diagnostics.Trace.Listeners.Remove(listener);
-            }
-            Assert.Contains("Tag: #EXT-X-I-FRAMES-ONLY", text.ToString());
-            Assert.Contains("Tag: #EXT-X-ENDLIST", text.ToString());
+            var text = string.Join("\n", ContainerReaderTests.ParseHls("#EXTM3U\n#EXT-X-I-FRAMES-ONLY\n#EXTINF:9.5,\nseg1.ts\n#EXT-X-ENDLIST"));
+            Assert.Contains("Tag: #EXT-X-I-FRAMES-ONLY", text);
+            Assert.Contains("Tag: #EXT-X-ENDLIST", text);
         }
 
         [Fact]
@@ -406,14 +370,9 @@ namespace GarriTor.Tests.Containers
             // handlers of an earlier one still run.
             var parts = Enumerable.Range(0, 20).Select(i =>
             {
-                using (var bitmap = new Bitmap(16 + 2 * i, 12 + i))
-                using (var picture = new MemoryStream())
-                {
-                    bitmap.Save(picture, ImageFormat.Jpeg);
-                    var jpeg = picture.ToArray();
-                    var head = Encoding.ASCII.GetBytes("--frame\r\nContent-Type: image/jpeg\r\nContent-Length: " + jpeg.Length + "\r\n\r\n");
-                    return head.Concat(jpeg).Concat(new byte[] { 13, 10 }).ToArray();
-                }
+                var jpeg = MotionJpegTests.Jpeg(16 + 2 * i, 12 + i);
+                var head = Encoding.ASCII.GetBytes("--frame\r\nContent-Type: image/jpeg\r\nContent-Length: " + jpeg.Length + "\r\n\r\n");
+                return head.Concat(jpeg).Concat(new byte[] { 13, 10 }).ToArray();
             }).ToList();
             var url = "http://127.0.0.1:" + ContainerReaderTests.FreePort() + "/";
             var listener = new HttpListener();

@@ -10,7 +10,7 @@ namespace GarriTor.Tests.Containers
 {
     public class MotionJpegTests
     {
-        private static byte[] Jpeg(int width, int height)
+        internal static byte[] Jpeg(int width, int height)
         {
             using (var bitmap = new Bitmap(width, height))
             using (var output = new MemoryStream())

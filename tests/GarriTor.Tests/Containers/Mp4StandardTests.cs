@@ -62,7 +62,7 @@ namespace GarriTor.Tests.Containers
             }
         }
 
-        private static byte[] Int(int value)
+        internal static byte[] Int(int value)
         {
             return new[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value };
         }
