@@ -36,6 +36,10 @@ namespace GarriTor.Tests.PrivaZa
             return cfg;
         }
 
+        /// <summary>The short names of the pool handlers that the handler executes, in order.</summary>
+        static string Executed(PrivaZaHandler h) => string.Join(",", h.SwiftFuns.OfType<GALVETIX.PrivaZa.Functions.PrivaZaFuncExecuteHandlerFromPool>()
+            .Select(f => f.HandlerName.Substring(f.HandlerName.LastIndexOf('.') + 1)));
+
         static PrivaZaConfiguration CompileValid(PrivaZaConfiguration cfg)
         {
             var v = cfg.Validate();
@@ -119,7 +123,10 @@ namespace GarriTor.Tests.PrivaZa
                     g.RoamingRules.Add(byBeacon);
                 }, c => c.SwiftHandlersPool["RegionsCore.Entering.Base"] != null && c.SwiftBconHandlers.Any() && c.GlobalVariables["ChannelLocker.IsActive"] != null),
                 ("dt200", cfg => cfg.Modules.Add(new SwiftDt200TestModule { Master = true, TestRadio = true, TestLan = true, TestSerial = true, Ip = "10.0.0.7", RadioId = 5 }),
-                    c => c.SwiftReceivedDataHandlers.Any()),
+                    // The retry handler started at start-up runs the master's first send, and received
+                    // data is checked for the test string before a missing one is reported.
+                    c => Executed(c.SwiftHandlersPool.Single(h => h.Name.EndsWith(".waitRadio"))) == "Master"
+                        && Executed(c.SwiftReceivedDataHandlers.First()) == "radioCount,checkString,checkData"),
                 ("neon", cfg =>
                 {
                     cfg.GlobalVariables.Add(new PrivaZaGlobalVariable { Name = "Tid" });
@@ -167,21 +174,6 @@ namespace GarriTor.Tests.PrivaZa
             var compiled = CompileValid(cfg);
             Assert.Single(compiled.SwiftAccelerometerHandlers, h => h.Name == "Rolloverdetect.Debug");
             Assert.Single(compiled.SwiftAccelerometerHandlers, h => h.Name == "Mandown.Debug");
-        }
-
-        [Fact]
-        public void Dt200MasterSendsTheFirstTestAndChecksWhatItReceives()
-        {
-            var cfg = new PrivaZaConfiguration();
-            cfg.Modules.Add(new SwiftDt200TestModule { Master = true, TestRadio = true, RadioId = 5 });
-            var c = cfg.Compile();
-            var pool = c.SwiftHandlersPool;
-            string Executed(PrivaZaHandler h) => string.Join(",", h.SwiftFuns.OfType<GALVETIX.PrivaZa.Functions.PrivaZaFuncExecuteHandlerFromPool>()
-                .Select(f => f.HandlerName.Substring(f.HandlerName.LastIndexOf('.') + 1)));
-            // The retry handler started at start-up runs the master's first send.
-            Assert.Equal("Master", Executed(pool.Single(h => h.Name.EndsWith(".waitRadio"))));
-            // Received data is checked for the test string before a missing one is reported.
-            Assert.Equal("radioCount,checkString,checkData", Executed(c.SwiftReceivedDataHandlers.First()));
         }
 
         [Fact]
