@@ -200,10 +200,11 @@ namespace Codec
 
             // The predictor arrives in eighth-pel units. Full-pel positions come from >> 3 above,
             // and >> 1 here turns it into quarter-pel units so it can be compared with candidate
-            // << 2. Example: predicted row 20 gives full-pel row 2 and quarter-pel 10. Candidate
-            // row 3 then reads mvCost[0][12 - 10] = mvCost[0][2].
-            predRow >>= 1;
-            predColumn >>= 1;
+            // << 2. mvCost holds the zero difference at index 1024, so 1024 is taken off here.
+            // Example: predicted row 20 gives full-pel row 2 and quarter-pel 10. Candidate row 3
+            // then reads mvCost[0][12 - 10 + 1024] = mvCost[0][1026], and row 1 reads 1018.
+            predRow = (predRow >> 1) - 1024;
+            predColumn = (predColumn >> 1) - 1024;
 
             // The rate is (table sum * lambda + 128) >> 8, which divides by 256 with rounding.
             // Example: a sum of 10 and lambda 300 give 3128 >> 8 = 12. The first evaluation passes

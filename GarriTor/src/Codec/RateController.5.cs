@@ -207,11 +207,13 @@ namespace Codec {
                         if (row > context.MaxY)
                                 row = context.MaxY;
                         // The predictor arrives in eighths. Shifting by 3 gave whole positions,
-                        // and shifting by 1 here gives quarters, the same scale as row << 2. A
-                        // predictor of 80 gives row 10 and predictedY 40, so candidate row 11
-                        // reads cost index 44 - 40 = 4.
-                        predictedY >>= 1;
-                        predictedX >>= 1;
+                        // and shifting by 1 here gives quarters, the same scale as row << 2. The
+                        // cost tables hold the zero difference at index 1024, so 1024 is taken
+                        // off here: a predictor of 80 gives row 10 and predictedY 40 - 1024, so
+                        // candidate row 11 reads cost index 44 - 40 + 1024 = 1028, and row 9
+                        // reads 1020.
+                        predictedY = (predictedY >> 1) - 1024;
+                        predictedX = (predictedX >> 1) - 1024;
                         // The rate term rounds (sum * lambda) / 256 to nearest: a sum of 10 with
                         // lambda 100 gives (1000 + 128) >> 8 = 4. The first SAD gets int.MaxValue
                         // as its bound, and later ones get the current best.

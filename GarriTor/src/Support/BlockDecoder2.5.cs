@@ -166,12 +166,13 @@ namespace Support
             {
                 bestRow = frame.ႥႨ;
             }
-            predRow >>= 1;
-            predColumn >>= 1;
-            // predRow/predColumn are now in the same units as row << 2, so each table index is the
-            // offset from the prediction. Example: predicted.Ⴓ = 37 gives bestRow 4 and predRow
-            // 18, so the index is 16 - 18 = -2. The vector cost rounds: a table sum of 3 with
-            // lambda 100 gives (300 + 128) >> 8 = 1.
+            predRow = (predRow >> 1) - 1024;
+            predColumn = (predColumn >> 1) - 1024;
+            // predRow/predColumn are now in the same units as row << 2, less the 1024 at which the
+            // cost tables hold the zero difference, so each table index is the offset from the
+            // prediction plus 1024. Example: predicted.Ⴓ = 37 gives bestRow 4 and predRow
+            // 18 - 1024, so the index is 16 - 18 + 1024 = 1022. The vector cost rounds: a table sum
+            // of 3 with lambda 100 gives (300 + 128) >> 8 = 1.
             uint bestCost = (uint)(((costTables[0][(bestRow << 2) - predRow] + costTables[1][(bestColumn << 2) - predColumn]) * lambda + 128 >> 8) + metrics.Header(new Point(origin), referenceStride, new Point(plane.ks, plane.kt + bestRow * plane.Ⴗ + bestColumn), plane.Ⴗ, (int)cost));
 
             int centerRow = bestRow;
