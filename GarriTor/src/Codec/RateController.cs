@@ -77,7 +77,7 @@ namespace Codec
 			return i;
 		}
 
-		public static ResultCode ReadSample(CodecRegistry2 registry, VideoSettings settings, uint usage)
+		public static ResultCode ReadSample(CodecRegistry2 registry, ref VideoSettings settings, uint usage)
 		{
 			ResultCode result;
 			// Values above int.MaxValue are rejected because usage is later compared as an int,
@@ -97,7 +97,7 @@ namespace Codec
 					options = registry.Context.ConfigMaps[i];
 					if (options.Version == (int)usage)
 					{
-						settings = options.Config;
+						settings = new VideoSettings(options.Config);
 						settings.Usage = usage;
 						result = ResultCode.Ok;
 						break;
