@@ -155,6 +155,9 @@ namespace GarriTor.Tests.PrivaZa
             var values = Assert.IsType<PrivaZaGlobalMemoryArray>(compiledLog.GlobalVariables["CanLogValues"]);
             Assert.Equal(2, values.Lenth);
             Assert.Equal(GALVETIX.PrivaZa.Enums.TPackAlgorithm.BeUInt32, values.VariableType);
+            // A value that is not sent is still read, and the other values are still logged.
+            can.UsedValues.Add(new GearValue { Trigger = GALVETIX.PrivaZa.Modules.CanLogModule.Pv1.SendTrigger.DoNotSend });
+            Assert.Equal(6, CompileValid(log).SwiftHandlersPool["CanLog.Parser"]?.SwiftFuns.Count);
         }
 
         [Fact]

@@ -174,12 +174,12 @@ namespace GALVETIX.PrivaZa.Modules.CanLogModule.Pv1
             if (config == null)
                 throw new ArgumentNullException(nameof(config));
 
-            // With no values, or when any value is set to DoNotSend, nothing is added and null is
+            // With no values, or when every value is set to DoNotSend, nothing is added and null is
             // returned.
             if (UsedValues.Count == 0)
                 return null;
 
-            if (UsedValues.Any(val => val.Trigger == SendTrigger.DoNotSend))
+            if (UsedValues.All(val => val.Trigger == SendTrigger.DoNotSend))
                 return null;
 
             #endregion
