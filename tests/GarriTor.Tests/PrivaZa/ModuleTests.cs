@@ -209,6 +209,12 @@ namespace GarriTor.Tests.PrivaZa
             Assert.Equal("TimeLine.PrivaZaUserModule.Seq.State", ((GALVETIX.PrivaZa.Conditions.LogicalConditions.PrivaZaConditionGlobalLogical)entry.SwiftConditions[0]).FirstOperand.ExtVariable);
             Assert.NotEmpty(cfg.Render());
 
+            // Without a restart step the last step starts the final one, which the stop handler cancels too.
+            ev.Action.TimeSteps.RemoveAt(2);
+            stop = cfg.Compile().SwiftHandlersPool["TimeLine.PrivaZaUserModule.Seq.StopHandler"];
+            Assert.Contains(stop.SwiftFuns, f => f is GALVETIX.PrivaZa.Functions.PrivaZaFuncCancelingDefferedExecutionHandlerFromPool x
+                && x.HandlerName == "TimeStep.TimeLine.PrivaZaUserModule.Seq.Step3");
+
             // A timeline with no step cannot be started.
             var empty = new PrivaZaConfiguration();
             var e2 = PrivaZaEventModule.Create(typeof(PrivaZaStartOfDeviceEventModule), empty, true);

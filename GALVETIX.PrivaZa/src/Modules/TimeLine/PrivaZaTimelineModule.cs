@@ -125,11 +125,11 @@ namespace GALVETIX.PrivaZa.Modules.TimeLine
 
             cfg.GlobalVariables.Add(get_state());
 
-            create_stop_handler(cfg, get_state());
-
             // Add final step
             if(!(TimeSteps[TimeSteps.Count - 1] is PrivaZaRestartStepModule))
                 TimeSteps.Add(new FinalStep(get_state()));
+
+            create_stop_handler(cfg, get_state());
 
             for(int i = 0; i < TimeSteps.Count - 1; i++)
             {
