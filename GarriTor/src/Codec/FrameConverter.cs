@@ -100,7 +100,7 @@ namespace Codec
 			}
 			if (this.ColorFormat == ColorFormat.RGBA)
 			{
-				return ColorSpaceConversion.ARGBToYV12(new ArraySegment<byte>(output), (int)this.Size.Minutes, (int)this.Size.Hours).Array;
+				return ColorSpaceConversion.YV12ToARGB(new ArraySegment<byte>(output), (int)this.Size.Minutes, (int)this.Size.Hours).Array;
 			}
 			return output;
 		}

@@ -155,8 +155,8 @@ namespace Codec
 
             if (OutputFormat == GarriTor.ColorSpace.ColorFormat.RGBA)
             {
-                ArraySegment<byte> bgraSegment = GarriTor.ColorSpace.ColorSpaceConversion.ARGBToYV12(new ArraySegment<byte>(videoContainer), (int)this.Options.Right, (int)this.Options.Hash);
-                return bgraSegment.Array;
+                ArraySegment<byte> argbSegment = GarriTor.ColorSpace.ColorSpaceConversion.YV12ToARGB(new ArraySegment<byte>(videoContainer), (int)this.Options.Right, (int)this.Options.Hash);
+                return argbSegment.Array;
             }
 
             // simply return the raw data

@@ -113,7 +113,7 @@ namespace Support
 
 			if (OutputFormat == GarriTor.ColorSpace.ColorFormat.RGBA)
 			{
-				ArraySegment<byte> converted = GarriTor.ColorSpace.ColorSpaceConversion.ARGBToYV12(new ArraySegment<byte>(output), (int)OutputSize.Fraction, (int)OutputSize.Sequence);
+				ArraySegment<byte> converted = GarriTor.ColorSpace.ColorSpaceConversion.YV12ToARGB(new ArraySegment<byte>(output), (int)OutputSize.Fraction, (int)OutputSize.Sequence);
 				return converted.Array;
 			}
 

@@ -52,6 +52,23 @@ namespace GarriTor.ColorSpace
             return new ArraySegment<byte>(rgb);
         }
 
+        /// <summary>
+        /// Four bytes per pixel in A, R, G, B order, the layout ARGBToYV12 reads; alpha is opaque.
+        /// </summary>
+        public static ArraySegment<byte> YV12ToARGB(ArraySegment<byte> yv12, int width, int height)
+        {
+            var rgb = YV12ToRGB(yv12, width, height).Array;
+            var argb = new byte[width * height * 4];
+            for (int i = 0, o = 0; i < rgb.Length; i += 3, o += 4)
+            {
+                argb[o] = 255;
+                argb[o + 1] = rgb[i];
+                argb[o + 2] = rgb[i + 1];
+                argb[o + 3] = rgb[i + 2];
+            }
+            return new ArraySegment<byte>(argb);
+        }
+
         private static ArraySegment<byte> ToYV12(ArraySegment<byte> input, int width, int height, int bytesPerPixel, int red)
         {
             var src = input.Array;
