@@ -212,6 +212,22 @@ namespace GarriTor.Tests.Containers
         }
 
         [Fact]
+        public void RandomAccessEntriesTakeTheTimeScaleOfTheirTrack()
+        {
+            // Track 2 gets a time scale of 1000 (track 1 keeps 10000); an mfra after the movie box
+            // holds a version 0 tfra of track 2 with one entry at 500, that is 0.5 s.
+            var file = TwoTracks(false, 2);
+            var boxes = RawBox.Parse(file, 0, file.Length);
+            var mdhd = boxes.Last().Children.Last().Find("mdhd").Content;
+            Int(1000).CopyTo(mdhd, mdhd[0] == 1 ? 20 : 12);
+            var tfra = new byte[4].Concat(Int(2)).Concat(Int(0)).Concat(Int(1)).Concat(Int(500)).Concat(Int(0)).Concat(new byte[] { 1, 1, 1 }).ToArray();
+            boxes.Add(new RawBox("mfra", new byte[0], new RawBox("tfra", tfra)));
+            var root = new RootBox(new MemoryStream(boxes.SelectMany(b => b.ToArray()).ToArray()));
+            Assert.True(root.Parse());
+            Assert.Equal(TimeSpan.FromMilliseconds(500), root.FindChildFull<TrackFragmentRandomAccessBox>().TrackFragmentRandomAccessEntries.Single().Time);
+        }
+
+        [Fact]
         public void HintNoopConstructorAddsNoPayload()
         {
             // One RTP hint sample: one packet with an immediate constructor of 3 bytes and a no-op.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace GarriTor.MP4Toolkit
 {
@@ -25,9 +26,8 @@ namespace GarriTor.MP4Toolkit
         public TrackFragmentRandomAccessBox(Box box)
             : base(box)
         {
-            mediaHeader = FindParentOrChild<global::Support.MovieBox>().FindChildFull<MediaHeaderBox>();
-
             TrackID = reader.ReadUint();
+            mediaHeader = FindParentOrChild<global::Support.MovieBox>().FindChildren<TrackBox>().First(t => t.FindChild<TrackHeaderBox>().TrackID == TrackID).FindChildFull<MediaHeaderBox>();
 
             int lengths = reader.ReadInt();
 

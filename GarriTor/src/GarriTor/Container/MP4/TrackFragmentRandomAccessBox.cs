@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Composition;
 using System.Diagnostics;
+using System.Linq;
 
 namespace GarriTor.Container.MP4
 {
@@ -22,8 +23,8 @@ namespace GarriTor.Container.MP4
         {
             TrackFragmentRandomAccessEntries = new List<TrackFragmentRandomAccessEntry>();
             ReadDebugData();
-            mdhd = FindParentOrChild<MovieBox>().FindChildFull<MediaHeaderBox>();
             TrackID = streamReader.ReadUnsignedInt32();
+            mdhd = FindParentOrChild<MovieBox>().FindChildrenFull<TrackBox>().First(t => t.FindChild<TrackHeaderBox>().TrackID == TrackID).FindChildFull<MediaHeaderBox>();
             int flags = streamReader.ReadInt32();
             LengthSizeOfTrafNumber = (flags >> 4) & 0x3;
             LengthSizeOfTranNumber = (flags >> 2) & 0x3;
@@ -72,7 +73,7 @@ namespace GarriTor.Container.MP4
 
         protected override void WriteBox()
         {
-            mdhd = FindParentOrChild<MovieBox>().FindChildFull<MediaHeaderBox>();
+            mdhd = FindParentOrChild<MovieBox>().FindChildrenFull<TrackBox>().First(t => t.FindChild<TrackHeaderBox>().TrackID == TrackID).FindChildFull<MediaHeaderBox>();
             base.WriteBox();
             streamWriter.WriteUnsignedInt32(TrackID);
             Byte flags = ((byte)((LengthSizeOfTrafNumber & 0x3) << 4));
