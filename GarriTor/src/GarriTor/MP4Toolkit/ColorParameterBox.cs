@@ -27,11 +27,10 @@ namespace GarriTor.MP4Toolkit
                 PrimariesIndex = reader.ReadUShort();
                 TransferFunctionIndex = reader.ReadUShort();
                 MatrixIndex = reader.ReadUShort();
-                // Trailing four bytes after the three indices are read and discarded so the reader
-                // ends past the 'nclc' payload.
-                reader.ReadUint();
             }
-
+            // The rest of another type's payload (the full-range byte of 'nclx', an ICC profile)
+            // is passed over.
+            Skip();
         }
     }
 }
