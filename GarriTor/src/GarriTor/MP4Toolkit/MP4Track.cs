@@ -793,7 +793,12 @@ namespace GarriTor.MP4Toolkit
                                 return package.frameData;
                             }                            
                             return new List<MediaBuffer<byte>>();
-                        }                        
+                        }
+                        else if (trackInfo.Codec == Codec.H263)
+                        {
+                            returnlist.Add(buffer);
+                            return returnlist;
+                        }
                         break;
                     }
                 case TrackCategories.Audio:
@@ -826,7 +831,7 @@ namespace GarriTor.MP4Toolkit
                                 }
                             }                            
                         }
-                        if (trackInfo.Codec == Codec.G711A || trackInfo.Codec == Codec.G711U)
+                        if (trackInfo.Codec == Codec.G711A || trackInfo.Codec == Codec.G711U || trackInfo.Codec == Codec.AMR || trackInfo.Codec == Codec.AMRWB)
                         {
                             returnlist.Add(buffer);
                         }
