@@ -61,6 +61,10 @@ namespace GarriTor.Tests.Codecs
             Assert.Equal(0x123456789, reader.NextBits(36));
             Assert.Equal(0x3FFF, reader.NextBits(14));
             Assert.Throws<PreconditionFailedException>(() => writer.WriteInt(1, 33));
+
+            var full = new MemoryStream();
+            new BitStreamWriter(full).WriteLong(0x0123456789ABCDEF, 64);
+            Assert.Equal(new byte[] { 0x01, 0x23, 0x45, 0x67, 0x89, 0xAB, 0xCD, 0xEF }, full.ToArray());
         }
 
         [Fact]

@@ -151,8 +151,9 @@ namespace GarriTor.Decoder
             }
 
             // Masking drops bits above the requested width, including the sign extension of
-            // negative values, so WriteByte receives only bits meant to be written.
-            var val = value & ((1L << bits) - 1);
+            // negative values, so WriteByte receives only bits meant to be written. The mask is
+            // shifted down from all ones, so a full 64-bit width keeps every bit.
+            var val = value & (long)(ulong.MaxValue >> (64 - bits));
             for (int i = 0; i < bytes && bits > 0; i++)
             {
                 // Chunks are taken from the most significant end so the output keeps the value's
