@@ -11,13 +11,15 @@ namespace GarriTor.Helpers.Language
         public Language Language;
 
         /// <summary>
-        /// code3 needs at least three characters, or indexing throws.
+        /// A code3 shorter than three characters (the empty codes of a language without one) packs
+        /// its missing letters as 0.
         /// </summary>
         public LanguageCode(string code2, string code3, string englishName, Language language)
         {
-            byte bval1 = (byte)char.ToLowerInvariant(code3[0]);
-            byte bval2 = (byte)char.ToLowerInvariant(code3[1]);
-            byte bval3 = (byte)char.ToLowerInvariant(code3[2]);
+            string letters = code3.PadRight(3, (char)0x60);
+            byte bval1 = (byte)char.ToLowerInvariant(letters[0]);
+            byte bval2 = (byte)char.ToLowerInvariant(letters[1]);
+            byte bval3 = (byte)char.ToLowerInvariant(letters[2]);
 
             // The MP4 mdhd packing (ISO/IEC 14496-12): each lower-case letter minus 0x60 gives 5 bits,
             // so a to z map to 1 to 26, e.g. "ENG" gives (5<<10)|(14<<5)|7 = 5575. Other characters
