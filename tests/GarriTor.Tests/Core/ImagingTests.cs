@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using Acme.Imaging;
 using GarriTor.Imaging;
@@ -29,18 +31,24 @@ namespace GarriTor.Tests.Core
                 "........",
                 "......##",
                 "......##");
-            var blobs = new BlobCounter { Threshold = 100 }.Process(picture);
-
-            var found = blobs.Select(b => $"{b.Rectangle.X},{b.Rectangle.Y} {b.Rectangle.Width}x{b.Rectangle.Height}: "
+            Func<PictureMediaBuffer, IEnumerable<string>> found = image => new BlobCounter { Threshold = 100 }.Process(image)
+                .Select(b => $"{b.Rectangle.X},{b.Rectangle.Y} {b.Rectangle.Width}x{b.Rectangle.Height}: "
                 + string.Join(" ", b.GetPointList().Select(p => p.X + "," + p.Y))).OrderBy(s => s);
-            Assert.Equal(new[]
+            var expected = new[]
             {
                 "1,1 3x3: 1,1 2,1 3,1 1,2 2,2 3,2 1,3 2,3 3,3",
                 "6,3 1x2: 6,3 6,4",
                 "6,6 2x2: 6,6 7,6 6,7 7,7",
                 "7,1 1x1: 7,1",
-            }, found);
+            };
+            Assert.Equal(expected, found(picture));
             Assert.Equal(0, picture.Buffer.Offset);
+
+            // The same picture with its rows padded to a stride of 11 gives the same blobs.
+            var padded = new Gray8PictureMediaBuffer(new OffsetBuffer<byte>(11 * 8), 8, 8) { Stride = 11 };
+            for (var i = 0; i < 64; i++)
+                padded.Buffer[i / 8 * 11 + i % 8] = picture.Buffer[i];
+            Assert.Equal(expected, found(padded));
         }
 
         [Fact]

@@ -76,6 +76,8 @@ namespace Acme.Imaging
             #region EveryOtherRow
             for (int y = 1; y < data.Height; y++)
             {
+                // The cursor starts each row a stride after the last, past any padding of the row above.
+                picture.Offset = pos + y * data.Stride;
                 // The first column has no left neighbour, so only the pixels above and above-right
                 // are checked.
                 if (picture[0] > this.Threshold)
