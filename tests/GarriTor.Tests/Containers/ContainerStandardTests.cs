@@ -212,6 +212,17 @@ namespace GarriTor.Tests.Containers
                 Assert.All(pictures, f => Assert.True(f.IsKeyFrame));
                 Assert.Equal(new byte[] { 0xCC, 0xDD }, sound.Select(f => f.Buffer.ExtractArray().Single()));
             }
+
+            // Without the last audio block, the audio track's only frame is handed out with no frame after it.
+            var oneSound = file.Take(99).ToArray();
+            oneSound[16] -= 7;
+            oneSound[79] -= 7;
+            using (var reader = new MatroskaReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(oneSound)));
+                var audio = reader.Tracks.Single(t => t.MediaContentType == MediaContentType.Audio);
+                Assert.Equal(new byte[] { 0xCC }, Media.ReadAll(reader, audio).Select(f => f.Buffer.ExtractArray().Single()));
+            }
         }
 
         [Fact]

@@ -83,6 +83,8 @@ namespace GarriTor.Container
                     if (frame == null)
                         return null;
                     var extraFrame = GetNextFrameInternal(track);
+                    if (extraFrame == null)
+                        return frame;
                     previousFrameDict[track.TrackNumber] = extraFrame;
                     frame.EndTime = extraFrame.StartTime;
                     return frame;
