@@ -223,6 +223,14 @@ namespace GarriTor.Tests.Containers
                 var audio = reader.Tracks.Single(t => t.MediaContentType == MediaContentType.Audio);
                 Assert.Equal(new byte[] { 0xCC }, Media.ReadAll(reader, audio).Select(f => f.Buffer.ExtractArray().Single()));
             }
+
+            // Xiph lacing (flags 0x82) is not read: the block is refused, not handed out with its lace header.
+            file[88] = 0x82;
+            using (var reader = new MatroskaReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(file)));
+                Assert.Throws<NotSupportedException>(() => reader.GetNextFrame(reader.Tracks.Single(t => t.MediaContentType == MediaContentType.Video)));
+            }
         }
 
         [Fact]

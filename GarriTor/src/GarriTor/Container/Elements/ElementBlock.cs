@@ -155,8 +155,7 @@ namespace GarriTor.Container.Elements
 						}
 
 					default:
-						new NotSupportedException(String.Format("LacingType {0} is not supported", LacingType));
-						break;
+						throw new NotSupportedException(String.Format("LacingType {0} is not supported", LacingType));
 				}
 			}
 
