@@ -276,6 +276,19 @@ namespace GarriTor.Tests.Containers
         }
 
         [Fact]
+        public void AviFieldIndexEntriesAreMadeAbsoluteByTheBaseOffset()
+        {
+            // A two-field standard index of 00dc, base offset 1,000,000, one entry: offset 256, size 4096, second field at 2304.
+            var chunk = Encoding.ASCII.GetBytes("ix00").Concat(BitConverter.GetBytes(36)).Concat(new byte[] { 3, 0, 1, 1, 1, 0, 0, 0 })
+                .Concat(Encoding.ASCII.GetBytes("00dc")).Concat(BitConverter.GetBytes(1000000L)).Concat(new byte[4])
+                .Concat(new[] { 256, 4096, 2304 }.SelectMany(BitConverter.GetBytes)).ToArray();
+            var reader = new BinaryReader(new MemoryStream(chunk));
+            var entry = (AviFieldIndexEntry)new AviStandardIndexBase(reader, new RiffElement(reader)).IndexEntries.Single();
+            Assert.Equal(1000256L, entry.DwOffset);
+            Assert.Equal(1002304L, entry.DwOffsetField2);
+        }
+
+        [Fact]
         public void Mpeg2TsReadsAPesHeaderWithAnEscr()
         {
             byte[] Packet(int pid, bool start, byte[] payload)

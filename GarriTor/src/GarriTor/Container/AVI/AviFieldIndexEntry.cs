@@ -15,11 +15,11 @@ namespace GarriTor.Container.AVI
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        private uint dwOffset;
+        private long dwOffset;
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private uint dwOffsetField2;
+        private long dwOffsetField2;
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -43,7 +43,7 @@ namespace GarriTor.Container.AVI
 
         #region Properties
 
-        public uint DwOffset
+        public long DwOffset
         {
             [ MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.dwOffset; }
@@ -51,7 +51,7 @@ namespace GarriTor.Container.AVI
             set { this.dwOffset = value; }
         }
 
-        public uint DwOffsetField2
+        public long DwOffsetField2
         {
             [ MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.dwOffsetField2; }

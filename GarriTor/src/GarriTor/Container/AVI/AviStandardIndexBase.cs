@@ -136,6 +136,9 @@ namespace GarriTor.Container.AVI
                         for (int i = 0; i < this.NEntriesInUse; i++)
                         {
                             var fieldIndexEntry = new AviFieldIndexEntry(reader);
+                            // Both field offsets are relative to the base offset, as for standard entries.
+                            fieldIndexEntry.DwOffset += (long)this.QwBaseOffset;
+                            fieldIndexEntry.DwOffsetField2 += (long)this.QwBaseOffset;
                             this.IndexEntries.Add(fieldIndexEntry);
                         }
                     }
