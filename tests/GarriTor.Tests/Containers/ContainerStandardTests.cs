@@ -162,7 +162,8 @@ namespace GarriTor.Tests.Containers
             for (var i = 0; i < 20; i++)
             {
                 var start = TimeSpan.FromMilliseconds(100 * i);
-                writer.WriteTrack(track, new MediaBuffer<byte>(new byte[] { 0xF0, 0x0D, (byte)i }, start, start + TimeSpan.FromMilliseconds(100)) { IsKeyFrame = i % 10 == 0 });
+                // Each frame sits one byte into its array.
+                writer.WriteTrack(track, new MediaBuffer<byte>(new byte[] { 0x55, 0xF0, 0x0D, (byte)i }, 1, 3, start, start + TimeSpan.FromMilliseconds(100)) { IsKeyFrame = i % 10 == 0 });
             }
             writer.Close();
 

@@ -263,7 +263,7 @@ namespace GarriTor.Container.Elements
 
 			var blockSimple = (ElementIdMap.Find(ElementType.SimpleBlock).Instantiate()) as ElementSimpleBlock;
 			blockSimple.Data = new byte[buffer.Buffer.Count];
-			Array.Copy(buffer.Buffer.Array, 0, blockSimple.Data, 0, buffer.Buffer.Count);
+			Array.Copy(buffer.Buffer.Array, buffer.Buffer.Offset, blockSimple.Data, 0, buffer.Buffer.Count);
 
 
 			TrackNumber = trackNumber;
