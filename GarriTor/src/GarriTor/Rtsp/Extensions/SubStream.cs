@@ -219,10 +219,8 @@ namespace GarriTor.Rtsp.Extensions
                         }
 
                         State = VcrStates.Play;
+                        return true;
                     }
-                    // True is returned here whenever the play branch is taken. State becomes Play
-                    // only when the parent accepted the request.
-                    return true;
                 }
             }
 
