@@ -82,9 +82,13 @@ namespace GarriTor.Stubs.RtspServer
             {
                 while (true)
                 {
-                    int count = socket.Receive(buffer);
-                    if (count == 0) return;
-                    input.AddRange(buffer.Take(count));
+                    // Bytes that came in one segment with the POST header are decoded before reading on.
+                    if (!tunnelled || input.Count == 0)
+                    {
+                        int count = socket.Receive(buffer);
+                        if (count == 0) return;
+                        input.AddRange(buffer.Take(count));
+                    }
                     if (tunnelled)
                     {
                         // Each group of four base64 characters decodes on its own, padding included.
