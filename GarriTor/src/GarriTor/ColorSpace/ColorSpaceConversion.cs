@@ -31,25 +31,12 @@ namespace GarriTor.ColorSpace
             return ToYV12(argb, width, height, 4, 1);
         }
 
+        /// <summary>
+        /// Three bytes per pixel in R, G, B order.
+        /// </summary>
         public static ArraySegment<byte> YV12ToRGB(ArraySegment<byte> yv12, int width, int height)
         {
-            var src = yv12.Array;
-            int ySize = width * height, cWidth = width / 2, vStart = yv12.Offset + ySize, uStart = vStart + ySize / 4;
-            var rgb = new byte[ySize * 3];
-            for (var y = 0; y < height; y++)
-            {
-                for (var x = 0; x < width; x++)
-                {
-                    int c = (y / 2) * cWidth + x / 2;
-                    int luma = 298 * (src[yv12.Offset + y * width + x] - 16);
-                    int d = src[uStart + c] - 128, e = src[vStart + c] - 128;
-                    int o = (y * width + x) * 3;
-                    rgb[o] = Clip((luma + 409 * e + 128) >> 8);
-                    rgb[o + 1] = Clip((luma - 100 * d - 208 * e + 128) >> 8);
-                    rgb[o + 2] = Clip((luma + 516 * d + 128) >> 8);
-                }
-            }
-            return new ArraySegment<byte>(rgb);
+            return FromYV12(yv12, width, height, 3, 0);
         }
 
         /// <summary>
@@ -57,16 +44,30 @@ namespace GarriTor.ColorSpace
         /// </summary>
         public static ArraySegment<byte> YV12ToARGB(ArraySegment<byte> yv12, int width, int height)
         {
-            var rgb = YV12ToRGB(yv12, width, height).Array;
-            var argb = new byte[width * height * 4];
-            for (int i = 0, o = 0; i < rgb.Length; i += 3, o += 4)
+            return FromYV12(yv12, width, height, 4, 1);
+        }
+
+        private static ArraySegment<byte> FromYV12(ArraySegment<byte> yv12, int width, int height, int bytesPerPixel, int red)
+        {
+            var src = yv12.Array;
+            int ySize = width * height, cWidth = width / 2, vStart = yv12.Offset + ySize, uStart = vStart + ySize / 4;
+            var output = new byte[ySize * bytesPerPixel];
+            for (var y = 0; y < height; y++)
             {
-                argb[o] = 255;
-                argb[o + 1] = rgb[i];
-                argb[o + 2] = rgb[i + 1];
-                argb[o + 3] = rgb[i + 2];
+                for (var x = 0; x < width; x++)
+                {
+                    int c = (y / 2) * cWidth + x / 2;
+                    int luma = 298 * (src[yv12.Offset + y * width + x] - 16);
+                    int d = src[uStart + c] - 128, e = src[vStart + c] - 128;
+                    int o = (y * width + x) * bytesPerPixel + red;
+                    if (red > 0)
+                        output[o - 1] = 255;
+                    output[o] = Clip((luma + 409 * e + 128) >> 8);
+                    output[o + 1] = Clip((luma - 100 * d - 208 * e + 128) >> 8);
+                    output[o + 2] = Clip((luma + 516 * d + 128) >> 8);
+                }
             }
-            return new ArraySegment<byte>(argb);
+            return new ArraySegment<byte>(output);
         }
 
         private static ArraySegment<byte> ToYV12(ArraySegment<byte> input, int width, int height, int bytesPerPixel, int red)
