@@ -49,7 +49,7 @@ namespace GarriTor.Tests.Containers
         }
 
         [Fact]
-        public void FlvMp3FramesCarryTheAudioFlagByteAndThePreviousTagSize()
+        public void FlvMp3AndSpeexFramesCarryTheAudioFlagByteAndThePreviousTagSize()
         {
             var output = new MemoryStream();
             var writer = new FlvWriter();
@@ -70,6 +70,20 @@ namespace GarriTor.Tests.Containers
             {
                 Assert.True(reader.Init(new MemoryStream(bytes)));
                 Assert.Equal(Codec.Mp3, reader.Tracks.Single().Codec);
+                Assert.Equal(frames, Media.ReadAll(reader, reader.Tracks.Single()).Select(f => f.Buffer.ExtractArray()));
+            }
+
+            // Another codec than AAC or MP3, here Speex, takes its own flag byte and size the same way.
+            output = new MemoryStream();
+            writer = new FlvWriter();
+            audio = writer.AddTrack(new TrackInfo(MediaContentType.Audio) { Codec = Codec.SpeexNb });
+            Assert.True(writer.Init(output));
+            foreach (var frame in frames)
+                writer.WriteTrack(audio, new MediaBuffer<byte>(frame));
+            using (var reader = new FlvReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(output.ToArray())));
+                Assert.Equal(Codec.SpeexNb, reader.Tracks.Single().Codec);
                 Assert.Equal(frames, Media.ReadAll(reader, reader.Tracks.Single()).Select(f => f.Buffer.ExtractArray()));
             }
         }

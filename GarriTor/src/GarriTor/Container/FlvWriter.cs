@@ -288,8 +288,15 @@ namespace GarriTor.Container
                     break;
 
                 default:
+                    // Sound format 11 (Speex), 7 (G.711 A-law) or 8 (G.711 mu-law), else 15 (device
+                    // specific), with the rate code, 16-bit samples and channels as for MP3.
+                    var audio = track.Media as AudioTrackDescriptor;
+                    int soundFormat = track.Codec == Codec.SpeexNb || track.Codec == Codec.SpeexWb ? 11 : track.Codec == Codec.G711A ? 7 : track.Codec == Codec.G711U ? 8 : 15;
+                    int soundRate = audio.SampleFrequency >= 44100 ? 3 : audio.SampleFrequency >= 22050 ? 2 : audio.SampleFrequency >= 11025 ? 1 : 0;
+                    FlvHelper.Write(tagBuffer, ref tagIndex, (byte)(soundFormat << 4 | soundRate << 2 | 0x02 | (audio.Channels > 1 ? 1 : 0)));
                     FlvHelper.Write(tagBuffer, ref tagIndex, mediaPack.Buffer.ExtractArray());
                     FlvHelper.Write24(tagBuffer, ref tagOffset0, (int)(tagIndex - tagOffset1));
+                    FlvHelper.Write(tagBuffer, ref tagIndex, (int)tagIndex);
                     WriteStream(tagBuffer, 0, tagIndex);
                     break;
             }

@@ -440,8 +440,15 @@ namespace GarriTor.Container
 				return true;
 			}
 
-			BigEndianWriter.WriteInteger(writer.Buffer, ref streamPointer, mediaPack.Buffer.Count);
+			// Sound format 2 (MP3), 11 (Speex), 7 (G.711 A-law) or 8 (G.711 mu-law), else 15 (device
+			// specific), with the rate code, 16-bit samples and channels of the track.
+			int soundFormat = track.Codec == Codec.MP3 ? 2 : track.Codec == Codec.Speex ? 11 : track.Codec == Codec.G711A ? 7 : track.Codec == Codec.G711U ? 8 : 15;
+			int soundRate = track.Audio.SampleFrequency >= 44100 ? 3 : track.Audio.SampleFrequency >= 22050 ? 2 : track.Audio.SampleFrequency >= 11025 ? 1 : 0;
+			BigEndianWriter.WriteByte(writer.Buffer, ref streamPointer, (byte)(soundFormat << 4 | soundRate << 2 | 2 | (track.Audio.Channels > 1 ? 1 : 0)));//sound info
+			Array.Copy(mediaPack.Buffer.Array, mediaPack.Buffer.Offset, writer.Buffer, (int)streamPointer, mediaPack.Buffer.Count);
+			streamPointer += (uint)mediaPack.Buffer.Count;
 			BigEndianWriter.WriteInt24(writer.Buffer, ref lenPosition, (int)(streamPointer - dataStart));
+			BigEndianWriter.WriteInteger(writer.Buffer, ref streamPointer, (int)streamPointer);
 			WriteBytes(writer.Buffer, 0, streamPointer);
 			return true;
 			
