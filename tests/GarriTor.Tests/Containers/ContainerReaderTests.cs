@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
+using GarriTor.Adaptive.Common;
 using GarriTor.Container;
 using GarriTor.Container.AVI;
 using GarriTor.Container.ExtendedM3U;
@@ -199,6 +200,12 @@ namespace GarriTor.Tests.Containers
                 var bytes = Media.ReadAll(reader, read).SelectMany(f => f.Buffer.ExtractArray()).ToArray();
                 Assert.Equal(pcm, bytes);
             }
+
+            // A non-PCM format header (tag 2) with no extra bytes still carries its zero Size field.
+            var header = new byte[] { 2, 0, 1, 0, 0x40, 0x1F, 0, 0, 0, 0, 0, 0, 1, 0, 4, 0, 0, 0 };
+            var written = new MemoryStream();
+            new WaveFormatExtensible(new MemoryStream(header)).WriteTo(new BinaryWriter(written));
+            Assert.Equal(header, written.ToArray());
         }
 
         internal static int FreePort()

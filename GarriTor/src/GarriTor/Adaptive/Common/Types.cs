@@ -166,13 +166,13 @@ namespace GarriTor.Adaptive.Common
 			writer.Write(this.AverageBytesPerSecond);
 			writer.Write(this.BlockAlign);
 			writer.Write(this.BitsPerSample);
-			// Size and extra bytes are written only for non-PCM tags with a nonzero size, matching
-			// what the stream constructor reads back.
+			// Size is written for every non-PCM tag and the extra bytes only for a nonzero size,
+			// matching what the stream constructor reads back.
 			if (this.FormatTag != 0x0001)
 			{
+				writer.Write(Size);
 				if (this.Size != 0)
 				{
-					writer.Write(Size);
 					writer.Write(ExtraBytes);
 				}
 			}
