@@ -162,10 +162,12 @@ namespace GarriTor.Tests.Containers
         [Fact]
         public void ParsesAnHlsPlaylist()
         {
-            var playlist = "#EXTM3U\n#EXT-X-TARGETDURATION:10\n#EXTINF:9.5,first\nhttp://127.0.0.1/seg1.ts\n#EXTINF:10,\nhttp://127.0.0.1/seg2.ts\n#EXTINF:3.25,last\nhttp://127.0.0.1/seg3.ts\n#EXT-X-ENDLIST\n";
-            var durations = ParseHls(playlist).Where(l => l.Contains("EXTINF")).ToList();
+            var playlist = "#EXTM3U\n#EXT-X-TARGETDURATION:10\n#EXT-X-PLAYLIST-TYPE:VOD\n#EXTINF:9.5,first\nhttp://127.0.0.1/seg1.ts\n#EXTINF:10,\nhttp://127.0.0.1/seg2.ts\n#EXTINF:3.25,last\nhttp://127.0.0.1/seg3.ts\n#EXT-X-ENDLIST\n";
+            var lines = ParseHls(playlist);
+            var durations = lines.Where(l => l.Contains("EXTINF")).ToList();
             Assert.Equal(3, durations.Count);
             Assert.Contains("Duration: 3.25", durations[2]);
+            Assert.Contains(lines, l => l.EndsWith("Value: VOD"));
         }
 
         [Fact]

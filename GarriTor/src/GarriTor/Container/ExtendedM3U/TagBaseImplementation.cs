@@ -177,7 +177,8 @@ namespace GarriTor.Container.ExtendedM3U
 	}
 
 	/// <summary>
-	/// Same grammar as TagNumberValue: it expects a Number token and stores a double.
+	/// Expects a colon and stores the rest of the line as text, e.g. "VOD", a date and time or an
+	/// attribute list.
 	/// </summary>
 	public class TagStringValue : TagBaseImplementation
 	{
@@ -185,13 +186,12 @@ namespace GarriTor.Container.ExtendedM3U
 		{
 		}
 
-		public double Value { get; set; }
+		public string Value { get; set; }
 
 		public override void Parse()
 		{
 			Tokenizer.Expect(TokenType.Colon);
-			var token = Tokenizer.Expect(TokenType.Number);
-			Value = double.Parse(token.Literal, CultureInfo.InvariantCulture);
+			Value = Tokenizer.ReadAsStringUntil(UnicodeCategory.Control);
 		}
 
 		public override string ToString()
