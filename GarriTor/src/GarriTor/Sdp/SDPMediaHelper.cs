@@ -106,11 +106,11 @@ namespace GarriTor.Sdp
                         return null;
                     }
                     
-                    // Each parameter set is Base64 encoded from its buffer's array for Count
+                    // Each parameter set is Base64 encoded from its buffer's offset for Count
                     // bytes, and the three are joined with "; " inside a single fmtp value.
-                    string H265sprop = "sprop-vps=" + Convert.ToBase64String(ppsParameter.Payload.Buffer.Array, 0, ppsParameter.Payload.Buffer.Count)
-                        + "; sprop-sps=" + Convert.ToBase64String(videoParameter.Payload.Buffer.Array, 0, videoParameter.Payload.Buffer.Count)
-                        + "; sprop-pps=" + Convert.ToBase64String(spsParameter.Payload.Buffer.Array, 0, spsParameter.Payload.Buffer.Count);
+                    string H265sprop = "sprop-vps=" + Convert.ToBase64String(ppsParameter.Payload.Buffer.Array, ppsParameter.Payload.Buffer.Offset, ppsParameter.Payload.Buffer.Count)
+                        + "; sprop-sps=" + Convert.ToBase64String(videoParameter.Payload.Buffer.Array, videoParameter.Payload.Buffer.Offset, videoParameter.Payload.Buffer.Count)
+                        + "; sprop-pps=" + Convert.ToBase64String(spsParameter.Payload.Buffer.Array, spsParameter.Payload.Buffer.Offset, spsParameter.Payload.Buffer.Count);
 
                     var H265sdpMedia = new SdpMedia
                     {
