@@ -21,11 +21,12 @@ namespace GarriTor.Tests.Streaming
         private sealed class Encoder : AVideoEncoderBase
         {
             private readonly byte[] config;
-            public Encoder(Codec codec, byte[] config) { Codec = codec; this.config = config; }
+            private readonly int offset;
+            public Encoder(Codec codec, byte[] config, int offset = 0) { Codec = codec; this.config = config; this.offset = offset; }
             public override VideoEncoderConfiguration Init(VideoEncoderConfiguration configuration) => configuration;
             public override CodecOperationStatus Transform(MediaBuffer<byte> inputBuffer) => CodecOperationStatus.Success;
             public override void Dispose() { }
-            public override MediaBuffer<byte> GetDecoderConfigurationInfo() => new MediaBuffer<byte>(config);
+            public override MediaBuffer<byte> GetDecoderConfigurationInfo() => new MediaBuffer<byte>(config, offset, config.Length - offset);
         }
 
         private static TrackInfo DescribeAndReadBack(AVideoEncoderBase encoder)
@@ -48,6 +49,10 @@ namespace GarriTor.Tests.Streaming
             Assert.Equal(Codec.Mpeg4V, mpeg4.Codec);
             var data = ((VideoTrackDescriptor)mpeg4.Media).DecoderSpecificData.ToBinaryRepresentation(DecoderSpecificDataOutputType.Storage);
             Assert.Equal(Mpeg4Config, data.ExtractArray(data.Offset, data.Count));
+
+            // A configuration inside a larger array is searched to its own end for the profile/level.
+            var shared = new byte[10].Concat(new byte[] { 0x00, 0x00, 0x01, 0xB0, 0x08, 0x00, 0x00, 0x01, 0xB5, 0x09 }).ToArray();
+            Assert.Contains("profile-level-id=08;", SdpMessage.Create(new[] { SDPMediaHelper.CreateFrom(new Encoder(Codec.Mpeg4V, shared, 10), 1, 96) }).ToString());
         }
 
         [Fact]

@@ -314,10 +314,10 @@ namespace GarriTor.Sdp
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static int FindStartCode(MediaBuffer<byte> buffer, byte code)
         {
-            // The loop stops three bytes before Count so that reading i + 3 stays inside the
-            // array. For the bytes 00 00 01 B0 at index 0 with code 0xB0, the result is 3. If
+            // The loop stops three bytes before Offset + Count so that reading i + 3 stays inside the
+            // buffer. For the bytes 00 00 01 B0 at index 0 with code 0xB0, the result is 3. If
             // nothing matches, the result is -1.
-            for (int i = buffer.Buffer.Offset; i < buffer.Buffer.Count - 3; ++i) {
+            for (int i = buffer.Buffer.Offset; i < buffer.Buffer.Offset + buffer.Buffer.Count - 3; ++i) {
                 if (buffer.Buffer.Array[i] == 0 && buffer.Buffer.Array[i + 1] == 0 
                     && buffer.Buffer.Array[i + 2] == 1 && buffer.Buffer.Array[i + 3]==code) {
                     return i + 3;
