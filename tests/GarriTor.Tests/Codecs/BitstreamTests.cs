@@ -97,6 +97,9 @@ namespace GarriTor.Tests.Codecs
             MediaBuffer<byte> au = tool.CreateAu(new MediaBuffer<byte>(new OffsetBuffer<byte>(frame), TimeSpan.Zero, TimeSpan.FromMilliseconds(21)));
             Assert.Equal(1, tool.GetNumberOfFramesInAu(au.Buffer));
             Assert.Equal(new byte[] { 0, 16, 100 >> 5, (100 & 31) << 3 }, au.Buffer.ExtractArray().Take(4));
+            // A frame inside a larger (pooled) array gives the same packet.
+            byte[] pooled = new byte[3].Concat(frame).Concat(new byte[20]).ToArray();
+            Assert.Equal(au.Buffer.ExtractArray(), tool.CreateAu(new MediaBuffer<byte>(pooled, 3, frame.Length)).Buffer.ExtractArray());
 
             var frames = tool.ExpandAu(au, 1024);
             Assert.Single(frames);

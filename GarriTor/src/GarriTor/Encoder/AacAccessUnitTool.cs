@@ -109,13 +109,12 @@ namespace GarriTor.Encoder
         [MethodImpl(MethodImplOptions.NoInlining)]
 		private MediaBuffer<byte> CreateSingleAu(MediaBuffer<byte> inputData)
         {
-            byte[] old = inputData.Buffer.Array;
-            byte[] copy = new byte[old.Length];
+            byte[] copy = new byte[inputData.Buffer.Count];
             // Header bytes per AU. The defaults give 13 + 3 = 16 bits, which is 2 bytes.
             byte[] extendedInfo = new byte[(SizeLength + IndexLength) >> 3];
             
-            short aulength = (short)old.Length;
-            Array.Copy(inputData.Buffer.Array, 0, copy, 0, inputData.Buffer.Count);
+            short aulength = (short)copy.Length;
+            Array.Copy(inputData.Buffer.Array, inputData.Buffer.Offset, copy, 0, inputData.Buffer.Count);
 
             // Writes a SizeLength-bit size and a zero IndexLength-bit index, big-endian. For 13/3
             // and length 300 this gives 9 and 96, and (9<<8 | 96) >> 3 = 300.
