@@ -83,6 +83,10 @@ namespace GarriTor.Tests.Codecs
             Assert.Equal(new byte[] { 0, 0, 1, 0x65, 0x88, 0, 0, 1, 0x41, 0x9A, 0x02 }, expanded.Buffer.ExtractArray());
             Assert.True(expanded.IsKeyFrame);
             Assert.Equal(TimeSpan.FromSeconds(1), expanded.StartTime);
+            // A frame with a damaged length field is no avcC record: the length size stays.
+            var damaged = new MediaBuffer<byte>(new byte[] { 0, 0, 0x10, 0, 0x65, 0x88 });
+            Assert.Same(damaged, h264.ExpandStorageAccessUnit(damaged));
+            Assert.Equal(3, h264.LengthSizeMinusOne);
 
             var offsets = new H265AccessUnitTool(null).GetNalOffsets(new OffsetBuffer<byte>(sample));
             Assert.Equal(new[] { 4L, 10L }, offsets.Select(o => o.Offset));

@@ -133,11 +133,13 @@ namespace GarriTor.Encoder
             input2 = new MemoryStream(input.Buffer.Array, input.Buffer.Offset, input.Buffer.Count);
             output = ExpandStorageAccessUnit(input2);
             // Null from the stream overload means the buffer did not parse as length-prefixed
-            // units. It is then read as an avcC record and returned unchanged.
+            // units. It is returned unchanged, and read as an avcC record only when it starts with
+            // the record's configuration version 1.
             if (output == null)
             {
                 //处理配置数据
-                ExtractParameterSet(input.Buffer.Array, input.Buffer.Offset, input.Buffer.Count);
+                if (input.Buffer.Count > 0 && input.Buffer[0] == 1)
+                    ExtractParameterSet(input.Buffer.Array, input.Buffer.Offset, input.Buffer.Count);
                 //返回配置数据
                 return input;
             }
