@@ -46,8 +46,7 @@ namespace GarriTor
                     break;
                 case H264DecoderSpecificDataInputType.FromAvcConfigurationRecord:
                     configurationRecord = new AVCDecoderConfigurationRecord();
-                    // Parses the whole backing array, ignoring any offset the buffer carries.
-                    configurationRecord.Parse(binaryRepresentation.Array);
+                    configurationRecord.Parse(binaryRepresentation.ExtractArray());
                     break;
             }
         }

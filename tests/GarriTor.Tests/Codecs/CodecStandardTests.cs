@@ -39,6 +39,8 @@ namespace GarriTor.Tests.Codecs
             byte[] avcC = { 1, 0x4D, 0x40, 0x1E, 0xFF, 0xE2, 0, 2, 0x67, 0x0A, 0, 2, 0x67, 0x0B, 2, 0, 2, 0x68, 0xAA, 0, 2, 0x68, 0xBB };
             Assert.Equal(new byte[] { 0, 0, 1, 0x67, 0x0A, 0, 0, 1, 0x67, 0x0B, 0, 0, 1, 0x68, 0xAA, 0, 0, 1, 0x68, 0xBB },
                          new H264AccessUnitTool(avcC).ExtractParameterSet(avcC, 0, avcC.Length).Buffer.ExtractArray());
+            var inner = new OffsetBuffer<byte>(new byte[2].Concat(avcC).Concat(new byte[3]).ToArray(), 2, avcC.Length);
+            Assert.Equal(avcC, new H264DecoderSpecificData(inner, H264DecoderSpecificDataInputType.FromAvcConfigurationRecord).ToBinaryRepresentation(DecoderSpecificDataOutputType.Storage).ExtractArray());
         }
 
         [Fact]
