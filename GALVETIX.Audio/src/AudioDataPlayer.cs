@@ -337,6 +337,7 @@ namespace GALVETIX.Audio
                                     }
                                     else
                                         e = new AudioDataEventArgs(m_data.Codec, d, m_seqNumber, m_timestamp);
+                                    e.SSRC = m_ssrc;
                                     OnData(e);
                                     sent += interval;
                                     // A handler that clears Processed gets the same bytes again on

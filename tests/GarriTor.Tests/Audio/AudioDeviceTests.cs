@@ -127,6 +127,7 @@ namespace GarriTor.Tests.Audio
             ManualResetEvent done = new ManualResetEvent(false);
             player.Data += (s, e) => { lock (frames) frames.Add(e); };
             player.Done += (s, e) => done.Set();
+            player.SSRC = 7;
             player.Open();
             Assert.True(AudioSignals.WaitFor(() => { lock (frames) return frames.Count >= 2; }));
             player.Pause();
@@ -141,6 +142,7 @@ namespace GarriTor.Tests.Audio
             Assert.True(player.Started);
             Assert.Equal(10, frames.Count);
             Assert.Equal(clip, frames.SelectMany(f => f.Data).ToArray());
+            Assert.All(frames, f => Assert.Equal(7u, f.SSRC));
         }
 
         [Fact]
