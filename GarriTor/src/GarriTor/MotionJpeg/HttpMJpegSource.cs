@@ -184,6 +184,7 @@ namespace GarriTor.MotionJpeg
                                 FramesReceived += 1;
                                 MemoryStream mPicture = new MemoryStream();
                                 mPicture.Write(mBuffer, jpgDataStart, mPictureSize);
+                                mPicture.Position = 0;
                                 try
                                 {
                                     // Undecodable pictures are dropped without notice, and the
