@@ -239,6 +239,15 @@ namespace GarriTor.Tests.Containers
                 Assert.Equal(new byte[] { 0xCC }, Media.ReadAll(reader, audio).Select(f => f.Buffer.ExtractArray().Single()));
             }
 
+            // An element the map does not know (id D0, two bytes) ahead of the tracks is skipped with its payload.
+            var unknown = file.Take(17).Concat(new byte[] { 0xD0, 0x82, 0x01, 0x02 }).Concat(file.Skip(17)).ToArray();
+            unknown[16] += 4;
+            using (var reader = new MatroskaReader())
+            {
+                Assert.True(reader.Init(new MemoryStream(unknown)));
+                Assert.Equal(new byte[] { 0xAA, 0xBB }, Media.ReadAll(reader, reader.Tracks.Single(t => t.MediaContentType == MediaContentType.Video)).Select(f => f.Buffer.ExtractArray().Single()));
+            }
+
             // Xiph lacing (flags 0x82) is not read: the block is refused, not handed out with its lace header.
             file[88] = 0x82;
             using (var reader = new MatroskaReader())

@@ -122,7 +122,7 @@ namespace GarriTor.Container
             {
                 var id = reader.ReadId();
                 var mappedId = ElementIdMap.Find(id);
-                if (mappedId.ElementId == ElementType.Cluster)
+                if (mappedId?.ElementId == ElementType.Cluster)
                 {
                     var result = new ElementMasterElement(mappedId);
                     result.ReadElementSize(reader);

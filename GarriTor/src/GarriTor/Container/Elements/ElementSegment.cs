@@ -33,6 +33,8 @@ namespace GarriTor.Container.Elements
 				if (elementData == null)
 				{
 					Trace.WriteLine("ElementData == null, parsing skipped, id " + BitConverter.ToString(rawId));
+					long size = reader.ReadVInt();
+					reader.Position += size;
 					continue;
 				}
 
