@@ -258,6 +258,24 @@ namespace GarriTor.Tests.Containers
         }
 
         [Fact]
+        public void MatroskaBlocksAreWrittenBackAsTheyWereRead()
+        {
+            byte[] Rewrite(params byte[] body)
+            {
+                var block = ElementIdMap.Find(ElementType.SimpleBlock).Instantiate();
+                block.Populate(new EbmlReader(new BinaryReader(new MemoryStream(body))));
+                var output = new MemoryStream();
+                var writer = new EbmlWriter(new BinaryWriter(output));
+                block.WriteElement(writer);
+                writer.Flush();
+                return output.ToArray();
+            }
+
+            // A key SimpleBlock of track 1 without lacing, holding the frame AA.
+            Assert.Equal(new byte[] { 0xA3, 0x85, 0x81, 0x00, 0x00, 0x80, 0xAA }, Rewrite(0x85, 0x81, 0x00, 0x00, 0x80, 0xAA));
+        }
+
+        [Fact]
         public void EbmlWritesAXiphSizeOf255AsFFThen00()
         {
             var output = new MemoryStream();

@@ -172,8 +172,8 @@ namespace GarriTor.Container.Elements
 
 			Boolean first = false;
 
-			// A single frame is written without lacing.
-			if (DelacedElementBlocks.Count == 1)
+			// A single frame, or a block read without lacing, is written without lacing.
+			if (DelacedElementBlocks == null || DelacedElementBlocks.Count <= 1)
 				return LacingType.NoLacing;
 
 			foreach(var delacedElementBlock in DelacedElementBlocks)
@@ -209,7 +209,7 @@ namespace GarriTor.Container.Elements
 			writer.WriteFixedInt(Flags, 1);
 
 			if (LacingType == LacingType.NoLacing)
-				writer.WriteBytes(DelacedElementBlocks[0].Data);
+				writer.WriteBytes(DelacedElementBlocks?.Count == 1 ? DelacedElementBlocks[0].Data : Data);
 
 			if(LacingType == LacingType.FixedSizeLacing)
 			{
