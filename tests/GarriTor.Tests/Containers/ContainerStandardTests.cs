@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using GarriTor.Container;
 using GarriTor.Container.AVI;
+using GarriTor.Container.Elements;
 using GarriTor.MotionJpeg;
 using Xunit;
 
@@ -260,10 +261,11 @@ namespace GarriTor.Tests.Containers
         [Fact]
         public void MatroskaBlocksAreWrittenBackAsTheyWereRead()
         {
-            byte[] Rewrite(params byte[] body)
+            byte[] Rewrite(bool keyFrame, params byte[] body)
             {
-                var block = ElementIdMap.Find(ElementType.SimpleBlock).Instantiate();
+                var block = (ElementSimpleBlock)ElementIdMap.Find(ElementType.SimpleBlock).Instantiate();
                 block.Populate(new EbmlReader(new BinaryReader(new MemoryStream(body))));
+                block.KeyFrame = keyFrame;
                 var output = new MemoryStream();
                 var writer = new EbmlWriter(new BinaryWriter(output));
                 block.WriteElement(writer);
@@ -272,7 +274,9 @@ namespace GarriTor.Tests.Containers
             }
 
             // A key SimpleBlock of track 1 without lacing, holding the frame AA.
-            Assert.Equal(new byte[] { 0xA3, 0x85, 0x81, 0x00, 0x00, 0x80, 0xAA }, Rewrite(0x85, 0x81, 0x00, 0x00, 0x80, 0xAA));
+            Assert.Equal(new byte[] { 0xA3, 0x85, 0x81, 0x00, 0x00, 0x80, 0xAA }, Rewrite(true, 0x85, 0x81, 0x00, 0x00, 0x80, 0xAA));
+            // A key EBML lace of two equal frames, written as a non-key frame: a fixed-size lace without the key bit.
+            Assert.Equal(new byte[] { 0xA3, 0x87, 0x81, 0x00, 0x00, 0x04, 0x01, 0xAA, 0xBB }, Rewrite(false, 0x88, 0x81, 0x00, 0x00, 0x86, 0x01, 0x81, 0xAA, 0xBB));
         }
 
         [Fact]

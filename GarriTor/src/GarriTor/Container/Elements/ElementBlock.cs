@@ -204,6 +204,7 @@ namespace GarriTor.Container.Elements
 
 			//Flags
 			LacingType = DetermineLacingType();
+			Flags &= 0xF1;
 			Flags |= (byte)(((int)LacingType & 3) << 1);
 			Flags |= (byte)(InvisibleFrame ? 8 : 0);
 			writer.WriteFixedInt(Flags, 1);

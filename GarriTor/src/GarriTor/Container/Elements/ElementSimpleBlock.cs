@@ -30,6 +30,7 @@ namespace GarriTor.Container.Elements
 
 		protected override long WriteElementData(EbmlWriter writer)
 		{
+			Flags &= 0x7E;
 			Flags |= (byte)(KeyFrame ? 128 : 0);
 			Flags |= (byte)(DiscardableFrame ? 1 : 0);
 
