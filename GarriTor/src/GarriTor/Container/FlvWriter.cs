@@ -276,24 +276,13 @@ namespace GarriTor.Container
                     break;
 
                 case Codec.Mp3:
-                    // Sound format 2 (MP3), the rate code of 5.5, 11, 22 or 44 kHz, 16-bit samples,
-                    // and mono or stereo.
-                    var mp3 = track.Media as AudioTrackDescriptor;
-                    int rateCode = mp3.SampleFrequency >= 44100 ? 3 : mp3.SampleFrequency >= 22050 ? 2 : mp3.SampleFrequency >= 11025 ? 1 : 0;
-                    FlvHelper.Write(tagBuffer, ref tagIndex, (byte)(0x22 | rateCode << 2 | (mp3.Channels > 1 ? 1 : 0)));
-                    FlvHelper.Write(tagBuffer, ref tagIndex, mediaPack.Buffer.ExtractArray());
-                    FlvHelper.Write24(tagBuffer, ref tagOffset0, (int)(tagIndex - tagOffset1));
-                    FlvHelper.Write(tagBuffer, ref tagIndex, (int)tagIndex);
-                    WriteStream(tagBuffer, 0, tagIndex);
-                    break;
-
                 default:
-                    // Sound format 11 (Speex), 7 (G.711 A-law) or 8 (G.711 mu-law), else 15 (device
-                    // specific), with the rate code, 16-bit samples and channels as for MP3.
+                    // The sound format (MP3, Speex, G.711 A-law or mu-law, else device specific),
+                    // the rate code of 5.5, 11, 22 or 44 kHz, 16-bit samples, and mono or stereo.
                     var audio = track.Media as AudioTrackDescriptor;
-                    int soundFormat = track.Codec == Codec.SpeexNb || track.Codec == Codec.SpeexWb ? 11 : track.Codec == Codec.G711A ? 7 : track.Codec == Codec.G711U ? 8 : 15;
-                    int soundRate = audio.SampleFrequency >= 44100 ? 3 : audio.SampleFrequency >= 22050 ? 2 : audio.SampleFrequency >= 11025 ? 1 : 0;
-                    FlvHelper.Write(tagBuffer, ref tagIndex, (byte)(soundFormat << 4 | soundRate << 2 | 0x02 | (audio.Channels > 1 ? 1 : 0)));
+                    var soundFormat = track.Codec == Codec.Mp3 ? FlvSoundFormats.Mp3 : track.Codec == Codec.SpeexNb || track.Codec == Codec.SpeexWb ? FlvSoundFormats.Speex : track.Codec == Codec.G711A ? FlvSoundFormats.G711A : track.Codec == Codec.G711U ? FlvSoundFormats.G711U : FlvSoundFormats.DeviceSpecificSound;
+                    int rateCode = audio.SampleFrequency >= 44100 ? 3 : audio.SampleFrequency >= 22050 ? 2 : audio.SampleFrequency >= 11025 ? 1 : 0;
+                    FlvHelper.Write(tagBuffer, ref tagIndex, (byte)((int)soundFormat << 4 | rateCode << 2 | 0x02 | (audio.Channels > 1 ? 1 : 0)));
                     FlvHelper.Write(tagBuffer, ref tagIndex, mediaPack.Buffer.ExtractArray());
                     FlvHelper.Write24(tagBuffer, ref tagOffset0, (int)(tagIndex - tagOffset1));
                     FlvHelper.Write(tagBuffer, ref tagIndex, (int)tagIndex);
