@@ -92,6 +92,8 @@ namespace GarriTor.Tests.Containers
                 Assert.Equal(12, frames.Count);
                 Assert.True(frames[0].IsKeyFrame);
             }
+            // Disposing the reader closes the file it opened.
+            using (File.Open(Media.Path("a.avi"), FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
         }
 
         [Fact]

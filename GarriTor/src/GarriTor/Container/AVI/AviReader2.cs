@@ -23,6 +23,10 @@ namespace GarriTor.Container.AVI
     [EditorBrowsable(EditorBrowsableState.Never)]
     private readonly IList<RiffMovieList> movieLists;
 
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    private FileStream fileStream;
+
     [EditorBrowsable(EditorBrowsableState.Never)]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private bool hasAviX;
@@ -51,6 +55,8 @@ namespace GarriTor.Container.AVI
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Dispose()
     {
+      // Only the stream opened from a file name is closed; a caller's stream stays open.
+      fileStream?.Dispose();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -89,8 +95,7 @@ namespace GarriTor.Container.AVI
     {
       if (fileName is null)
         throw new Exception("File is null!");
-      // The stream opened here is handed to the reader and is not closed by Dispose.
-      var fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+      fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
       return Init(fileStream);
     }
 
