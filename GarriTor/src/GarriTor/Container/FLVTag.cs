@@ -178,8 +178,21 @@ namespace GarriTor.Container
 				case ScriptDataValuesTypes.SDV_MovieClip:
 				case ScriptDataValuesTypes.SDV_Null:
 				case ScriptDataValuesTypes.SDV_Undefinied:
-				case ScriptDataValuesTypes.SDV_Reference:
 					return null;
+				case ScriptDataValuesTypes.SDV_Reference:
+					Index += 2u;
+					return null;
+				case (ScriptDataValuesTypes) 11:
+					// A date: a double and a 2-byte time zone.
+					Index += 10u;
+					return null;
+				case (ScriptDataValuesTypes) 12:
+				{
+					uint size = this.NextUInt32(Buffer, ref Index);
+					string text = Encoding.UTF8.GetString(Buffer, (int) Index, (int) size);
+					Index += size;
+					return new ObjectDataReference(text);
+				}
 				case ScriptDataValuesTypes.SDV_ECMAArray:
 					Index += 4u;
 					return this.NextObjectProperties(Buffer, ref Index);
