@@ -84,13 +84,15 @@ namespace GarriTor.Tests.Streaming
         // The manager answers a 401 by sending the request again. The scheme names of the
         // WWW-Authenticate parser are hidden strings, so the Digest challenge is not understood and
         // the retries carry no Authorization; after MaximumAuthenticationAttempts the 401 is the
-        // transaction's answer.
+        // transaction's answer, and the host's response callback gets it once.
         [Fact]
         public void ManagerRetriesARequestRefusedWith401()
         {
             using (var camera = new RtspCamera("user", "pass"))
             {
                 var manager = new RtspManager();
+                var responses = new BlockingCollection<RtspResponse>();
+                manager.OnResponseReceived += (s, response) => responses.Add(response);
                 manager.SetCredentials("user", "pass");
                 Assert.True(manager.Init(null, camera.Url));
                 manager.Start();
@@ -99,6 +101,9 @@ namespace GarriTor.Tests.Streaming
                     var describe = SendAndWait(manager, manager.CreateDescribe());
                     Assert.Equal(401, describe.Response.ResponseLine.ResponseCode);
                     Assert.Equal(Enumerable.Repeat("DESCRIBE", 1 + manager.MaximumAuthenticationAttempts), camera.Received);
+                    Assert.True(responses.TryTake(out var surfaced, Wait));
+                    Assert.Same(describe.Response, surfaced);
+                    Assert.Equal(0, responses.Count);
                 }
                 finally
                 {

@@ -1139,6 +1139,7 @@ namespace GarriTor.Rtsp
         {
             // ProcessMessage runs before the host callbacks, so session id, tracks, aggregate URL
             // and RTP-Info are already updated when OnResponseReceived fires.
+            Int32 authenticationAttempts = this.CurrentAuthenticationAttempts;
             this.ProcessMessage(message);
 
             RtspRequestReceivedCallback requestReceivedHandler = this.requestReceivedCallback;
@@ -1168,11 +1169,12 @@ namespace GarriTor.Rtsp
                 responseReceivedHandler != null &&
                 message.Response != null)
             {
-                // A 401 is surfaced to the host only when automatic authentication is off. With it
-                // on, the 401 is swallowed, even when the retry budget is exhausted and no retry
-                // was sent.
+                // A 401 is held back from the host only when automatic authentication answered it
+                // with a retry. One that was not retried, for example once the retry budget is
+                // exhausted, is the final reply and is surfaced.
                 if (message.Response.ResponseLine.ResponseCode != 401 ||
-                    (message.Response.ResponseLine.ResponseCode == 401 && !this.AutomaticAuthentication))
+                    (message.Response.ResponseLine.ResponseCode == 401 &&
+                     (!this.AutomaticAuthentication || this.CurrentAuthenticationAttempts == authenticationAttempts)))
                 {
                     this.LogMessage(String.Format("{0}", message.Response));
 
