@@ -52,6 +52,9 @@ namespace GarriTor.Stubs.RtspServer
         /// <summary>The methods received, in order, with "+auth" when an Authorization header came.</summary>
         public List<string> Received { get; } = new List<string>();
 
+        /// <summary>The header blocks of the HTTP GET and POST requests received, in order.</summary>
+        public List<string> HttpRequests { get; } = new List<string>();
+
         private void AcceptLoop()
         {
             while (true)
@@ -106,6 +109,7 @@ namespace GarriTor.Stubs.RtspServer
                     {
                         int end = text.IndexOf("\r\n\r\n", StringComparison.Ordinal);
                         if (end < 0) continue;
+                        lock (HttpRequests) HttpRequests.Add(text.Substring(0, end));
                         string cookie = text.Substring(0, end).Split(new[] { "\r\n" }, StringSplitOptions.None)
                             .Where(l => l.StartsWith("x-sessioncookie:", StringComparison.OrdinalIgnoreCase))
                             .Select(l => l.Substring(16).Trim()).FirstOrDefault() ?? "";

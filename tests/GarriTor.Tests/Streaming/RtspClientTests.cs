@@ -181,7 +181,15 @@ namespace GarriTor.Tests.Streaming
         public void SessionManagerPullsAStreamThroughTheHttpTunnel()
         {
             using (var camera = new RtspCamera())
+            {
                 PullStream(camera, new GarriTor.Rtsp.Extensions.RtspOverHttp(), GarriTor.Rtsp.Extensions.DeliveryMethod.RtspOverHttp);
+                // The tunnel's GET and POST declare the tunnelled content type.
+                lock (camera.HttpRequests)
+                {
+                    Assert.Contains(camera.HttpRequests, r => r.StartsWith("GET ") && r.Contains("\r\nAccept: application/x-rtsp-tunnelled"));
+                    Assert.Contains(camera.HttpRequests, r => r.StartsWith("POST ") && r.Contains("\r\nContent-Type: application/x-rtsp-tunnelled"));
+                }
+            }
         }
 }
 }

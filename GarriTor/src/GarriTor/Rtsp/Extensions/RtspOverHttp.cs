@@ -55,14 +55,14 @@ namespace GarriTor.Rtsp.Extensions
         private string xsessionCookie;
 
         /// <summary>
-        /// Generates the session cookie source and sets every header fragment to empty, so string
-        /// joins never meet null before AttachManager runs.
+        /// Generates the session cookie source and sets the content-type lines of the tunnel's GET
+        /// (Accept) and POST (Content-Type); the path and cookie stay empty until AttachManager runs.
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public RtspOverHttp()
         {
-            acceptHeader = string.Empty;
-            contentDescription = string.Empty;
+            acceptHeader = "Accept: application/x-rtsp-tunnelled\r\n";
+            contentDescription = "Content-Type: application/x-rtsp-tunnelled\r\n";
             rand = RandomNumberGenerator.Create();
             receiveSignal = new AutoResetEvent(false);
             uriPath = string.Empty;
