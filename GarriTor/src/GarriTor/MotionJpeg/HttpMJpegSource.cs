@@ -78,6 +78,9 @@ namespace GarriTor.MotionJpeg
             // cancellation is requested.
             while (!CancellationTokenSource.Token.IsCancellationRequested)
             {
+                // The previous connection's stream, which also releases its response, is closed
+                // before reconnecting.
+                responseStream?.Close();
                 var request = (HttpWebRequest)WebRequest.Create(Url);
                 if (Credentials != null)
                 {
@@ -223,8 +226,8 @@ namespace GarriTor.MotionJpeg
             OnStopped(new MJpegSourceStoppedEventArgs());
             try
             {
-                // Only the last response stream opened is closed here, and any error while closing
-                // is ignored.
+                // The last response stream opened is closed here, and any error while closing is
+                // ignored.
                 responseStream?.Close();
             }
             catch (Exception)
