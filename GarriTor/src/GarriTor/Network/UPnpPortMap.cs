@@ -423,13 +423,18 @@ namespace GarriTor.Network
 			// Content length is the UTF-8 byte count, which differs from the string length when
 			// the description has non-ASCII characters.
 			r.ContentLength = b.Length;
-			r.GetRequestStream().Write(b, 0, b.Length);
+			using (Stream reqs = r.GetRequestStream())
+			{
+				reqs.Write(b, 0, b.Length);
+			}
 			XmlDocument resp = new XmlDocument();
 			// Error statuses from the router surface here as a WebException, and a reply that is
 			// not XML fails in Load, so callers see failed mappings as exceptions.
-			WebResponse wres = r.GetResponse();
-			Stream ress = wres.GetResponseStream();
-			resp.Load(ress);
+			using (WebResponse wres = r.GetResponse())
+			{
+				Stream ress = wres.GetResponseStream();
+				resp.Load(ress);
+			}
 		}
 	}
 }
