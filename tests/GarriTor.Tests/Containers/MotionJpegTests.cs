@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Net;
+using System.Text;
 using System.Threading;
 using GarriTor.MotionJpeg;
 using Xunit;
@@ -53,9 +55,25 @@ namespace GarriTor.Tests.Containers
         {
             var url = "http://127.0.0.1:" + ContainerReaderTests.FreePort() + "/";
             var server = new HttpMJpegServer(new[] { url });
+            // A wrong address gets a web page, which ends the source; two such sources must not
+            // hold up the next connection to the same server.
+            var pages = new CountdownEvent(2);
+            server.OnInitialRequest += (object sender, HttpListenerContext context, HttpListenerRequest request, HttpListenerResponse response, string guid, ref bool cancel) =>
+            {
+                if (request.Url.AbsolutePath != "/page")
+                    return;
+                response.ContentType = "text/html";
+                var page = Encoding.ASCII.GetBytes("<html><body>camera</body></html>");
+                response.OutputStream.Write(page, 0, page.Length);
+                cancel = true;
+                pages.Signal();
+            };
             server.Start();
             try
             {
+                new HttpMJpegSource(url + "page").Start();
+                new HttpMJpegSource(url + "page").Start();
+                Assert.True(pages.Wait(10000));
                 var jpeg = Jpeg(32, 24);
                 Assert.Equal(new Size(32, 24), FirstFrame(new HttpMJpegSource(url), () => server.Enqueue(new MemoryStream(jpeg))));
             }

@@ -110,6 +110,7 @@ namespace GarriTor.MotionJpeg
                 if (contenttype.IndexOf("text", StringComparison.Ordinal) == 0)
                 {
                     CancellationTokenSource.Cancel();
+                    response.Close();
                     const string ErrorMessage = "Связь написана в неверном формате. Пожалуйста, проверьте URL или обратитесь к тех. поддержку.";
                     throw (new Exception(ErrorMessage));
                 }
