@@ -109,8 +109,9 @@ namespace GarriTor.Stubs.RtspServer
                     {
                         int end = text.IndexOf("\r\n\r\n", StringComparison.Ordinal);
                         if (end < 0) continue;
-                        lock (HttpRequests) HttpRequests.Add(text.Substring(0, end));
-                        string cookie = text.Substring(0, end).Split(new[] { "\r\n" }, StringSplitOptions.None)
+                        string header = text.Substring(0, end);
+                        lock (HttpRequests) HttpRequests.Add(header);
+                        string cookie = header.Split(new[] { "\r\n" }, StringSplitOptions.None)
                             .Where(l => l.StartsWith("x-sessioncookie:", StringComparison.OrdinalIgnoreCase))
                             .Select(l => l.Substring(16).Trim()).FirstOrDefault() ?? "";
                         input.RemoveRange(0, end + 4);

@@ -1172,9 +1172,8 @@ namespace GarriTor.Rtsp
                 // A 401 is held back from the host only when automatic authentication answered it
                 // with a retry. One that was not retried, for example once the retry budget is
                 // exhausted, is the final reply and is surfaced.
-                if (message.Response.ResponseLine.ResponseCode != 401 ||
-                    (message.Response.ResponseLine.ResponseCode == 401 &&
-                     (!this.AutomaticAuthentication || this.CurrentAuthenticationAttempts == authenticationAttempts)))
+                if (message.Response.ResponseLine.ResponseCode != 401 || !this.AutomaticAuthentication ||
+                    this.CurrentAuthenticationAttempts == authenticationAttempts)
                 {
                     this.LogMessage(String.Format("{0}", message.Response));
 
